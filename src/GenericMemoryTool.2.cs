@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.IO;
 using System.Management;
 using System.Linq;
+namespace Gateway.Device_Classes.Memory_Tools;
 /// <summary>
 /// Common device operations routines.
 /// </summary>
@@ -135,7 +136,7 @@ public partial class genericMemoryTool
     /// <param name="comPortNumber"></param>
     /// <param name="suppressErrorMessages"></param>
     /// <returns></returns>
-    protected bool openComPort(int comPortNumber, bool suppressErrorMessages)
+    protected bool openComPort(int comPortNumber, bool suppressErrorMessages = false)
     {
         bool success = false;
         

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 // This class has all the generic memory reader/ data logger functions!
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
     /// <summary>
@@ -805,9 +806,9 @@ public partial class genericMemoryTool
                     //return values to main form
                     if (samplingOn)
                     {
-                        if (o != null)
+                        if (DataSampleReceivedCallBack != null)
                         {
-                            o(currentDataSample);
+                            DataSampleReceivedCallBack(currentDataSample);
                         }
 
                         //write sample to file
@@ -827,9 +828,9 @@ public partial class genericMemoryTool
                 {
                     if (samplingOn)
                     {
-                        if (p != null)
+                        if (EndDataLoggingCallBack != null)
                         {
-                            p();
+                            EndDataLoggingCallBack();
                         }
                         setToolStripStatus(Gateway.languageResource.str_CommunicationError, 1);
                         // The most recent failure message is added on its own line when there is
@@ -848,9 +849,9 @@ public partial class genericMemoryTool
         }
         else
         {
-            if (p != null)
+            if (EndDataLoggingCallBack != null)
             {
-                p();
+                EndDataLoggingCallBack();
             }
             setToolStripStatus(Gateway.languageResource.str_CommunicationError, 1);
             if (!(mostRecentCommunicationFailureMessage.Length > 0))

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Gateway.Device_Classes.Memory_Tools;
 
+namespace Gateway;
 /// <summary>
 /// Hades board definition: the tools it supports and its current-draw data.
 /// </summary>

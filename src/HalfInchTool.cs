@@ -7,6 +7,7 @@ using System.IO.Ports;
 using Gateway.Device_Classes.Memory_Tools;
 
 
+namespace Gateway.Device_Classes.Memory_Tools;
 class HalfInchTool : genericMemoryTool
 {
     #region constructor

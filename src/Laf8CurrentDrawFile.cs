@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Resources;
 using Gateway.Device_Classes.Memory_Tools;
-using Gateway.Viper_Comm;
-using Gateway.Forms.Common;
-using Gateway.Forms.PrototypeForms.DockableForms;
-using Gateway.Forms.PrototypeForms.LafForms.Dialogs;
 
+namespace Gateway;
 /// <summary>
 /// Current draw table for the laf8 board, with the tool names it supports.
 /// </summary>

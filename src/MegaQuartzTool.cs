@@ -6,6 +6,7 @@ using System.Text;
 using System.IO.Ports;
 using System.Windows.Forms;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 /// <summary>
 /// Memory tool for the MegaQuartz family. It holds the flash geometry for each model, builds the
 /// serial command frames, and parses program blocks, job headers and sample blocks.

@@ -15,6 +15,7 @@ using Gateway.Device_Classes.Memory_Tools;
 
 //This class provides all the functionality to interact with compatible Quartz memory data logger
 
+namespace Gateway.Device_Classes.Memory_Tools;
 internal class QM200Tool : genericMemoryTool
 {
     private int memoryMode_LineAddress;

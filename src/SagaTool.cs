@@ -5,6 +5,7 @@ using System.Linq;
 using Gateway;
 
 // Class for interacting with a Saga memory tool
+namespace Gateway.Device_Classes.Memory_Tools;
 public class SagaTool : genericMemoryTool
 {
     // Size of each write (in bytes) to send to the tool while sending a block of data

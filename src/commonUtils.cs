@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Net.Mail;
 using System.Management;
 
+namespace Gateway;
 public class commonUtils
 {
     const string standardLongDateFormat = "yyyy/MM/dd HH:mm:ss";

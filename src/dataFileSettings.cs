@@ -1,12 +1,15 @@
 using System;
 using System.Windows.Forms;
 
+namespace Gateway;
 /// <summary>
 /// Unit indices, labels, extension and multiplier are fixed in the constructor and cannot change
 /// afterwards. Only the public fields and the Encode properties can be changed.
 /// </summary>
 public class dataFileSettings
 {
+    public enum dataTimeFormatType { time = 0, rawTime = 1, bothTimeVersions = 2 }
+    public enum dataFileFormatType { smith = 2, freedom = 3 }
     private int fileFormatEnumeration;
     private string dataFileExtension;
 	/// <summary>

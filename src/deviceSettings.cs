@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+namespace Gateway;
 public class deviceSettings
 {
     public List<programStep> programSteps;

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using Gateway.Device_Classes.Memory_Tools;
 
+namespace Gateway;
 /// <summary>
 /// Holds one board's current-draw table: header durations, three parallel columns indexed by row,
 /// and the extremes of each column. Row k is temperatureArray[k], currentDrawSamplingArray[k] and

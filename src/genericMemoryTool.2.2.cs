@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Runtime.Serialization.Formatters.Binary;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
     /// <summary>

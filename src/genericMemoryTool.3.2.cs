@@ -7,53 +7,9 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 
 
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
-    #region backing variables
-    private int model = 0x01;
-    private int firmwareDateEncoding = 20151006;
-    private DateTime firmwareDate = new DateTime(2015, 10, 6);
-    private String boardType = "NXP121";
-    private bool sroFlag = false; //this is automatically detected in eepromInitialization()
-    private bool variableSamplingFlag = true;
-    /// <summary>
-    /// Sets the length of the pattern buffer written to each block in test_FillEraseBlocks.
-    /// </summary>
-    private int blockSize = 1024;
-    private int pageSize = 1024;
-    private int lineSize = 64;
-    public int algorithmSelectionIndex = 0; //switches for custom alg
-    protected int eepromSize = 512; //this is automatically detected in eepromInitialization()
-    private bool badBlockTableFlag;
-    private bool accessiableEEPROM = true; //this is automatically detected in eepromInitialization()
-    private bool memoryModeFlag = false;
-    private bool datFileCompatible = true;
-    private bool coefficientFileCompatible = false;
-    private bool coefficientLock = false;
-    private int programStepSize = 16;
-    private int numberOfProgramSteps = 10; //subject to override by eeprom auto-detect
-    private int maximumTriggersPerStep = 10; //subject to override by eeprom auto-detect
-    private Dictionary<string, int> triggerTypesDictionary; //subject to override by eeprom auto-detect
-    private int deviceID = 0x00;
-    private bool eepromCalibrationTrigger; //new auto type on legacy tool
-    /// <summary>
-    /// These counts start at 0, so anything sized from them, such as makeFakeBadBlockTable, stays
-    /// empty until they are assigned.
-    /// </summary>
-    private int numberOfBlocks = 0x00;
-    private int numberOfChips = 0x00;
-    private int numberOfPages = 0x00;
-    private int numberOfLines = 0x00;
-    private int dataStartBlock = 0x0004;
-    private int numberOfSectors = 0x00;
-    private int maximumPreAutoStartSampleRate = 1024;
-    private bool diagnosticsFlag = false;
-    private bool toolHistoryFlag = false;
-    private bool jobStartTimeFlag = false;
-    private bool testAutoStartFlag = false;
-    private int maximumToolHistoryEntries = 512;
-    private bool voltageFileFlag = false;
-    #endregion
     #region properties
    /// <summary>
    /// The setter accepts a value only while datFileCompatible is true; otherwise it stores 0

@@ -7,6 +7,7 @@ using System.IO;
 
 using Gateway.Device_Classes.Memory_Tools;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
     /// <summary>

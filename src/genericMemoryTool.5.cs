@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using BigBlueButton;
 using Gateway;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
     //Function to erase all jobs in the chipSetList

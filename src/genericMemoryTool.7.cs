@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 #endregion
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
     #region "writeJobFile Shared Tools"

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using Gateway;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
 	//this is used to start the device serial port sampling, rather than start a download of device data.
@@ -196,15 +197,6 @@ public partial class genericMemoryTool
 		get { return test_AtoDConverter; }
     }
 
-	protected struct BackupLine
-	{
-		public int lineIndex;
-		public byte[] byteList;
-		public bool blankLine;
-	}
-
-	delegate void DataSampleReceivedCallBackEventHandler(sample dataSample);
-
 	protected struct EPCResponse
 	{
 		public int length;
@@ -221,8 +213,6 @@ public partial class genericMemoryTool
 		public byte CRC16Low;
 	}
 
-	delegate void EndDataLoggingCallBackEventHandler();
-
 	protected struct LadiesResponse
 	{
 		public byte commandCode;
@@ -233,18 +223,4 @@ public partial class genericMemoryTool
 		public byte CRC16High;
 		public byte CRC16Low;
 	}
-
-	delegate void MessageBoxShowCallBackEventHandler(string text, int messageType);
-
-	delegate bool MessageBoxShow_PromptResponseCallBackEventHandler(string text, int messageType);
-
-	delegate void SerialPortMessageCallBackEventHandler(string text);
-
-	delegate void SetToolStripStatusCallBackEventHandler(string toolStripLabelText, int toolStripLabelColorIndex);
-
-	delegate void UpdateDiagnosticsTestsDataGridCallBackEventHandler();
-
-	delegate void UpdateDownloadJobListDataGridCallBackEventHandler(job downloadJob);
-
-	delegate void UpdateProgressBarCallBackEventHandler(int progressBarValue);
 }

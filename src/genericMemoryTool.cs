@@ -9,6 +9,7 @@ using System.Globalization;
 using System.Diagnostics;
 using System.Timers;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 /// <summary>
 /// A base class for memory tool data loggers
 /// </summary>
@@ -22,6 +23,10 @@ public partial class genericMemoryTool
     protected commonUtils myCommonUtils = new commonUtils();
 
     // Set the English-Canada culture info (this is important for timestamping, so that the date is not emitted in the terrible US-Canada hybrid format ("MM/dd/yyyy")
+    /// <summary>
+    /// Culture for numeric text in the identity block. Parsing and writing both use it, so the
+    /// stored form does not depend on the PC's regional settings.
+    /// </summary>
     protected CultureInfo englishCanadaCultureInfo = new CultureInfo("en-CA");
 
     // Methods used for type conversion
@@ -47,26 +52,35 @@ public partial class genericMemoryTool
 
     /// <summary>
     /// Forced to 0 during initialization when the device is not dat file compatible.
+    /// Selects the conversion in updateToolHistoryRealCounts: 1 for calculate_WaveCal, any
+    /// other value for calculate_PolyCal.
     /// </summary>
-    protected int algorithmSelectionIndex;
-    protected int deviceID;
-    protected int model;
-    protected int firmwareDateEncoding;
-    protected DateTime firmwareDate;
+    protected int algorithmSelectionIndex = 0; //switches for custom alg
+    protected int deviceID = 0x00;
+    protected int model = 0x01;
+    protected int firmwareDateEncoding = 20151006;
+    protected DateTime firmwareDate = new DateTime(2015, 10, 6);
     protected ulong sampleCapacity;
-    protected string boardType;
+    protected string boardType = "NXP121";
 
     // Memory layout
-    protected int numberOfChips;
-    protected int numberOfSectors;
-    protected int numberOfBlocks;
-    protected int numberOfPages;
-    protected int numberOfLines;
-    protected int blockSize;
-    protected int pageSize;
-    protected int lineSize;
-    protected int eepromSize;
-    protected int dataStartBlock;
+    protected int numberOfChips = 0x00;
+    protected int numberOfSectors = 0x00;
+    /// <summary>
+    /// These counts start at 0, so anything sized from them, such as makeFakeBadBlockTable, stays
+    /// empty until they are assigned.
+    /// </summary>
+    protected int numberOfBlocks = 0x00;
+    protected int numberOfPages = 0x00;
+    protected int numberOfLines = 0x00;
+    /// <summary>
+    /// Sets the length of the pattern buffer written to each block in test_FillEraseBlocks.
+    /// </summary>
+    protected int blockSize = 1024;
+    protected int pageSize = 1024;
+    protected int lineSize = 64;
+    protected int eepromSize = 512; //this is automatically detected in eepromInitialization()
+    protected int dataStartBlock = 0x0004;
     protected int toolDataSector;
     protected int eraseBlockChunk;
     protected int totalSamplesPerBlock;
@@ -90,12 +104,12 @@ public partial class genericMemoryTool
     protected ulong maximumIntervalDuration;
     protected double minimumSampleRate;
     protected uint maximumSampleRate;
-    protected int maximumPreAutoStartSampleRate;
-    protected int programStepSize;
-    protected int numberOfProgramSteps;
-    protected int maximumTriggersPerStep;
+    protected int maximumPreAutoStartSampleRate = 1024;
+    protected int programStepSize = 16;
+    protected int numberOfProgramSteps = 10; //subject to override by eeprom auto-detect
+    protected int maximumTriggersPerStep = 10; //subject to override by eeprom auto-detect
 
-    protected Dictionary<string, int> triggerTypesDictionary;
+    protected Dictionary<string, int> triggerTypesDictionary; //subject to override by eeprom auto-detect
     private Dictionary<string, int> triggerUnitsDictionary;
 
     protected int sampleLength;
@@ -113,30 +127,37 @@ public partial class genericMemoryTool
 
     // Device capability flags
     protected bool badBlockTableFlag;
-    protected bool accessiableEEPROM;
-    protected bool toolHistoryFlag;
-    protected bool jobStartTimeFlag;
-    protected bool diagnosticsFlag;
+    protected bool accessiableEEPROM = true; //this is automatically detected in eepromInitialization()
+    protected bool toolHistoryFlag = false;
+    protected bool jobStartTimeFlag = false;
+    protected bool diagnosticsFlag = false;
     protected bool formatRepliesFlag_Counter;
     protected bool formatRepliesFlag_Boolean;
-    protected bool sroFlag;
-    protected bool variableSamplingFlag;
+    protected bool sroFlag = false; //this is automatically detected in eepromInitialization()
+    protected bool variableSamplingFlag = true;
     protected bool totalLogTimeFlag;
-    protected bool memoryModeFlag;
-    protected bool datFileCompatible;
-    protected bool coefficientFileCompatible;
-    protected bool coefficientLock;
-    protected bool voltageFileFlag;
+    protected bool memoryModeFlag = false;
+    protected bool datFileCompatible = true;
+    protected bool coefficientFileCompatible = false;
+    protected bool coefficientLock = false;
+    protected bool voltageFileFlag = false;
     protected bool deviceSamplingRunTimeFlag;
     protected bool autoStartFlag;
-    protected bool eepromCalibrationTrigger;
+    protected bool eepromCalibrationTrigger; //new auto type on legacy tool
     protected bool localJobProgramFlag;
-    protected bool testAutoStartFlag;
+    protected bool testAutoStartFlag = false;
 
     // Tool history
+    /// <summary>
+    /// Width in bytes of each stored count in a history record; it must be 1 to 4 to fit the
+    /// 4-byte buffer.
+    /// </summary>
     protected int rawPressureSampleSize_ToolHistory;
     protected int rawTemperatureSampleSize_ToolHistory;
-    protected int maximumToolHistoryEntries;
+    /// <summary>
+    /// insertToolHistoryEntry drops the oldest entries beyond this count.
+    /// </summary>
+    protected int maximumToolHistoryEntries = 512;
 
     // Jobs
     protected List<job> jobList;
@@ -175,6 +196,9 @@ public partial class genericMemoryTool
     // Calibration and overrating
     public int calibrationExpirationDays;
     public bool calibrationExpired;
+    /// <summary>
+    /// Added to the calibrated maximums before a history value counts as over range.
+    /// </summary>
     public double pressureOverratingTolerance;
     public double temperatureOverratingTolerance;
     public bool maxTemperatureExceeded;
@@ -187,6 +211,9 @@ public partial class genericMemoryTool
     protected List<diagnosticObject> diagnosticsTestsList;
 
     protected List<historyEntry> toolHistoryList;
+    /// <summary>
+    /// Runs parallel to jobList; parseJobStartTimeList pads it out to jobList.Count.
+    /// </summary>
     protected List<double> jobStartTimeList;
     /// <summary>
     /// Null after initialization, and only a deep copy turns it into an empty list.

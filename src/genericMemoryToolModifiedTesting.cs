@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Gateway;
 
+namespace Gateway.Device_Classes.Memory_Tools;
 public partial class genericMemoryTool
 {
 
@@ -430,7 +431,7 @@ public partial class genericMemoryTool
 
 			if (comPortOpened)
 			{
-                if (_sendData(comPortNumber, _testRealTimeClockCommand(4, out responseTypeEnumeration, out bytesToExpect), "Test Real Time Clock", 4))
+                if (_sendData(comPortNumber, _testRealTimeClockCommand(4, out responseTypeEnumeration, out bytesToExpect), "Test Real Time Clock", 4, 0, maxMessageRetries, true))
 				{
 					currentProgressStep++;
 					updateProgressBar(Convert.ToInt16((currentProgressStep / totalProgressSteps) * 100));

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 #region historyEntry
 
+namespace Gateway;
 /// <summary>
 /// Holder for entries pulled from historyEntryObject.
 /// </summary>

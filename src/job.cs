@@ -5,6 +5,7 @@ using Microsoft.VisualBasic;
 using System.Collections.Generic;
 using System.Diagnostics.Eventing;
 
+namespace Gateway;
 /// <summary>
 /// One downloaded logging session. Each copy built by deepCopy gets its own lists, history entry
 /// and program, but the value fields and strings are copied as they stand.

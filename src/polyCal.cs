@@ -5,6 +5,7 @@ using System.Globalization;
 
 #region polycal
 
+namespace Gateway;
 /// <summary>
 /// Stores Transform Coefficients.  (Z, Pressure, Temperature)
 /// </summary>

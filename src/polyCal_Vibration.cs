@@ -5,6 +5,7 @@ using System.Globalization;
 
 #region polycal_Vibration
 
+namespace Gateway;
 /// <summary>
 /// Stores Transform Coefficients.  (Z, Vibration, Temperature)
 /// </summary>

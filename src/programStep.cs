@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
+namespace Gateway;
 public class programStep
 {
     public uint mode;
@@ -53,6 +54,7 @@ public class programStep
 
     public class SchedulerTrigger
     {
+        public static class TriggerType { public const int TimeTrigger = 0; }
         public SchedulerTrigger(int type, double exitThreshold, int nextStep)
         {
             this.type = type;

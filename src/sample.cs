@@ -1,5 +1,6 @@
 using System;
 
+namespace Gateway;
 public class sample
 {
     public double realPressure;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class debugPlusForm : Form

@@ -2,11 +2,10 @@ using System.Collections.Generic;
 using System.Globalization;
 
 using Gateway.Device_Classes.Memory_Tools;
-using FileHandlingSupport;
 
 namespace Gateway
 {
-    namespace Device_Classes
+    namespace Device_Classes.Memory_Tools
     {
         internal class HalfInchCurrentDrawFile : genericCurrentDrawFile
         {

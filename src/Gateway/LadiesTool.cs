@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using Gateway.Device_Classes.Memory_Tools;
-using Gateway.Device_Classes.Support;
-using Gateway.Device_Classes.Support.ToolSpecific;
-using Gateway.Device_Classes.Support.CalibrationSpecific;
 
 namespace Gateway
 {

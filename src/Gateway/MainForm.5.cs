@@ -5,6 +5,7 @@ using System.IO;
 using System.Media;
 using System.Linq;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class mainForm : Form

@@ -7,7 +7,6 @@ using System.Xml.Schema;
 using System.Drawing.Printing;
 using System.Linq;
 using System.IO;
-using INIFile;
 using System.Drawing;
 using System.Management.Instrumentation;
 using Gateway;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class debugForm : Form

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO.Ports;
 using System.IO;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class diagnosticsForm : Form
@@ -765,7 +766,7 @@ namespace Gateway
         private void startBtn_Click(object sender, EventArgs e)
         {
             // The test grid is rebuilt from the device's test list once this call returns.
-            mainFormInstance.runDiagnosticTects();
+            mainFormInstance.connectedMemoryTool.runDiagnosticTests(mainFormInstance.GlobalComPortNumber);
             updateDiagnosticTests(mainFormInstance.connectedMemoryTool.DiagnosticsTestsList);
         }
         private void exportDiagnosticBtn_Click(object sender, EventArgs e)

@@ -5,7 +5,7 @@ using System.IO;
 
 using System.Windows.Forms.DataVisualization.Charting;
 
-namespace Gateway
+namespace Gateway.Device_Classes.Memory_Tools
 {
     public partial class genericMemoryTool
     {

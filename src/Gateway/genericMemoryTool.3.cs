@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 
 
-namespace Gateway
+namespace Gateway.Device_Classes.Memory_Tools
 {
     public partial class genericMemoryTool
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Gateway.Device_Classes.Memory_Tools;
 
-namespace Gateway
+namespace Gateway.Device_Classes.Memory_Tools
 {
     public partial class genericMemoryTool
     {

@@ -6,13 +6,7 @@ using System.Management;
 using Microsoft.VisualBasic;
 
 
-using SharpCore.Communication;
-using SharpCore.Communication.TCP;
-using SharpCore.Communication.Serial;
-using SharpCore.Packets.In;
-using SharpCore.Packets.Out;
 
-using ComPortDetection;
 
 namespace Gateway
 {

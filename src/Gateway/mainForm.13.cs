@@ -10,6 +10,7 @@ using Microsoft.VisualBasic;
 using System.Media;
 using System.Windows.Forms.DataVisualization.Charting;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class mainForm : System.Windows.Forms.Form

@@ -12,6 +12,7 @@ using System.Management;
 using System.Windows.Forms.DataVisualization.Charting;
 
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class mainForm : Form

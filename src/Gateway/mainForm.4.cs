@@ -14,8 +14,6 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 using System.Windows.Forms.DataVisualization;
 
-using NativeWifi;
-using Gateway.My;
 using Microsoft.VisualBasic;
 
 using System.Management.Instrumentation;

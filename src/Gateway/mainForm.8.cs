@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic.Devices;
 using System.Windows.Forms.DataVisualization.Charting;
-using Gateway.HelperClasses;
 
 namespace Gateway
 {

@@ -16,6 +16,7 @@ using System.Xml.XPath;
 using System.Reflection.Emit;
 using System.Linq;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class mainForm : Form

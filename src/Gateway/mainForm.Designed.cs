@@ -8,6 +8,7 @@ using System.Linq.Expressions;
 using System.CodeDom.Compiler;
 using System.Windows.Forms.VisualStyles;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class mainForm : Form

@@ -8,6 +8,7 @@ using System.Net.NetworkInformation;
 using System.Management;
 using Microsoft.Win32;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
 public partial class mainForm : Form

@@ -1070,11 +1070,11 @@ namespace Gateway
                 // are written to the same file name.
                 if (superUser)
                 {
-                    resourceData = global::Gateway.Properties.generalResource.Gateway_Plus_User_Manual;
+                    resourceData = global::Gateway.generalResource.Gateway_Plus_User_Manual;
                 }
                 else
                 {
-                    resourceData = global::Gateway.Properties.generalResource.Gateway_User_Manual;
+                    resourceData = global::Gateway.generalResource.Gateway_User_Manual;
                 }
                 using (System.IO.MemoryStream Stream = new System.IO.MemoryStream(resourceData))
                 {

@@ -556,8 +556,6 @@ namespace Gateway
                     catch (IndexOutOfRangeException)
                     {
                         //this happens when data left to fill the byte array with runs out
-                        // first blockList.Add adds in the existing block through (file data length % block size)th block
-                        blockList.Add(myBlock);
                     }
                     //Add the block into our block list. output will be a 2-d array where [n][] goes to nth block, [][n] goes to nth byte within the block
                     blockList.Add(myBlock);
@@ -667,7 +665,7 @@ namespace Gateway
             byte[] myBlock; //we use the block process to go through the sectors.
             int startIndex = 0;
             int endIndex = 0;
-            startIndex = myJob.startChip * imageTool.NumberOfSectors + myJob.startSector * imageTool.NumberOfSectors + myJob.startBlock;
+            startIndex = myJob.startChip * imageTool.NumberOfSectors + myJob.startSector * imageTool.NumberOfBlocks + myJob.startBlock;
             endIndex = myJob.endChip * imageTool.NumberOfSectors + myJob.endSector * imageTool.NumberOfBlocks + myJob.endBlock;
             for (int i = startIndex; i < endIndex; i++)
             {

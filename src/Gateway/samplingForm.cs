@@ -14,6 +14,7 @@ using Microsoft.Win32;
 using System.Security.Cryptography;
 
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     #region sampling form

@@ -1001,7 +1001,7 @@ namespace Gateway
             // whether or not it reported an error.
             mainFormInstance.disableCommunicationControls();
             mainFormInstance.disableControls();
-            mainFormInstance.backupDeviceInformation(out tmpError);
+            mainFormInstance.backupDeviceInformation(ref tmpError);
             // The completion message appears only when no error is reported. The failure path
             // shows nothing from here.
             if (!tmpError)

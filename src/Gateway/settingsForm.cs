@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Solvelix;
 
 namespace Gateway
 {

@@ -125,8 +125,8 @@ namespace Gateway
                 this.mainFormInstance.TimeFormatSelectionIndex = 0;
                 this.mainFormInstance.TimeFilterSelectionIndex = 0;
                 // These match the editor defaults set above: tolerance 0 and filter 1.
-                this.mainFormInstance.TimeFilterToleranceSecondsValue = 0.0;
-                this.mainFormInstance.TimeFilterSecondsValue = 1.0;
+                this.mainFormInstance.TimeFilterToleranceSecondsValue = 0;
+                this.mainFormInstance.TimeFilterSecondsValue = 1;
             }
             if (this.mainFormInstance.EnableDataSmoothing)
             {

@@ -18,6 +18,7 @@ using System.Resources;
 
 #endregion
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class simpleModeMainForm : System.Windows.Forms.Form

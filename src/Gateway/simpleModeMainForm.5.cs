@@ -8,6 +8,7 @@ using System.IO.Ports;
 using System.Timers;
 using System.Xml.Serialization;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class simpleModeMainForm : Form

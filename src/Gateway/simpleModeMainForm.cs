@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Timers;
 using System.Threading;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
 	public partial class simpleModeMainForm : System.Windows.Forms.Form
@@ -179,7 +180,6 @@ namespace Gateway
         private System.Windows.Forms.TextBox txtEdit;
 
 
-		private System.ComponentModel.IContainer components;
 		/// <summary>
 		/// disposing is true for an explicit Dispose call and false when the finalizer runs; only
 		/// in the first case may managed objects such as the container be touched.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using Gateway.Device_Classes.Memory_Tools;
 namespace Gateway
 {
     public partial class toolHistoryForm : Form

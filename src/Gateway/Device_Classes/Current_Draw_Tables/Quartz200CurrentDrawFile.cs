@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 
-namespace Gateway.Device_Classes.Current_Draw_Tables {
+namespace Gateway.Device_Classes.Memory_Tools {
     class Quartz200CurrentDrawFile: genericCurrentDrawFile {
         public Quartz200CurrentDrawFile()
             : base() {

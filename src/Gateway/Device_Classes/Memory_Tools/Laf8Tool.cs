@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using Gateway.Helper_Classes;
 
 namespace Gateway.Device_Classes.Memory_Tools
 {

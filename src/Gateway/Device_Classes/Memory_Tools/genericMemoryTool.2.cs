@@ -9,57 +9,8 @@ namespace Gateway.Device_Classes.Memory_Tools
     /// their byte layouts. The program, job and calibration methods here are defaults that return
     /// empty values or pass input through until a model overrides them.
     /// </summary>
-    public class genericMemoryTool
+    public partial class genericMemoryTool
     {
-        #region Variables
-
-        /// <summary>
-        /// Selects the conversion in updateToolHistoryRealCounts: 1 for calculate_WaveCal, any
-        /// other value for calculate_PolyCal.
-        /// </summary>
-        protected int algorithmSelectionIndex;
-        protected ulong sampleCapacity;
-        protected int blockSize;
-        protected int pageSize;
-        protected double timeIncrement;
-        protected ulong maximumIntervalDuration;
-        protected bool toolHistoryFlag;
-        protected bool jobStartTimeFlag;
-        protected bool coefficientLock;
-        /// <summary>
-        /// Width in bytes of each stored count in a history record; it must be 1 to 4 to fit the
-        /// 4-byte buffer.
-        /// </summary>
-        protected int rawPressureSampleSize_ToolHistory;
-        protected int rawTemperatureSampleSize_ToolHistory;
-        /// <summary>
-        /// insertToolHistoryEntry drops the oldest entries beyond this count.
-        /// </summary>
-        protected int maximumToolHistoryEntries;
-        protected List<job> jobList;
-        /// <summary>
-        /// Added to the calibrated maximums before a history value counts as over range.
-        /// </summary>
-        public double pressureOverratingTolerance;
-        public double temperatureOverratingTolerance;
-        public bool maxTemperatureExceeded;
-        public bool maxPressureExceeded;
-        protected List<historyEntry> toolHistoryList;
-        /// <summary>
-        /// Runs parallel to jobList; parseJobStartTimeList pads it out to jobList.Count.
-        /// </summary>
-        protected List<double> jobStartTimeList;
-        /// <summary>
-        /// Culture for numeric text in the identity block. Parsing and writing both use it, so the
-        /// stored form does not depend on the PC's regional settings.
-        /// </summary>
-        protected CultureInfo englishCanadaCultureInfo;
-
-        public deviceInfoObject deviceInfo;
-        public calibrationObject calibrationInfo;
-
-        #endregion
-
         //parse the device information from starting @ block 0
         protected virtual void parseDeviceInformation(byte[] blockData)
         {

@@ -7,18 +7,14 @@ namespace Gateway.Device_Classes.Memory_Tools
     /// <summary>
     /// Holds the calibration data read from a device, and the models built from it.
     /// </summary>
-    public class genericMemoryTool
+    public partial class genericMemoryTool
     {
-        protected CultureInfo englishCanadaCultureInfo;
-
-        public calibrationObject calibrationInfo;
-
         /// <summary>
         /// Parses a calibration .dat block: the serial number and date line, the label line, the
         /// fit-order line and the units line. The numeric table follows, four values per row. Each
         /// header line is kept verbatim, and the results fill calibrationInfo and its datFile.
         /// </summary>
-        protected virtual bool parseCalibrationFileDat(byte[] calibrationBlock)
+        protected internal virtual bool parseCalibrationFileDat(byte[] calibrationBlock)
         {
             string cTemp = "";
             string header = "";

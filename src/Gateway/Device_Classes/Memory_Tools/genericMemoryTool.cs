@@ -1547,7 +1547,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                                         return false;
                                     }
 
-                                    parseJobHeader(jobHeader, out contiguous, chip, sector, block);
+                                    parseJobHeader(jobHeader, ref contiguous, chip, sector, block);
 
                                     if (!contiguous)
                                     {

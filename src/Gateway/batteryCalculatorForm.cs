@@ -401,7 +401,7 @@ namespace Gateway
             if (toolTypeComboBox.Items.Count > 0)
             {
                 count = toolTypeComboBox.Items.Count;
-                for (int i = 1; i < count; i++)
+                for (int i = 0; i < count; i++)
                 {
                     toolTypeComboBox.Items.RemoveAt(0);
                 }

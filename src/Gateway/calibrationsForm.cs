@@ -91,7 +91,6 @@ namespace Gateway
                 grid.DefaultCellStyle.BackColor = mainFormInstance.TableBackgroundColor;
                 grid.DefaultCellStyle.SelectionForeColor = mainFormInstance.TableSelectionForeColor;
                 grid.DefaultCellStyle.SelectionBackColor = mainFormInstance.TableSelectionBackColor;
-                grid.BackgroundColor = mainFormInstance.TableBackgroundColor;
             }
         }
 

@@ -1416,7 +1416,7 @@ namespace Gateway.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("5")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.05")]
         public decimal settings_pressureErrorTollerance {
             get {
                 return ((decimal)(this["settings_pressureErrorTollerance"]));
@@ -1860,7 +1860,7 @@ namespace Gateway.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool settings_temperatureAbsoluteValue {
             get {
                 return ((bool)(this["settings_temperatureAbsoluteValue"]));
@@ -1872,7 +1872,7 @@ namespace Gateway.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("5")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public decimal settings_temperatureErrorTollerance {
             get {
                 return ((decimal)(this["settings_temperatureErrorTollerance"]));
@@ -1884,7 +1884,7 @@ namespace Gateway.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool settings_temperatureFullScalePercentage {
             get {
                 return ((bool)(this["settings_temperatureFullScalePercentage"]));
@@ -2160,7 +2160,7 @@ namespace Gateway.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public int settings_userLevelSelectIndex {
             get {
                 return ((int)(this["settings_userLevelSelectIndex"]));

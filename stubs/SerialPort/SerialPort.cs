@@ -5,7 +5,7 @@
 // stubs/gaugeStandIn/gaugeStandIn.py makes), reads it on a thread of its own and raises
 // DataReceived from that thread for each chunk that arrives, as the framework raises it on a
 // thread other than the UI thread. Line settings (baud rate, parity, ...) are kept but have no
-// effect: the link is a pseudo-terminal, set raw by the program on its other end.
+// effect: the link is a pseudo-terminal, which the stand-in gauge on its other end sets raw.
 // Defined in the framework's namespace, so the program's own code uses it unchanged (the compiler
 // takes a type in source over the referenced one, warning CS0436, which the project silences).
 using System.Collections.Generic;

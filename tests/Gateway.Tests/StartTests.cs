@@ -4,6 +4,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+// Windows Forms under Mono keeps one process-wide state (Application.OpenForms, the X11 driver); test classes that
+// open windows must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Gateway.Tests
 {
     public class StartTests

@@ -38,6 +38,7 @@ namespace System.IO.Ports
         {
             public FileStream readStream;
             public FileStream writeStream;
+            public int fd;
             public Thread reader;
             public volatile bool closing;
             public readonly List<byte> inBuffer = new List<byte>();
@@ -177,6 +178,7 @@ namespace System.IO.Ports
                 s.readStream.Dispose();
                 throw;
             }
+            s.fd = s.readStream.SafeFileHandle.DangerousGetHandle().ToInt32();
             s.reader = new Thread(() => readLoop(s));
             s.reader.IsBackground = true;
             s.reader.Name = "SerialPort " + portName;
@@ -252,11 +254,19 @@ namespace System.IO.Ports
             s.writeStream.Flush();
         }
 
+        /// <summary>
+        /// Drops what has been received, and, as the framework's purge of the driver's buffer does,
+        /// what is waiting in the device and not yet read.
+        /// </summary>
         public void DiscardInBuffer()
         {
             session s = openSession();
+            byte[] chunk = new byte[4096];
             lock (s.inBuffer)
             {
+                while (waiting(s, 0) && s.readStream.Read(chunk, 0, chunk.Length) > 0)
+                {
+                }
                 s.inBuffer.Clear();
             }
         }
@@ -280,6 +290,17 @@ namespace System.IO.Ports
         private const short POLLIN = 1;
 
         /// <summary>
+        /// True when the device has bytes to read (or has hung up) within timeout milliseconds.
+        /// </summary>
+        private static bool waiting(session s, int timeout)
+        {
+            pollfd[] fds = new pollfd[1];
+            fds[0].fd = s.fd;
+            fds[0].events = POLLIN;
+            return poll(fds, 1, timeout) > 0;
+        }
+
+        /// <summary>
         /// Waits for bytes with poll, so a closing port never leaves a read blocked on the device,
         /// moves what arrives into the session's buffer and raises DataReceived once it holds
         /// ReceivedBytesThreshold bytes. The handler runs on this thread, so no bytes are added
@@ -289,34 +310,36 @@ namespace System.IO.Ports
         private void readLoop(session s)
         {
             byte[] chunk = new byte[4096];
-            pollfd[] fds = new pollfd[1];
-            fds[0].fd = s.readStream.SafeFileHandle.DangerousGetHandle().ToInt32();
-            fds[0].events = POLLIN;
             try
             {
                 while (!s.closing)
                 {
-                    fds[0].revents = 0;
-                    if (poll(fds, 1, 50) <= 0 || s.closing)
+                    if (!waiting(s, 50) || s.closing)
                     {
                         continue;
                     }
-                    int n = s.readStream.Read(chunk, 0, chunk.Length);
-                    if (n <= 0)
-                    {
-                        break;
-                    }
-                    int waiting;
+                    int n;
+                    int received;
                     lock (s.inBuffer)
                     {
+                        // DiscardInBuffer may have taken the bytes meanwhile; the read must not block.
+                        if (!waiting(s, 0))
+                        {
+                            continue;
+                        }
+                        n = s.readStream.Read(chunk, 0, chunk.Length);
                         for (int i = 0; i < n; i++)
                         {
                             s.inBuffer.Add(chunk[i]);
                         }
-                        waiting = s.inBuffer.Count;
+                        received = s.inBuffer.Count;
+                    }
+                    if (n <= 0)
+                    {
+                        break;
                     }
                     SerialDataReceivedEventHandler handler = DataReceived;
-                    if (handler != null && !s.closing && waiting >= Math.Max(1, ReceivedBytesThreshold))
+                    if (handler != null && !s.closing && received >= Math.Max(1, ReceivedBytesThreshold))
                     {
                         try
                         {

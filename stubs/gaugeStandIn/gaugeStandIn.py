@@ -16,7 +16,8 @@ checked as they build and check them:
 
   00 version (in :EPC)  device ID, model, firmware date (days since 1899-12-30, high byte first)
   01 null               02 sample (temperature, pressure, time in 1/100 s from its own clock)
-  04 erase 64 KiB unit  08 format (erase all, rewrite the bad block tables, one reply per sector)
+  04 erase 64 KiB unit  08 format (erase all, rewrite the bad block tables; an echo, then
+                        --format-replies sector replies, as HadesTool counts them)
   10 read line (64 B)   20 write line (64 B)   40 read block (8192 B)
   69 real-time clock test (echo, then pass)    96 bootloader (acknowledged, nothing else)
   BA read whole EEPROM  BB read EEPROM byte    BC write EEPROM byte
@@ -24,7 +25,8 @@ checked as they build and check them:
 Flash (2 chips x sectors x 256 blocks x 8192 bytes, sectors from the model as HadesTool computes
 them) and the 256-byte EEPROM are kept in the image file, flash first; a missing image is made
 blank (all 0xFF, every chip's bad block table in block 0 saying all blocks good). What the program
-writes is written through to the file, so it survives a restart.
+writes is written through to the file, so it survives a restart. Replies the program does not take
+(its port closed) are dropped after a second, as on a line with nobody listening.
 
 Usage: python3 gaugeStandIn.py IMAGE [--folder DIR] [--port N] [--device-id 208|177]
        [--model M] [--firmware-date DAYS] [--format-replies K]
@@ -236,27 +238,48 @@ def main():
     print('gauge stand-in: device ID %d, model %d, %s -> %s, image %s'
           % (gauge.device_id, gauge.model, link, os.ttyname(slave), args.image), flush=True)
 
+    os.set_blocking(master, False)
     buf = bytearray()
-    pending = []  # (due time, bytes)
+    pending = []  # (due time, bytes) not yet sent
+    out = bytearray()  # bytes due and not yet taken by the pseudo-terminal
+    stalled = None  # since when out has not moved
     while True:
-        timeout = max(0.0, pending[0][0] - time.monotonic()) if pending else None
-        ready, _, _ = select.select([master], [], [], timeout)
+        now = time.monotonic()
+        timeout = max(0.0, pending[0][0] - now) if pending else None
+        if out:
+            timeout = 0.05
+        ready, writable, _ = select.select([master], [master] if out else [], [], timeout)
         if ready:
-            buf += os.read(master, 65536)
+            try:
+                buf += os.read(master, 65536)
+            except BlockingIOError:
+                pass
             while True:
                 cmd, used = take_command(buf)
                 del buf[:used]
                 if cmd is None:
                     break
                 due = max([time.monotonic()] + [p[0] for p in pending])
-                for delay, data in gauge.handle(cmd):
+                try:
+                    replies = gauge.handle(cmd)
+                except IndexError:
+                    replies = []  # a command too short for its type is ignored
+                for delay, data in replies:
                     due += delay
                     pending.append((due, data))
         while pending and pending[0][0] <= time.monotonic():
-            data = pending.pop(0)[1]
-            while data:
-                data = data[os.write(master, data):]
-
+            out += pending.pop(0)[1]
+        if out:
+            try:
+                del out[:os.write(master, out)]
+                stalled = None
+            except BlockingIOError:
+                # Nobody reads the port (the program has closed it): after a second the rest goes
+                # nowhere, as on a serial line with no one listening.
+                stalled = stalled or time.monotonic()
+                if time.monotonic() - stalled > 1.0:
+                    out.clear()
+                    stalled = None
 
 if __name__ == '__main__':
     main()

@@ -56,24 +56,31 @@ namespace Gateway.Tests
 
         // Answers the program's file dialogs, in order, with the given files, the way a user types
         // a name and presses Open (Mono's dialog). Any other window that pops up (a message box)
-        // is closed and its text kept, so a failing step shows instead of hanging the test.
+        // is closed and its text kept, and the dialogs after it are cancelled, so a failing step
+        // shows instead of hanging the test.
         static System.Windows.Forms.Timer answerFileDialogs(Queue<string> files, List<string> unexpected)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (dialog == null)
                     return;
-                Button open = allControls(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
-                if (open != null && files.Count > 0)
+                List<Control> controls = allControls(dialog).ToList();
+                Button open = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                Button cancel = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Cancel");
+                if (open != null && files.Count > 0 && unexpected.Count == 0)
                 {
-                    allControls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = files.Dequeue();
-                    open.PerformClick();
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = files.Dequeue();
+                    dialog.BeginInvoke(new Action(open.PerformClick));
+                }
+                else if (open != null && cancel != null)
+                {
+                    dialog.BeginInvoke(new Action(cancel.PerformClick));
                 }
                 else
                 {
-                    unexpected.Add(dialog.Text + ": " + string.Join(" ", allControls(dialog).Select(c => c.Text)));
+                    unexpected.Add(dialog.Text + ": " + string.Join(" ", controls.Select(c => c.Text)));
                     dialog.Close();
                 }
             };

@@ -1,3 +1,8 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Gateway.Tests
@@ -5,6 +10,51 @@ namespace Gateway.Tests
     public class UnitConversionTests
     {
         private readonly unitConversion conversion = new unitConversion();
+
+        private static T find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        // The converter lists react to Click, as a mouse click raises it.
+        private static void click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void UnitConverterOpenedFromTheMainWindowConvertsPressure()
+        {
+            Exception failure = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    mainForm main = new mainForm();
+                    main.displayUnitConverterForm();
+                    Form converter = Application.OpenForms.OfType<unitConverterForm>().Single();
+
+                    ListBox categories = find<ListBox>(converter, "catagorylistBox");
+                    categories.SelectedIndex = 0;   // pressure
+                    click(categories);
+                    ListBox units = find<ListBox>(converter, "unitslistBox");
+                    units.SelectedIndex = 0;        // psi
+                    click(units);
+                    find<NumericUpDown>(converter, "valueEdit").Value = 100;
+
+                    string[] lines = find<RichTextBox>(converter, "conversionRichTextBox").Text.Split('\n');
+                    Assert.Contains("( " + Math.Round(689.4757293, 4) + " )", lines[1]);   // kPa
+                    Assert.Contains("( " + Math.Round(6.894757293, 4) + " )", lines[2]);   // bar
+                    Assert.Contains("( " + Math.Round(5171.493257, 4) + " )", lines[5]);   // torr
+                }
+                catch (Exception e) { failure = e; }
+                finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); } }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            Assert.True(failure == null, failure?.ToString());
+        }
 
         [Fact]
         public void PressureAtAKnownPointAndBack()

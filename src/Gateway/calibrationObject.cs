@@ -11,8 +11,9 @@ namespace Gateway
     {
         // Fields, not properties: the parsers pass calibrationsOk by ref and out.
         public bool calibrationsOk = false;
-        // Nothing has been read from a gauge yet.
-        public bool calibrationsBlank = true;
+        // Set by a gauge read that finds the calibration memory empty; calibrations loaded from
+        // files are never blank.
+        public bool calibrationsBlank = false;
 
         public string serialNumber = "";
         // 30 Dec 1899 (OA date 0) marks "no date".

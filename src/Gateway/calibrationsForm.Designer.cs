@@ -68,16 +68,16 @@ namespace Gateway
             this.serialNumberLbl.BackColor = System.Drawing.Color.Transparent;
             this.serialNumberLbl.Location = new System.Drawing.Point(12, 12);
             this.serialNumberLbl.Name = "serialNumberLbl";
-            this.serialNumberLbl.Size = new System.Drawing.Size(110, 15);
+            this.serialNumberLbl.Size = new System.Drawing.Size(150, 15);
             this.serialNumberLbl.TabIndex = 0;
             this.serialNumberLbl.Text = "Serial Number:";
             // 
             // serialNumberLbl2
             // 
             this.serialNumberLbl2.BackColor = System.Drawing.Color.Transparent;
-            this.serialNumberLbl2.Location = new System.Drawing.Point(124, 12);
+            this.serialNumberLbl2.Location = new System.Drawing.Point(164, 12);
             this.serialNumberLbl2.Name = "serialNumberLbl2";
-            this.serialNumberLbl2.Size = new System.Drawing.Size(150, 15);
+            this.serialNumberLbl2.Size = new System.Drawing.Size(300, 15);
             this.serialNumberLbl2.TabIndex = 1;
             this.serialNumberLbl2.Text = "";
             // 
@@ -86,16 +86,16 @@ namespace Gateway
             this.calibrationDateLbl.BackColor = System.Drawing.Color.Transparent;
             this.calibrationDateLbl.Location = new System.Drawing.Point(12, 34);
             this.calibrationDateLbl.Name = "calibrationDateLbl";
-            this.calibrationDateLbl.Size = new System.Drawing.Size(110, 15);
+            this.calibrationDateLbl.Size = new System.Drawing.Size(150, 15);
             this.calibrationDateLbl.TabIndex = 2;
             this.calibrationDateLbl.Text = "Calibration Date:";
             // 
             // calibrationDateLbl2
             // 
             this.calibrationDateLbl2.BackColor = System.Drawing.Color.Transparent;
-            this.calibrationDateLbl2.Location = new System.Drawing.Point(124, 34);
+            this.calibrationDateLbl2.Location = new System.Drawing.Point(164, 34);
             this.calibrationDateLbl2.Name = "calibrationDateLbl2";
-            this.calibrationDateLbl2.Size = new System.Drawing.Size(150, 15);
+            this.calibrationDateLbl2.Size = new System.Drawing.Size(300, 15);
             this.calibrationDateLbl2.TabIndex = 3;
             this.calibrationDateLbl2.Text = "";
             // 
@@ -104,16 +104,16 @@ namespace Gateway
             this.minimumPressureLbl.BackColor = System.Drawing.Color.Transparent;
             this.minimumPressureLbl.Location = new System.Drawing.Point(12, 56);
             this.minimumPressureLbl.Name = "minimumPressureLbl";
-            this.minimumPressureLbl.Size = new System.Drawing.Size(110, 15);
+            this.minimumPressureLbl.Size = new System.Drawing.Size(150, 15);
             this.minimumPressureLbl.TabIndex = 4;
             this.minimumPressureLbl.Text = "Min Pressure:";
             // 
             // minimumPressureLbl2
             // 
             this.minimumPressureLbl2.BackColor = System.Drawing.Color.Transparent;
-            this.minimumPressureLbl2.Location = new System.Drawing.Point(124, 56);
+            this.minimumPressureLbl2.Location = new System.Drawing.Point(164, 56);
             this.minimumPressureLbl2.Name = "minimumPressureLbl2";
-            this.minimumPressureLbl2.Size = new System.Drawing.Size(150, 15);
+            this.minimumPressureLbl2.Size = new System.Drawing.Size(120, 15);
             this.minimumPressureLbl2.TabIndex = 5;
             this.minimumPressureLbl2.Text = "";
             // 
@@ -122,52 +122,52 @@ namespace Gateway
             this.maximumPressureLbl.BackColor = System.Drawing.Color.Transparent;
             this.maximumPressureLbl.Location = new System.Drawing.Point(12, 78);
             this.maximumPressureLbl.Name = "maximumPressureLbl";
-            this.maximumPressureLbl.Size = new System.Drawing.Size(110, 15);
+            this.maximumPressureLbl.Size = new System.Drawing.Size(150, 15);
             this.maximumPressureLbl.TabIndex = 6;
             this.maximumPressureLbl.Text = "Max Pressure:";
             // 
             // maximumPressureLbl2
             // 
             this.maximumPressureLbl2.BackColor = System.Drawing.Color.Transparent;
-            this.maximumPressureLbl2.Location = new System.Drawing.Point(124, 78);
+            this.maximumPressureLbl2.Location = new System.Drawing.Point(164, 78);
             this.maximumPressureLbl2.Name = "maximumPressureLbl2";
-            this.maximumPressureLbl2.Size = new System.Drawing.Size(150, 15);
+            this.maximumPressureLbl2.Size = new System.Drawing.Size(120, 15);
             this.maximumPressureLbl2.TabIndex = 7;
             this.maximumPressureLbl2.Text = "";
             // 
             // minimumTemperatureLbl
             // 
             this.minimumTemperatureLbl.BackColor = System.Drawing.Color.Transparent;
-            this.minimumTemperatureLbl.Location = new System.Drawing.Point(280, 56);
+            this.minimumTemperatureLbl.Location = new System.Drawing.Point(290, 56);
             this.minimumTemperatureLbl.Name = "minimumTemperatureLbl";
-            this.minimumTemperatureLbl.Size = new System.Drawing.Size(110, 15);
+            this.minimumTemperatureLbl.Size = new System.Drawing.Size(150, 15);
             this.minimumTemperatureLbl.TabIndex = 8;
             this.minimumTemperatureLbl.Text = "Min Temperature:";
             // 
             // minimumTemperatureLbl2
             // 
             this.minimumTemperatureLbl2.BackColor = System.Drawing.Color.Transparent;
-            this.minimumTemperatureLbl2.Location = new System.Drawing.Point(392, 56);
+            this.minimumTemperatureLbl2.Location = new System.Drawing.Point(442, 56);
             this.minimumTemperatureLbl2.Name = "minimumTemperatureLbl2";
-            this.minimumTemperatureLbl2.Size = new System.Drawing.Size(150, 15);
+            this.minimumTemperatureLbl2.Size = new System.Drawing.Size(110, 15);
             this.minimumTemperatureLbl2.TabIndex = 9;
             this.minimumTemperatureLbl2.Text = "";
             // 
             // maximumTemperatureLbl
             // 
             this.maximumTemperatureLbl.BackColor = System.Drawing.Color.Transparent;
-            this.maximumTemperatureLbl.Location = new System.Drawing.Point(280, 78);
+            this.maximumTemperatureLbl.Location = new System.Drawing.Point(290, 78);
             this.maximumTemperatureLbl.Name = "maximumTemperatureLbl";
-            this.maximumTemperatureLbl.Size = new System.Drawing.Size(110, 15);
+            this.maximumTemperatureLbl.Size = new System.Drawing.Size(150, 15);
             this.maximumTemperatureLbl.TabIndex = 10;
             this.maximumTemperatureLbl.Text = "Max Temperature:";
             // 
             // maximumTemperatureLbl2
             // 
             this.maximumTemperatureLbl2.BackColor = System.Drawing.Color.Transparent;
-            this.maximumTemperatureLbl2.Location = new System.Drawing.Point(392, 78);
+            this.maximumTemperatureLbl2.Location = new System.Drawing.Point(442, 78);
             this.maximumTemperatureLbl2.Name = "maximumTemperatureLbl2";
-            this.maximumTemperatureLbl2.Size = new System.Drawing.Size(150, 15);
+            this.maximumTemperatureLbl2.Size = new System.Drawing.Size(110, 15);
             this.maximumTemperatureLbl2.TabIndex = 11;
             this.maximumTemperatureLbl2.Text = "";
             // 

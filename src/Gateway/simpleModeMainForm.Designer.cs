@@ -1441,8 +1441,7 @@ namespace Gateway
             // 
             // simpleModeMainForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(624, 441);
             this.Controls.Add(this.operationsPanel);
             this.Controls.Add(this.setupPanel);

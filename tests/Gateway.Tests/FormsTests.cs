@@ -93,6 +93,10 @@ namespace Gateway.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "formsTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            // The dialogs open in the folder last used; the setting is put back afterwards.
+            object settings = typeof(mainForm).Assembly.GetType("Gateway.Properties.Settings").GetProperty("Default").GetValue(null);
+            PropertyInfo currentDirectory = settings.GetType().GetProperty("settings_currentDirectory");
+            object lastFolder = currentDirectory.GetValue(settings);
             try
             {
                 // A .dat table (real P, real T, raw P, raw T) with 1x1 fit orders, and the
@@ -120,6 +124,7 @@ namespace Gateway.Tests
 
                 onUiThread(() =>
                 {
+                    currentDirectory.SetValue(settings, folder);
                     mainForm main = new mainForm();
                     calibrationsForm calibrations = new calibrationsForm(main, main.connectedMemoryTool.calibrationInfo);
                     calibrations.Show();
@@ -151,6 +156,8 @@ namespace Gateway.Tests
             }
             finally
             {
+                currentDirectory.SetValue(settings, lastFolder);
+                settings.GetType().GetMethod("Save").Invoke(settings, null);
                 Directory.Delete(folder, true);
             }
         }

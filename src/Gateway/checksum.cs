@@ -78,21 +78,20 @@ namespace Gateway
 
         /// <summary>
         /// Modbus CRC over packet[startIndex] up to the two last bytes, written into those two
-        /// bytes high byte first like every other EPC field (the reply parsers name them CRC16High,
-        /// CRC16Low). EPC commands pass 4 to leave out the preamble.
+        /// bytes low byte first, as Modbus sends it. EPC commands pass 4 to leave out the preamble.
         /// </summary>
         public byte[] appendCRC16_Modbus(byte[] packet, int startIndex)
         {
             UInt16 crc = computeCRC16_Modbus(packet, startIndex, packet.Length - 2);
 
-            packet[packet.Length - 2] = (byte)(crc >> 8);
-            packet[packet.Length - 1] = (byte)(crc & 0xFF);
+            packet[packet.Length - 2] = (byte)(crc & 0xFF);
+            packet[packet.Length - 1] = (byte)(crc >> 8);
 
             return packet;
         }
 
         /// <summary>
-        /// True when the last two bytes, high byte first, hold the Modbus CRC of the bytes before
+        /// True when the last two bytes, low byte first, hold the Modbus CRC of the bytes before
         /// them. EPC replies are checked without their preamble.
         /// </summary>
         public bool checkCRC16_Modbus(byte[] packet)
@@ -104,7 +103,7 @@ namespace Gateway
 
             UInt16 crc = computeCRC16_Modbus(packet, 0, packet.Length - 2);
 
-            return packet[packet.Length - 2] == (byte)(crc >> 8) && packet[packet.Length - 1] == (byte)(crc & 0xFF);
+            return packet[packet.Length - 2] == (byte)(crc & 0xFF) && packet[packet.Length - 1] == (byte)(crc >> 8);
         }
 
         /// <summary>

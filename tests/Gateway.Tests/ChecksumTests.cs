@@ -21,14 +21,14 @@ namespace Gateway.Tests
         [Fact]
         public void Crc16ModbusOfCheckStringIs4B37()
         {
-            // Two slots for the CRC at the end, filled high byte first.
+            // Two slots for the CRC at the end, filled low byte first.
             byte[] packet = new byte[check.Length + 2];
             check.CopyTo(packet, 0);
 
             new checksum().appendCRC16_Modbus(packet, 0);
 
-            Assert.Equal(0x4B, packet[9]);
-            Assert.Equal(0x37, packet[10]);
+            Assert.Equal(0x37, packet[9]);
+            Assert.Equal(0x4B, packet[10]);
             Assert.True(new checksum().checkCRC16_Modbus(packet));
             packet[0] ^= 1;
             Assert.False(new checksum().checkCRC16_Modbus(packet));

@@ -1,4 +1,4 @@
 using System.Runtime.CompilerServices;
 
-// The test project reaches the settings and resource classes, which are internal.
+// The test project reaches the internal classes: settings, resources and the device layer's tool classes.
 [assembly: InternalsVisibleTo("Gateway.Tests")]

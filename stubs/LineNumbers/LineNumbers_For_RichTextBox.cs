@@ -45,7 +45,7 @@ namespace LineNumbers
 
         public LineNumbers_For_RichTextBox()
         {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
         }
 
         // The RichTextBox whose lines are numbered; the margin follows its scrolling, text and place.

@@ -49,27 +49,18 @@ namespace Gateway
         public void setFriendlyName(ref int id)
         {
             List<string> friendlyPortNameList = new List<string>();
-            try
+            // Only devices with no configuration error are listed, and only names containing
+            // "(COM" are kept, as in the main window's own scan.
+            using (System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_PnpEntity WHERE ConfigManagerErrorCode = 0"))
             {
-                // Only devices with no configuration error are listed, and only names containing
-                // "(COM" are kept, as in the main window's own scan.
-                using (System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_PnpEntity WHERE ConfigManagerErrorCode = 0"))
+                foreach (System.Management.ManagementObject pnpDevice in searcher.Get())
                 {
-                    foreach (System.Management.ManagementObject pnpDevice in searcher.Get())
+                    string deviceName = pnpDevice.GetPropertyValue("Name").ToString();
+                    if (deviceName.Contains("(COM"))
                     {
-                        string deviceName = pnpDevice.GetPropertyValue("Name").ToString();
-                        if (deviceName.Contains("(COM"))
-                        {
-                            friendlyPortNameList.Add(deviceName);
-                        }
+                        friendlyPortNameList.Add(deviceName);
                     }
                 }
-            }
-            catch
-            {
-                // Without WMI (Mono) the port names themselves are listed.
-                friendlyPortNameList.Clear();
-                friendlyPortNameList.AddRange(SerialPort.GetPortNames());
             }
             friendlyPortNameList.Sort();
             refreshPortList(friendlyPortNameList);

@@ -72,12 +72,7 @@ namespace Gateway
                 copy.toolPolyCal = toolPolyCal.deepCopy();
             }
 
-            // The interpolation tables are rebuilt from the copied .dat table.
-            if (toolWaveCal != null && copy.datFile != null)
-            {
-                bool built = false;
-                copy.toolWaveCal = new waveCal(copy.datFile, ref built);
-            }
+            // toolWaveCal is never changed once built, so the copy shares it.
 
             return copy;
         }

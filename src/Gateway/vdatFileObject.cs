@@ -21,7 +21,7 @@ namespace Gateway
         public List<double> rawVibrationArray = new List<double>();
         public List<double> rawTemperatureArray = new List<double>();
 
-        // The limits start inverted so the first row set sets both ends.
+        // The limits start inverted, as in datFileObject.
         public double minimumRealVibration = double.MaxValue;
         public double maximumRealVibration = double.MinValue;
         public double minimumRealTemperature = double.MaxValue;

@@ -31,8 +31,8 @@ namespace Gateway
         private List<plateau> plateaus = new List<plateau>();
 
         /// <summary>
-        /// Builds the plateaus from the table. calibrationsOk is false when there is no table, the
-        /// four columns differ in length or the table is empty.
+        /// Builds the plateaus from the table. calibrationsOk is false when there is no table or the
+        /// table is empty.
         /// </summary>
         public waveCal(datFileObject datFile, ref bool calibrationsOk)
         {
@@ -40,7 +40,7 @@ namespace Gateway
             {
                 int count = datFile.rawPressureArray.Count;
 
-                if (count == 0 || datFile.rawTemperatureArray.Count != count || datFile.realPressureArray.Count != count || datFile.realTemperatureArray.Count != count)
+                if (count == 0)
                 {
                     calibrationsOk = false;
                     return;

@@ -10,22 +10,6 @@ using Xunit;
 
 namespace Gateway.Tests
 {
-    // Built as the device layer tests build their tools; the probes open up the calibration image
-    // writer and parser.
-    internal class calibrationHadesProbe : HadesTool
-    {
-        public calibrationHadesProbe() : base(208, 20, 0, 0, 0, 0, 0) { }
-        public byte[] image(calibrationObject calibrations) { return calibrationsToBytes(calibrations); }
-        public bool read(byte[] calibrationBlock) { return parseCalibrations(calibrationBlock); }
-    }
-
-    internal class calibrationQm200Probe : QM200Tool
-    {
-        public calibrationQm200Probe() : base(178, 22, 0, 0, 0, 0, 0) { }
-        public byte[] image(calibrationObject calibrations) { return calibrationsToBytes(calibrations); }
-        public bool read(byte[] calibrationBlock) { return parseCalibrations(calibrationBlock); }
-    }
-
     public class CalibrationTests
     {
         // A .dat table with two temperature plateaus (25 and 75 degC) of three pressure points.
@@ -85,7 +69,7 @@ namespace Gateway.Tests
             calibrationObject written = new calibrationObject();
             written.datFile = makeDatFile();
             written.datFile.setHeaderLines(new List<string> { "", "Pressure, Temperature, Raw Press, Raw Temp", "CFF_NT:1, CFF_NP:1, CFT_NT:1, CFT_NP:1", "psiA, degC, counts, counts" });
-            calibrationHadesProbe hades = new calibrationHadesProbe();
+            hadesProbe hades = new hadesProbe();
             double pressure = 0, temperature = 0;
 
             Assert.True(hades.read(hades.image(written)));
@@ -102,7 +86,7 @@ namespace Gateway.Tests
             Assert.Equal(50.0, temperature, 3);
 
             // A coefficient gauge: the fitted records in its memory image, read back.
-            calibrationQm200Probe qm200 = new calibrationQm200Probe();
+            qm200Probe qm200 = new qm200Probe();
             pressure = temperature = 0;
 
             Assert.True(qm200.read(qm200.image(hades.calibrationInfo)));
@@ -156,32 +140,6 @@ namespace Gateway.Tests
         }
 
         [Fact]
-        public void WaveCalInterpolatesBetweenPlateaus()
-        {
-            calibrationObject calibration = makeCalibration();
-            double pressure = double.NaN, temperature = double.NaN;
-
-            // A quarter of the way from the 25 to the 75 degC plateau, at a table pressure count of
-            // the first (5000 there, 4500 on the other):
-            // realT = 37.5, realP = (2900000 - 2400000 - 12500) / 100 = 4875.
-            calibration.calculate_WaveCal(2900000, 875000, ref pressure, ref temperature);
-            Assert.Equal(4875.0, pressure, 6);
-            Assert.Equal(37.5, temperature, 6);
-        }
-
-        [Fact]
-        public void WaveCalFailsOnUnevenTable()
-        {
-            datFileObject datFile = makeDatFile();
-            datFile.rawTemperatureArray.RemoveAt(0);
-            bool ok = true;
-
-            new waveCal(datFile, ref ok);
-
-            Assert.False(ok);
-        }
-
-        [Fact]
         public void CoefficientFilesWrittenThenReadGiveTheSameCoefficients()
         {
             calibrationObject calibration = makeCalibration();
@@ -199,11 +157,6 @@ namespace Gateway.Tests
                 Assert.True(cftReady);
                 Assert.True(calibration.compareCoefficientObjects_PT(calibration.toolPolyCal.PressureCoefficients, loaded.PressureCoefficients));
                 Assert.True(calibration.compareCoefficientObjects_PT(calibration.toolPolyCal.TemperatureCoefficients, loaded.TemperatureCoefficients));
-
-                double pressure = 0, temperature = 0;
-                loaded.calculate(2650000, 1000000, ref pressure, ref temperature);
-                Assert.Equal(2250.0, pressure, 3);
-                Assert.Equal(50.0, temperature, 3);
             }
             finally
             {

@@ -20,6 +20,8 @@ namespace Gateway.Tests
         public List<sample> samples(byte[] block, job myJob) { return parseJobBlock(block, ref myJob, null, null); }
         public byte[] badBlocks(bool[] table) { return badBlockTableToBytes(table); }
         public bool[] parseBadBlocks(byte[] block) { return parseBadBlockTable(block); }
+        public byte[] image(calibrationObject calibrations) { return calibrationsToBytes(calibrations); }
+        public bool read(byte[] calibrationBlock) { return parseCalibrations(calibrationBlock); }
     }
 
     internal class hades2Probe : Hades2Tool
@@ -34,6 +36,8 @@ namespace Gateway.Tests
     {
         public qm200Probe() : base(178, 22, 0, 0, 0, 0, 0) { }
         public byte[] readBlock(int chip, int sector, int block) { int r, m; return _readBlockCommand(chip, sector, block, out r, out m); }
+        public byte[] image(calibrationObject calibrations) { return calibrationsToBytes(calibrations); }
+        public bool read(byte[] calibrationBlock) { return parseCalibrations(calibrationBlock); }
     }
 
     internal class sagaProbe : SagaTool
@@ -92,9 +96,9 @@ namespace Gateway.Tests
         [Fact]
         public void QM200ReadBlockAddressesChipsOneAfterAnother()
         {
-            qm200Probe tool = new qm200Probe();
-            byte[] packet = tool.readBlock(1, 0, 3);
-            Assert.Equal(new byte[] { 0x37, 0x40 }, slice(packet, 2, 2));
+            // model 22: two sectors per chip, so chip 1 starts at sector 2: (2 * 256 + 3) * 8192 = 0x406000
+            byte[] packet = new qm200Probe().readBlock(1, 0, 3);
+            Assert.Equal(new byte[] { 0x37, 0x40, 0x07, 0x00, 0x00, 0x40, 0x60, 0x00 }, slice(packet, 2, 8));
             Assert.Equal(xor(packet, 2), packet[12]);
         }
 

@@ -59,12 +59,9 @@ namespace Gateway.Tests
         [Fact]
         public void PressureAtAKnownPointAndBack()
         {
-            // 100 psi = 689.4757 kPa = 6.894757 bar = 0.6894757 MPa = 7.030696 kg/cm2 = 5171.493 torr.
-            Assert.Equal(689.4757, conversion.psiToKpa(100), 4);
-            Assert.Equal(6.894757, conversion.psiToBar(100), 6);
+            // 100 psi = 0.6894757 MPa = 7.030696 kg/cm2 (kPa, bar and torr through the converter above).
             Assert.Equal(0.6894757, conversion.psiToMpa(100), 7);
             Assert.Equal(7.030696, conversion.psiToKgCm2(100), 6);
-            Assert.Equal(5171.493, conversion.psiToTorr(100), 3);
 
             Assert.Equal(100, conversion.kpaToPsi(conversion.psiToKpa(100)), 9);
             Assert.Equal(100, conversion.barToPsi(conversion.psiToBar(100)), 9);

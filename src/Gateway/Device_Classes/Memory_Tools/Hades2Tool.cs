@@ -321,8 +321,8 @@ namespace Gateway.Device_Classes.Memory_Tools
 		}
 
 		/// <summary>
-		/// Writes the EEPROM image from programToBytes in 16-byte pieces: the program steps, the
-		/// job details and the memory mode byte.
+		/// Writes the EEPROM image from programToBytes: the program steps and the job details in
+		/// 16-byte pieces, then the memory mode byte.
 		/// </summary>
 		protected override bool _writeProgramInformation( int comPortNumber, bool channelOpen )
 		{
@@ -373,7 +373,6 @@ namespace Gateway.Device_Classes.Memory_Tools
 		{
 			int offset;
 			int j;
-			byte[] eightByte;
 
 			try
 			{
@@ -383,9 +382,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 				offset = programDetails_EEPROMAddress;
 				deviceSettings.batterySerialNumber = readString( programBlockBytes, offset, deviceSettings.BatterySerialStringLength );
 				offset += deviceSettings.BatterySerialStringLength;
-				eightByte = new byte[ 8 ];
-				Array.Copy( programBlockBytes, offset, eightByte, 0, 8 );
-				deviceSettings.batteryAmpHours = isBlank( eightByte ) ? 0.0 : BitConverter.ToDouble( eightByte, 0 );
+				deviceSettings.batteryAmpHours = isEmptySample( programBlockBytes, 0xFF, offset, 8 ) ? 0.0 : BitConverter.ToDouble( programBlockBytes, offset );
 				offset += 8;
 				deviceSettings.jobNumber = readString( programBlockBytes, offset, deviceSettings.JobNumberStringLength );
 				offset += deviceSettings.JobNumberStringLength;
@@ -393,7 +390,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 				offset += deviceSettings.TicketNumberStringLength;
 				// Four 0xFF temperature bytes mean no expected temperature (-999); the unit byte is
 				// 0x00 for Fahrenheit and anything else for Celsius.
-				if( programBlockBytes[ offset ] != 0xFF || programBlockBytes[ offset + 1 ] != 0xFF || programBlockBytes[ offset + 2 ] != 0xFF || programBlockBytes[ offset + 3 ] != 0xFF )
+				if( !isEmptySample( programBlockBytes, 0xFF, offset, 4 ) )
 				{
 					deviceSettings.expectedJobTemperature = myTypeConversion.assembleFourByteInt( programBlockBytes[ offset ], programBlockBytes[ offset + 1 ], programBlockBytes[ offset + 2 ], programBlockBytes[ offset + 3 ] );
 					deviceSettings.jobTemperatureUnits = ( programBlockBytes[ offset + 4 ] == 0x00 ) ? languageResource.str_FahrenheitAbbr : languageResource.str_CelsiusAbbr;
@@ -403,13 +400,9 @@ namespace Gateway.Device_Classes.Memory_Tools
 					deviceSettings.expectedJobTemperature = -999;
 				}
 				offset += 5;
-				eightByte = new byte[ 8 ];
-				Array.Copy( programBlockBytes, offset, eightByte, 0, 8 );
-				deviceSettings.dateProgrammed = isBlank( eightByte ) ? DateTime.FromOADate( 0 ) : DateTime.FromOADate( BitConverter.ToDouble( eightByte, 0 ) );
+				deviceSettings.dateProgrammed = isEmptySample( programBlockBytes, 0xFF, offset, 8 ) ? DateTime.FromOADate( 0 ) : DateTime.FromOADate( BitConverter.ToDouble( programBlockBytes, offset ) );
 				offset += 8;
-				eightByte = new byte[ 8 ];
-				Array.Copy( programBlockBytes, offset, eightByte, 0, 8 );
-				deviceSettings.projectedStartDate = isBlank( eightByte ) ? DateTime.FromOADate( 0 ) : DateTime.FromOADate( BitConverter.ToDouble( eightByte, 0 ) );
+				deviceSettings.projectedStartDate = isEmptySample( programBlockBytes, 0xFF, offset, 8 ) ? DateTime.FromOADate( 0 ) : DateTime.FromOADate( BitConverter.ToDouble( programBlockBytes, offset ) );
 
 				// Every step but the last, whose time is left open, counts towards the job's samples.
 				UInt64 jobSampleCount = 0;
@@ -440,13 +433,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 			for( int step = 0; step < numberOfSteps; step++ )
 			{
 				int offset = startIndex + ( step * stepSize );
-				if( offset + stepSize > bytes.Length )
-				{
-					break;
-				}
-				byte[] head = new byte[ 8 ];
-				Array.Copy( bytes, offset, head, 0, 8 );
-				if( isBlank( head ) )
+				if( isEmptySample( bytes, 0xFF, offset, 8 ) )
 				{
 					break;
 				}
@@ -507,8 +494,8 @@ namespace Gateway.Device_Classes.Memory_Tools
 					continue;
 				}
 				UInt64 rate = Convert.ToUInt64( Math.Max( 1, localProgramStep.sampleRate * timeIncrement ) );
-				putFourBytes( data, offset, stepTime );
-				putFourBytes( data, offset + 4, rate );
+				myTypeConversion.reverseByteArray( BitConverter.GetBytes( (UInt32)stepTime ) ).CopyTo( data, offset );
+				myTypeConversion.reverseByteArray( BitConverter.GetBytes( (UInt32)rate ) ).CopyTo( data, offset + 4 );
 				data[ offset + 8 ] = Convert.ToByte( ( pressureFilter / 256 ) % 256 );
 				data[ offset + 9 ] = Convert.ToByte( pressureFilter % 256 );
 				data[ offset + 10 ] = Convert.ToByte( ( temperatureFilter / 256 ) % 256 );
@@ -532,7 +519,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 			offset += deviceSettings.TicketNumberStringLength;
 			if( deviceSettings.expectedJobTemperature != -999 )
 			{
-				putFourBytes( data, offset, (UInt64)(UInt32)deviceSettings.expectedJobTemperature );
+				myTypeConversion.reverseByteArray( BitConverter.GetBytes( deviceSettings.expectedJobTemperature ) ).CopyTo( data, offset );
 				data[ offset + 4 ] = ( deviceSettings.jobTemperatureUnits == languageResource.str_FahrenheitAbbr ) ? (byte)0x00 : (byte)0x01;
 			}
 			offset += 5;
@@ -548,18 +535,6 @@ namespace Gateway.Device_Classes.Memory_Tools
 			return data;
 		}
 
-		private static bool isBlank( byte[] bytes )
-		{
-			foreach( byte b in bytes )
-			{
-				if( b != 0xFF )
-				{
-					return false;
-				}
-			}
-			return true;
-		}
-
 		private static string readString( byte[] bytes, int offset, int length )
 		{
 			string text = "";
@@ -572,23 +547,11 @@ namespace Gateway.Device_Classes.Memory_Tools
 
 		private static void writeString( byte[] data, int offset, string text, int length )
 		{
-			if( text == null )
-			{
-				return;
-			}
 			text = text.Trim();
 			for( int j = 0; j < text.Length && j < length; j++ )
 			{
 				data[ offset + j ] = (byte)text[ j ];
 			}
-		}
-
-		private static void putFourBytes( byte[] data, int offset, UInt64 value )
-		{
-			data[ offset ] = Convert.ToByte( ( value >> 24 ) & 0xFF );
-			data[ offset + 1 ] = Convert.ToByte( ( value >> 16 ) & 0xFF );
-			data[ offset + 2 ] = Convert.ToByte( ( value >> 8 ) & 0xFF );
-			data[ offset + 3 ] = Convert.ToByte( value & 0xFF );
 		}
 
 		#endregion
@@ -618,11 +581,6 @@ namespace Gateway.Device_Classes.Memory_Tools
 				toolSampleRate = maximumSampleRate;
 			}
 			return toolSampleRate;
-		}
-
-		public override double checkAcceptableSampleRate_BatteryEstimator( double toolSampleRate )
-		{
-			return checkAcceptableSampleRate_Program( toolSampleRate );
 		}
 
 		public override double getMaximumProgramDuration()
@@ -771,7 +729,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 		}
 
 		/// <summary>
-		/// Blocks below dataStartBlock in sector 0 of either chip hold the tool data.
+		/// False for the blocks below dataStartBlock in sector 0 of either chip, which hold the tool data.
 		/// </summary>
 		protected override bool isToolDataBlock( int chip, int sector, int block )
 		{

@@ -1,6 +1,6 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting (the .NET Framework chart control).
 // Mono's copy of that library throws NotImplementedException as soon as a chart area, series,
-// legend or title is added, so jobGraphForm and samplingGraphForm could not even be built.
+// legend or title is added, so jobGraphForm and samplingGraphForm could not even open.
 // This replacement has only the members those two forms use. It keeps every point a series is
 // given, and draws each series as a plain line on its primary or secondary Y axis, with the
 // title, axis titles and strip lines; styling properties are kept but not drawn.

@@ -14,8 +14,7 @@ namespace Gateway.Device_Classes.Memory_Tools {
             if (ReadFile(deviceResource.Pulse_Current_Draw)) {
                 equalizeArrayListSize();
                 ValidCurrentDrawFile = true;
-            }
-            else {
+            } else {
                 ValidCurrentDrawFile = false;
             }
         }

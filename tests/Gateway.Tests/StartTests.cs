@@ -12,11 +12,6 @@ namespace Gateway.Tests
 {
     public class StartTests
     {
-        // Gateway.Properties.Settings is internal; its typed properties are reached by reflection.
-        static readonly object settings = typeof(mainForm).Assembly.GetType("Gateway.Properties.Settings").GetProperty("Default").GetValue(null);
-        static object setting(string name) => settings.GetType().GetProperty(name).GetValue(settings);
-        static void setting(string name, object value) => settings.GetType().GetProperty(name).SetValue(settings, value);
-
         [Fact]
         public void LaunchFormOkSavesSimpleChoiceAndOpensMainWindowInSimpleMode()
         {
@@ -25,14 +20,14 @@ namespace Gateway.Tests
             {
                 try
                 {
-                    setting("settings_enableSimpleMode", false);
+                    Properties.Settings.Default.settings_enableSimpleMode = false;
                     launchForm launch = new launchForm();
                     launch.Show();
                     ((RadioButton)launch.Controls.Find("simpleModeRadioButton", true)[0]).Checked = true;
                     ((Button)launch.Controls.Find("okBtn", true)[0]).PerformClick();
                     Application.DoEvents();
 
-                    Assert.True((bool)setting("settings_enableSimpleMode"));
+                    Assert.True(Properties.Settings.Default.settings_enableSimpleMode);
                     Assert.False(launch.Visible);
                     Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is mainForm);
                     Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is simpleModeMainForm && f.Visible);
@@ -40,8 +35,8 @@ namespace Gateway.Tests
                 catch (Exception e) { failure = e; }
                 finally
                 {
-                    setting("settings_enableSimpleMode", false);
-                    settings.GetType().GetMethod("Save").Invoke(settings, null);
+                    Properties.Settings.Default.settings_enableSimpleMode = false;
+                    Properties.Settings.Default.Save();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
                 }
             });

@@ -315,40 +315,17 @@ namespace Gateway
         }
 
         //
-        // Read the calibrations from the gauge (saved to a file the user picks), as the main
-        // window's read button does.
+        // Read and write go through the main window's buttons' own handlers, which refresh this
+        // window when they are done.
         //
         private void readCalibrationsBtn_Click(object sender, EventArgs e)
         {
-            mainFormInstance.disableCommunicationControls();
-            mainFormInstance.disableControls();
-
-            mainFormInstance.getCalibrations();
-            update();
-            mainFormInstance.resetMainProgressBar();
-
-            mainFormInstance.enableCommunicationControls();
-            mainFormInstance.enableControls();
+            mainFormInstance.readCalibrationsBtn_Click(sender, e);
         }
 
-        //
-        // Write the calibrations of a file the user picks to the gauge, as the main window's write
-        // button does.
-        //
         private void writeCalibrationsBtn_Click(object sender, EventArgs e)
         {
-            if (mainFormInstance.EnableWriteCalibrations)
-            {
-                mainFormInstance.disableCommunicationControls();
-                mainFormInstance.disableControls();
-
-                mainFormInstance.saveCalibrations();
-                update();
-                mainFormInstance.resetMainProgressBar();
-
-                mainFormInstance.enableCommunicationControls();
-                mainFormInstance.enableControls();
-            }
+            mainFormInstance.writeCalibrationsBtn_Click(sender, e);
         }
 
         //

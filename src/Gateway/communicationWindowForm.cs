@@ -10,8 +10,6 @@ namespace Gateway
     /// </summary>
     public partial class communicationWindowForm : Form
     {
-        private mainForm mainFormInstance;
-
         /// <summary>
         /// Set by the main window when it shows this window, cleared when the window closes.
         /// </summary>
@@ -20,7 +18,6 @@ namespace Gateway
         public communicationWindowForm(mainForm mainFormInstance)
         {
             InitializeComponent();
-            this.mainFormInstance = mainFormInstance;
             this.Text = languageResource.str_CommunicationWindow;
             getSettings();
         }

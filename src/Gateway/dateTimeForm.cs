@@ -9,12 +9,9 @@ namespace Gateway
     /// </summary>
     public partial class dateTimeForm : Form
     {
-        private mainForm mainFormInstance;
-
         public dateTimeForm(mainForm mainFormInstance)
         {
             InitializeComponent();
-            this.mainFormInstance = mainFormInstance;
             this.Text = languageResource.str_EnterStartDateAndTime;
             startTimeLbl.Text = languageResource.str_StartTime + ":";
             okBtn.Text = languageResource.str_OK;

@@ -527,7 +527,7 @@ namespace Gateway
             stopDataSampling();
         }
 
-        private void readCalibrationsBtn_Click(object sender, EventArgs e)
+        internal void readCalibrationsBtn_Click(object sender, EventArgs e)
         {
             // The communication and general controls stay disabled for the whole read, so no
             // second device command can start from this window until the read has finished.
@@ -549,7 +549,7 @@ namespace Gateway
             enableControls();
         }
 
-        private void writeCalibrationsBtn_Click(object sender, EventArgs e)
+        internal void writeCalibrationsBtn_Click(object sender, EventArgs e)
         {
             // When enableWriteCalibrations is false the click does nothing at all: controls are
             // not touched and no message is shown.

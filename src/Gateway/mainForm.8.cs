@@ -555,20 +555,17 @@ namespace Gateway
                                         }
                                     }
                                     break;
-                                    // The atmosphere value and multiplier are whole numbers here.
-                                    // A fractional entry such as "1.5" fails to convert and leaves
-                                    // the previous value.
                                     case xmlSettings_atmosphereValue: {
                                         reader.Read();
                                         if(reader.NodeType == XmlNodeType.Text) {
-                                            Properties.Settings.Default.settings_atmosphereValue = Convert.ToInt16(reader.Value);
+                                            Properties.Settings.Default.settings_atmosphereValue = Convert.ToDouble(reader.Value);
                                         }
                                     }
                                     break;
                                     case xmlSettings_atmosphereMultiplier: {
                                         reader.Read();
                                         if(reader.NodeType == XmlNodeType.Text) {
-                                            Properties.Settings.Default.settings_atmosphereMultiplier = Convert.ToInt16(reader.Value);
+                                            Properties.Settings.Default.settings_atmosphereMultiplier = Convert.ToDouble(reader.Value);
                                         }
                                     }
                                     break;

@@ -48,21 +48,8 @@ namespace Gateway
         //
         public void setFriendlyName(ref int id)
         {
-            List<string> friendlyPortNameList = new List<string>();
-            // Only devices with no configuration error are listed, and only names containing
-            // "(COM" are kept, as in the main window's own scan.
-            using (System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_PnpEntity WHERE ConfigManagerErrorCode = 0"))
-            {
-                foreach (System.Management.ManagementObject pnpDevice in searcher.Get())
-                {
-                    string deviceName = pnpDevice.GetPropertyValue("Name").ToString();
-                    if (deviceName.Contains("(COM"))
-                    {
-                        friendlyPortNameList.Add(deviceName);
-                    }
-                }
-            }
-            friendlyPortNameList.Sort();
+            // The callback is the main window's setComPortNumber; that window's own scan lists the ports.
+            List<string> friendlyPortNameList = ((mainForm)setComPortNumber.Target).getFriendlyNameList();
             refreshPortList(friendlyPortNameList);
             id = friendlyPortNameList.Count;
         }

@@ -53,14 +53,7 @@ namespace Gateway
             }
             else
             {
-                try
-                {
-                    // A rejected maximum is ignored and the previous maximum stays in effect.
-                    progressBar.Maximum = maximum;
-                }
-                catch
-                {
-                }
+                progressBar.Maximum = maximum;
                 showPercent();
             }
         }
@@ -73,13 +66,7 @@ namespace Gateway
             }
             else
             {
-                try
-                {
-                    progressBar.Step = step;
-                }
-                catch
-                {
-                }
+                progressBar.Step = step;
             }
         }
 
@@ -91,14 +78,7 @@ namespace Gateway
             }
             else
             {
-                try
-                {
-                    // A value outside Minimum..Maximum is ignored and the bar keeps its value.
-                    progressBar.Value = value;
-                }
-                catch
-                {
-                }
+                progressBar.Value = value;
                 showPercent();
             }
         }

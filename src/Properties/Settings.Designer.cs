@@ -2160,7 +2160,7 @@ namespace Gateway.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int settings_userLevelSelectIndex {
             get {
                 return ((int)(this["settings_userLevelSelectIndex"]));

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Gateway.Device_Classes.Memory_Tools;
 using Xunit;
@@ -98,45 +96,35 @@ namespace Gateway.Tests
         [Fact]
         public void ToolHistoryShowsCalibratedExtremesOfEachJob()
         {
-            Exception failure = null;
-            Thread ui = new Thread(() =>
+            UiThread.run(() =>
             {
-                try
-                {
-                    // The gauge's calibration as downloaded, and one job's extremes in raw counts.
-                    mainForm main = new mainForm();
-                    main.connectedMemoryTool = new HadesTool(208, 20, 0, 0, 0, 0, 0);
-                    calibrationObject calibration = makeCalibration();
-                    main.connectedMemoryTool.calibrationInfo = calibration;
-                    typeof(mainForm).GetField("deviceCalibrationInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, calibration);
-                    main.AlgorithmSelectionIndex = 1;   // WaveCal
-                    historyEntry entry = new historyEntry();
-                    entry.minimumPressure_PressureCount = 2400000;      // 0 psi at 25 degC
-                    entry.minimumPressure_TemperatureCount = 750000;
-                    entry.maximumPressure_PressureCount = 2650000;      // 2250 psi at 50 degC
-                    entry.maximumPressure_TemperatureCount = 1000000;
-                    entry.minimumTemperature_PressureCount = 2400000;
-                    entry.minimumTemperature_TemperatureCount = 750000;
-                    entry.maximumTemperature_PressureCount = 2650000;
-                    entry.maximumTemperature_TemperatureCount = 1000000;
-                    main.connectedMemoryTool.ToolHistoryList.Add(entry);
+                // The gauge's calibration as downloaded, and one job's extremes in raw counts.
+                mainForm main = new mainForm();
+                main.connectedMemoryTool = new HadesTool(208, 20, 0, 0, 0, 0, 0);
+                calibrationObject calibration = makeCalibration();
+                main.connectedMemoryTool.calibrationInfo = calibration;
+                typeof(mainForm).GetField("deviceCalibrationInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, calibration);
+                main.AlgorithmSelectionIndex = 1;   // WaveCal
+                historyEntry entry = new historyEntry();
+                entry.minimumPressure_PressureCount = 2400000;      // 0 psi at 25 degC
+                entry.minimumPressure_TemperatureCount = 750000;
+                entry.maximumPressure_PressureCount = 2650000;      // 2250 psi at 50 degC
+                entry.maximumPressure_TemperatureCount = 1000000;
+                entry.minimumTemperature_PressureCount = 2400000;
+                entry.minimumTemperature_TemperatureCount = 750000;
+                entry.maximumTemperature_PressureCount = 2650000;
+                entry.maximumTemperature_TemperatureCount = 1000000;
+                main.connectedMemoryTool.ToolHistoryList.Add(entry);
 
-                    toolHistoryForm history = new toolHistoryForm(main, main.connectedMemoryTool);
-                    history.update();
+                toolHistoryForm history = new toolHistoryForm(main, main.connectedMemoryTool);
+                history.update();
 
-                    Func<string, double> shown = name => double.Parse(((TextBox)history.Controls.Find(name, true)[0]).Text);
-                    Assert.Equal(0.0, shown("minimumPressureTextBox"), 3);
-                    Assert.Equal(2250.0, shown("maximumPressureTextBox"), 3);
-                    Assert.Equal(25.0, shown("minimumTemperatureTextBox"), 3);
-                    Assert.Equal(50.0, shown("maximumTemperatureTextBox"), 3);
-                }
-                catch (Exception e) { failure = e; }
-                finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); } }
+                Func<string, double> shown = name => double.Parse(((TextBox)history.Controls.Find(name, true)[0]).Text);
+                Assert.Equal(0.0, shown("minimumPressureTextBox"), 3);
+                Assert.Equal(2250.0, shown("maximumPressureTextBox"), 3);
+                Assert.Equal(25.0, shown("minimumTemperatureTextBox"), 3);
+                Assert.Equal(50.0, shown("maximumTemperatureTextBox"), 3);
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            Assert.True(failure == null, failure?.ToString());
         }
 
         [Fact]

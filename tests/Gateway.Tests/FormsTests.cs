@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,25 +10,6 @@ namespace Gateway.Tests
 {
     public class FormsTests
     {
-        // Each test drives the windows on its own STA thread, as the program's start does.
-        static void onUiThread(Action test)
-        {
-            Exception failure = null;
-            Thread ui = new Thread(() =>
-            {
-                try { test(); }
-                catch (Exception e) { failure = e; }
-                finally
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            Assert.True(failure == null, failure?.ToString());
-        }
-
         static T find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
@@ -94,9 +74,7 @@ namespace Gateway.Tests
             string folder = Path.Combine(Path.GetTempPath(), "formsTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             // The dialogs open in the folder last used; the setting is put back afterwards.
-            object settings = typeof(mainForm).Assembly.GetType("Gateway.Properties.Settings").GetProperty("Default").GetValue(null);
-            PropertyInfo currentDirectory = settings.GetType().GetProperty("settings_currentDirectory");
-            object lastFolder = currentDirectory.GetValue(settings);
+            string lastFolder = Properties.Settings.Default.settings_currentDirectory;
             try
             {
                 // A .dat table (real P, real T, raw P, raw T) with 1x1 fit orders, and the
@@ -122,9 +100,9 @@ namespace Gateway.Tests
                 string cft = Path.Combine(folder, "54321.cft");
                 fit.saveCoefficientFile(cff, cft);
 
-                onUiThread(() =>
+                UiThread.run(() =>
                 {
-                    currentDirectory.SetValue(settings, folder);
+                    Properties.Settings.Default.settings_currentDirectory = folder;
                     mainForm main = new mainForm();
                     calibrationsForm calibrations = new calibrationsForm(main, main.connectedMemoryTool.calibrationInfo);
                     calibrations.Show();
@@ -156,8 +134,8 @@ namespace Gateway.Tests
             }
             finally
             {
-                currentDirectory.SetValue(settings, lastFolder);
-                settings.GetType().GetMethod("Save").Invoke(settings, null);
+                Properties.Settings.Default.settings_currentDirectory = lastFolder;
+                Properties.Settings.Default.Save();
                 Directory.Delete(folder, true);
             }
         }
@@ -165,7 +143,7 @@ namespace Gateway.Tests
         [Fact]
         public void SimpleModeWindowShowsItsButtonsAndEachOpensItsStep()
         {
-            onUiThread(() =>
+            UiThread.run(() =>
             {
                 mainForm main = new mainForm();
                 simpleModeMainForm simple = new simpleModeMainForm(main);
@@ -214,7 +192,7 @@ namespace Gateway.Tests
         [Fact]
         public void CommunicationWindowLogsEachLineAndClears()
         {
-            onUiThread(() =>
+            UiThread.run(() =>
             {
                 mainForm main = new mainForm();
                 main.EnableDebugWindow = true;
@@ -232,7 +210,7 @@ namespace Gateway.Tests
         [Fact]
         public void PortListReportsTheChosenPortNumberToTheMainWindow()
         {
-            onUiThread(() =>
+            UiThread.run(() =>
             {
                 mainForm main = new mainForm();
                 portListForm portList = (portListForm)field(main, "myPortListForm");
@@ -250,7 +228,7 @@ namespace Gateway.Tests
         [Fact]
         public void SecondaryProgressBarFollowsTheMainProgressBar()
         {
-            onUiThread(() =>
+            UiThread.run(() =>
             {
                 mainForm main = new mainForm();
                 main.Show();
@@ -268,7 +246,7 @@ namespace Gateway.Tests
         [Fact]
         public void DateTimeWindowReturnsTheConfirmedTimeOrZeroOnCancel()
         {
-            onUiThread(() =>
+            UiThread.run(() =>
             {
                 mainForm main = new mainForm();
                 DateTime start = new DateTime(2024, 3, 5, 14, 30, 15);

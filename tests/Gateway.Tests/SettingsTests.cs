@@ -1,6 +1,4 @@
-using System;
-using System.Linq;
-using System.Threading;
+using System.IO;
 using System.Windows.Forms;
 using Gateway.Device_Classes.Memory_Tools;
 using Xunit;
@@ -14,10 +12,9 @@ namespace Gateway.Tests
         {
             uint before = Properties.Settings.Default.settings_decimalPlaces;
             uint changed = before == 5 ? 4u : 5u;
-            Exception failure = null;
-            Thread ui = new Thread(() =>
+            try
             {
-                try
+                UiThread.run(() =>
                 {
                     mainForm main = new mainForm();
                     settingsForm settings = new settingsForm(main);
@@ -28,19 +25,46 @@ namespace Gateway.Tests
 
                     Assert.Equal(changed, main.DecimalPlaces);
                     Assert.Equal(changed, new Properties.Settings().settings_decimalPlaces);
-                }
-                catch (Exception e) { failure = e; }
-                finally
+                });
+            }
+            finally
+            {
+                Properties.Settings.Default.settings_decimalPlaces = before;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void SettingsFileExportedThenImportedRestoresTheAtmosphere()
+        {
+            double value = Properties.Settings.Default.settings_atmosphereValue;
+            double multiplier = Properties.Settings.Default.settings_atmosphereMultiplier;
+            string file = Path.GetTempFileName();
+            try
+            {
+                UiThread.run(() =>
                 {
-                    Properties.Settings.Default.settings_decimalPlaces = before;
-                    Properties.Settings.Default.Save();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            Assert.True(failure == null, failure?.ToString());
+                    mainForm main = new mainForm();
+                    // 14.5 psi shown in kPa, as the settings window stores it.
+                    Properties.Settings.Default.settings_atmosphereValue = 14.5;
+                    Properties.Settings.Default.settings_atmosphereMultiplier = 6.89476;
+                    main.saveSettingsXML(file);
+                    Properties.Settings.Default.settings_atmosphereValue = 14.7;
+                    Properties.Settings.Default.settings_atmosphereMultiplier = 1;
+
+                    main.readSettingsXML(file);
+
+                    Assert.Equal(14.5, Properties.Settings.Default.settings_atmosphereValue);
+                    Assert.Equal(6.89476, Properties.Settings.Default.settings_atmosphereMultiplier);
+                });
+            }
+            finally
+            {
+                Properties.Settings.Default.settings_atmosphereValue = value;
+                Properties.Settings.Default.settings_atmosphereMultiplier = multiplier;
+                Properties.Settings.Default.Save();
+                File.Delete(file);
+            }
         }
 
         [Fact]

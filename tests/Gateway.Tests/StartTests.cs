@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,10 +14,9 @@ namespace Gateway.Tests
         [Fact]
         public void LaunchFormOkSavesSimpleChoiceAndOpensMainWindowInSimpleMode()
         {
-            Exception failure = null;
-            Thread ui = new Thread(() =>
+            try
             {
-                try
+                UiThread.run(() =>
                 {
                     Properties.Settings.Default.settings_enableSimpleMode = false;
                     launchForm launch = new launchForm();
@@ -31,19 +29,13 @@ namespace Gateway.Tests
                     Assert.False(launch.Visible);
                     Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is mainForm);
                     Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is simpleModeMainForm && f.Visible);
-                }
-                catch (Exception e) { failure = e; }
-                finally
-                {
-                    Properties.Settings.Default.settings_enableSimpleMode = false;
-                    Properties.Settings.Default.Save();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            Assert.True(failure == null, failure?.ToString());
+                });
+            }
+            finally
+            {
+                Properties.Settings.Default.settings_enableSimpleMode = false;
+                Properties.Settings.Default.Save();
+            }
         }
     }
 }

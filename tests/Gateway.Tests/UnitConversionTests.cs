@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,35 +24,25 @@ namespace Gateway.Tests
         [Fact]
         public void UnitConverterOpenedFromTheMainWindowConvertsPressure()
         {
-            Exception failure = null;
-            Thread ui = new Thread(() =>
+            UiThread.run(() =>
             {
-                try
-                {
-                    mainForm main = new mainForm();
-                    main.displayUnitConverterForm();
-                    Form converter = Application.OpenForms.OfType<unitConverterForm>().Single();
+                mainForm main = new mainForm();
+                main.displayUnitConverterForm();
+                Form converter = Application.OpenForms.OfType<unitConverterForm>().Single();
 
-                    ListBox categories = find<ListBox>(converter, "catagorylistBox");
-                    categories.SelectedIndex = 0;   // pressure
-                    click(categories);
-                    ListBox units = find<ListBox>(converter, "unitslistBox");
-                    units.SelectedIndex = 0;        // psi
-                    click(units);
-                    find<NumericUpDown>(converter, "valueEdit").Value = 100;
+                ListBox categories = find<ListBox>(converter, "catagorylistBox");
+                categories.SelectedIndex = 0;   // pressure
+                click(categories);
+                ListBox units = find<ListBox>(converter, "unitslistBox");
+                units.SelectedIndex = 0;        // psi
+                click(units);
+                find<NumericUpDown>(converter, "valueEdit").Value = 100;
 
-                    string[] lines = find<RichTextBox>(converter, "conversionRichTextBox").Text.Split('\n');
-                    Assert.Contains("( " + Math.Round(689.4757293, 4) + " )", lines[1]);   // kPa
-                    Assert.Contains("( " + Math.Round(6.894757293, 4) + " )", lines[2]);   // bar
-                    Assert.Contains("( " + Math.Round(5171.493257, 4) + " )", lines[5]);   // torr
-                }
-                catch (Exception e) { failure = e; }
-                finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); } }
+                string[] lines = find<RichTextBox>(converter, "conversionRichTextBox").Text.Split('\n');
+                Assert.Contains("( " + Math.Round(689.4757293, 4) + " )", lines[1]);   // kPa
+                Assert.Contains("( " + Math.Round(6.894757293, 4) + " )", lines[2]);   // bar
+                Assert.Contains("( " + Math.Round(5171.493257, 4) + " )", lines[5]);   // torr
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            Assert.True(failure == null, failure?.ToString());
         }
 
         [Fact]

@@ -430,9 +430,8 @@ public partial class genericMemoryTool
                 for (int i = 0; i < comPortList.Count; i++)
                 {
                     comPortName = comPortList[i];
-                    // The name is lowercased before the check, so these resource names only match
-                    // if they are lowercase.
-                    if (comPortName.ToLower().Contains(Gateway.Device_Classes.Memory_Tools.deviceResource.USBDeviceName) || comPortName.ToLower().Contains(Gateway.Device_Classes.Memory_Tools.deviceResource.USBDeviceNameAlternate) || comPortName.ToLower().Contains(Gateway.Device_Classes.Memory_Tools.deviceResource.USBDeviceNameGeneric))
+                    // The names are compared lowercased, so the case of the device name does not matter.
+                    if (comPortName.ToLower().Contains(Gateway.Device_Classes.Memory_Tools.deviceResource.USBDeviceName.ToLower()) || comPortName.ToLower().Contains(Gateway.Device_Classes.Memory_Tools.deviceResource.USBDeviceNameAlternate.ToLower()) || comPortName.ToLower().Contains(Gateway.Device_Classes.Memory_Tools.deviceResource.USBDeviceNameGeneric.ToLower()))
                     {
                         comPortNumber = myCommonUtils.parseComPortNumber(comPortName);
                         // Only port numbers from 1 to 256 are accepted.

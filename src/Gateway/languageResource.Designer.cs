@@ -2886,7 +2886,7 @@ namespace Gateway {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Percentage of Bad Blocks.
+        ///   Looks up a localized string similar to % Bad Blocks.
         /// </summary>
         internal static string str_PercentageBadBlocks {
             get {

@@ -1,7 +1,8 @@
 // Stand-in for the part of System.Management (WMI) the program uses, compiled into the program when it is
 // built under Mono (see src/Gateway.csproj): Mono's ManagementObjectSearcher.Get() throws
 // NotImplementedException. It answers the one query the program makes, Win32_PnpEntity, with one
-// "Serial Port (COMn)" device for each port SerialPort.GetPortNames() finds (under Mono the stand-in in
+// "USB COM Port 1D6B (COMn)" device (the gauge's USB interface name, deviceResource.USBDeviceNameGeneric, which
+// automatic detection looks for) for each port SerialPort.GetPortNames() finds (under Mono the stand-in in
 // stubs/SerialPort: the COM* entries of the working folder). Defined in the framework's namespace, so the
 // program's own code uses it unchanged (warning CS0436, which the project silences).
 using System.Collections.Generic;
@@ -41,7 +42,7 @@ namespace System.Management
             {
                 foreach (string portName in SerialPort.GetPortNames())
                 {
-                    devices.Add(new ManagementObject("Serial Port (" + portName + ")"));
+                    devices.Add(new ManagementObject("USB COM Port 1D6B (" + portName + ")"));
                 }
             }
             return devices;

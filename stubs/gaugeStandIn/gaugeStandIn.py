@@ -28,8 +28,13 @@ blank (all 0xFF, every chip's bad block table in block 0 saying all blocks good)
 writes is written through to the file, so it survives a restart. Replies the program does not take
 (its port closed) are dropped after a second, as on a line with nobody listening.
 
+A new image made with --job N holds one job of N samples logged a second apart from block 8
+(HadesTool's first data block): the first block's header is '7' with bytes 5 to 7 at FF, as
+HadesTool finds a job's start, and the samples are 8 bytes each (time in 1/100 s, pressure,
+temperature, high byte first), computed as the live samples are.
+
 Usage: python3 gaugeStandIn.py IMAGE [--folder DIR] [--port N] [--device-id 208|177]
-       [--model M] [--firmware-date DAYS] [--format-replies K]
+       [--model M] [--firmware-date DAYS] [--format-replies K] [--job SAMPLES]
 """
 import argparse
 import math
@@ -45,6 +50,8 @@ BLOCKS_PER_SECTOR = 256
 LINE_SIZE = 64
 EEPROM_SIZE = 256
 CHIPS = 2
+DATA_START_BLOCK = 8  # HadesTool's first data block; the blocks before it hold the tool's own records
+SAMPLE_SIZE = 8  # time (1/100 s, 2 bytes), pressure (3), temperature (3), high byte first
 ERASE_UNIT = 8 * BLOCK_SIZE  # the erase command carries only the top two address bytes
 
 
@@ -80,6 +87,7 @@ class Gauge:
         self.model = args.model
         self.firmware_date = args.firmware_date
         self.format_replies = args.format_replies
+        self.job_samples = args.job
         # As HadesTool: Round(2^model / 8192 / 256), rounding half to even, at least 1.
         self.sectors = max(1, int(round(2 ** self.model / BLOCK_SIZE / BLOCKS_PER_SECTOR)))
         self.chip_size = self.sectors * BLOCKS_PER_SECTOR * BLOCK_SIZE
@@ -102,7 +110,30 @@ class Gauge:
         image = bytearray(b'\xff' * (self.flash_size + EEPROM_SIZE))
         for chip in range(CHIPS):
             image[chip * self.chip_size] = 0x88  # bad block table marker; all bits set: all good
+        if self.job_samples:
+            self.log_job(image, self.job_samples)
         return image
+
+    def log_job(self, image, count):
+        """One job of count samples taken a second apart, as the gauge logs them: the first data
+        block opens with '7' and bytes 5 to 7 at FF, each further block with a plain header."""
+        per_block = (BLOCK_SIZE - 8) // SAMPLE_SIZE
+        for i in range(count):
+            block, slot = divmod(i, per_block)
+            offset = (DATA_START_BLOCK + block) * BLOCK_SIZE
+            if slot == 0:
+                image[offset:offset + 8] = b'7\x00\x00\x00\x00\xff\xff\xff' if block == 0 else bytes(8)
+            temperature, pressure, _ = self.counts(float(i))
+            ticks = (i * 100) & 0xFFFF
+            image[offset + 8 + slot * SAMPLE_SIZE:offset + 8 + (slot + 1) * SAMPLE_SIZE] = bytes(
+                [ticks >> 8, ticks & 0xFF, pressure >> 16, (pressure >> 8) & 0xFF, pressure & 0xFE,
+                 temperature >> 16, (temperature >> 8) & 0xFF, temperature & 0xFC])
+
+    def counts(self, t):
+        """Temperature and pressure counts drifting slowly with time t (seconds), and the time in 1/100 s."""
+        temperature = int(0x600000 + 0x40000 * math.sin(t / 60.0)) & 0xFFFFFF
+        pressure = int(0x400000 + 0x100000 * math.sin(t / 20.0)) & 0xFFFFFF
+        return temperature, pressure, int(t * 100) & 0xFFFFFFFF
 
     def store(self, offset, data):
         self.image[offset:offset + len(data)] = data
@@ -112,10 +143,7 @@ class Gauge:
 
     def sample(self):
         """Live sample from the stand-in's clock: temperature and pressure counts drifting slowly."""
-        t = time.monotonic() - self.start
-        temperature = int(0x600000 + 0x40000 * math.sin(t / 60.0)) & 0xFFFFFF
-        pressure = int(0x400000 + 0x100000 * math.sin(t / 20.0)) & 0xFFFFFF
-        ticks = int(t * 100) & 0xFFFFFFFF
+        temperature, pressure, ticks = self.counts(time.monotonic() - self.start)
         # HadesTool reads the time count from payload bytes 8, 7, 6, 9, lowest first.
         return bytes([(temperature >> 16) & 0xFF, (temperature >> 8) & 0xFF, temperature & 0xFF,
                       (pressure >> 16) & 0xFF, (pressure >> 8) & 0xFF, pressure & 0xFF,
@@ -218,6 +246,8 @@ def main():
     parser.add_argument('--model', type=int, default=21, help='log2 of the memory size (default 21: one sector)')
     parser.add_argument('--firmware-date', type=int, default=44392, help='days since 1899-12-30 (default 2021-07-15)')
     parser.add_argument('--format-replies', type=int, default=16, help='sector replies to a format (default 16)')
+    parser.add_argument('--job', type=int, default=0, metavar='SAMPLES',
+                        help='a new image holds one logged job of this many samples, a second apart (default none)')
     args = parser.parse_args()
 
     gauge = Gauge(args)

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -9,6 +10,23 @@ namespace Gateway.Tests
 {
     public class GaugeFreeFormsTests
     {
+        // The main window's menu items are private fields; a click on one goes through its own handler.
+        static void clickMenuItem(mainForm main, string name)
+        {
+            ((ToolStripMenuItem)typeof(mainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+        }
+
+        static T find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        // The converter lists react to Click, as a mouse click raises it.
+        static void click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         static void onUiThread(Action body)
         {
             Exception failure = null;
@@ -116,6 +134,105 @@ namespace Gateway.Tests
                 Assert.Equal(new[] { 1000.0, 1001, 1002 }, chart.Series[0].Points.Select(p => p.YValues[0]));
                 Assert.Equal(new[] { 20.0, 21, 22 }, chart.Series[1].Points.Select(p => p.YValues[0]));
             });
+        }
+
+        [Fact]
+        public void UnitConverterConvertsTemperatureFromFahrenheitAndBackFromCelsius()
+        {
+            onUiThread(() =>
+            {
+                mainForm main = new mainForm();
+                clickMenuItem(main, "unitConverterStartMenuItem");
+                unitConverterForm converter = Application.OpenForms.OfType<unitConverterForm>().Single();
+                ListBox categories = find<ListBox>(converter, "catagorylistBox");
+                ListBox units = find<ListBox>(converter, "unitslistBox");
+                NumericUpDown value = find<NumericUpDown>(converter, "valueEdit");
+                RichTextBox conversion = find<RichTextBox>(converter, "conversionRichTextBox");
+                categories.SelectedIndex = 1;   // temperature
+                click(categories);
+
+                units.SelectedIndex = 1;        // Fahrenheit
+                click(units);
+                value.Value = 212;
+                Assert.Equal(languageResource.str_Celsius + " ( 100 )", conversion.Lines[0]);
+
+                units.SelectedIndex = 0;        // Celsius
+                click(units);
+                value.Value = 100;
+                Assert.Equal(languageResource.str_Fahrenheit + " ( 212 )", conversion.Lines[1]);
+            });
+        }
+
+        [Fact]
+        public void AboutWindowShowsTheProgramAndItsVersionAndOkClosesIt()
+        {
+            onUiThread(() =>
+            {
+                mainForm main = new mainForm();
+                clickMenuItem(main, "aboutStartMenuItem");
+                aboutForm about = Application.OpenForms.OfType<aboutForm>().Single();
+                Assert.Equal(generalResource.application_title, find<Label>(about, "softwareNameLbl").Text);
+                Assert.StartsWith(generalResource.version_number, find<Label>(about, "versionLbl").Text);
+
+                find<Button>(about, "okBtn").PerformClick();
+                Assert.Empty(Application.OpenForms.OfType<aboutForm>());
+
+                // Closing let the main window go of it, so the menu opens a new one.
+                clickMenuItem(main, "aboutStartMenuItem");
+                Assert.Single(Application.OpenForms.OfType<aboutForm>());
+            });
+        }
+
+        [Fact]
+        public void ShowAllOpensTheWindowsAndCloseAllClosesThem()
+        {
+            onUiThread(() =>
+            {
+                Type[] windows = { typeof(deviceInfoForm), typeof(debugForm), typeof(calibrationsForm), typeof(settingsForm), typeof(samplingForm),
+                                   typeof(programForm), typeof(downloadForm), typeof(batteryCalculatorForm), typeof(unitConverterForm),
+                                   typeof(diagnosticsForm), typeof(toolHistoryForm), typeof(samplingGraphForm) };
+                mainForm main = new mainForm();
+                main.Show();
+
+                clickMenuItem(main, "showAllStartMenuItem");
+                Assert.All(windows, w => Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType() == w && f.Visible));
+
+                clickMenuItem(main, "closeAllStartMenuItem");
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => windows.Contains(f.GetType()));
+                Assert.True(main.Visible);
+            });
+        }
+
+        [Fact]
+        public void SimpleViewTakesThePlaceOfTheMainWindowAndFullViewBringsItBack()
+        {
+            bool before = Properties.Settings.Default.settings_enableSimpleMode;
+            try
+            {
+                onUiThread(() =>
+                {
+                    mainForm main = new mainForm();
+                    main.Show();
+
+                    clickMenuItem(main, "simpleModeToolStripMenuItem");
+                    Application.DoEvents();
+                    simpleModeMainForm simple = Application.OpenForms.OfType<simpleModeMainForm>().Single();
+                    Assert.True(simple.Visible);
+                    Assert.False(main.Visible);
+                    Assert.True(new Properties.Settings().settings_enableSimpleMode);
+
+                    find<Button>(simple, "fullModeBtn").PerformClick();
+                    Application.DoEvents();
+                    Assert.True(main.Visible);
+                    Assert.False(simple.Visible);
+                    Assert.False(new Properties.Settings().settings_enableSimpleMode);
+                });
+            }
+            finally
+            {
+                Properties.Settings.Default.settings_enableSimpleMode = before;
+                Properties.Settings.Default.Save();
+            }
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Gateway.Device_Classes.Memory_Tools;
@@ -12,25 +11,6 @@ namespace Gateway.Tests
 {
     public class LiveFormsTests
     {
-        // Each test drives the windows on its own STA thread, as the program's start does.
-        static void onUiThread(Action test)
-        {
-            Exception failure = null;
-            Thread ui = new Thread(() =>
-            {
-                try { test(); }
-                catch (Exception e) { failure = e; }
-                finally
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            Assert.True(failure == null, failure?.ToString());
-        }
-
         static T find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
@@ -48,7 +28,7 @@ namespace Gateway.Tests
         [Fact]
         public void SamplingGraphPlotsRealSamplesAndPadsEachAxisByTheSizeOfItsValues()
         {
-            onUiThread(() =>
+            UiThread.run(() =>
             {
                 mainForm main = new mainForm();
                 // Without raw data the graph is locked to real values.
@@ -78,7 +58,7 @@ namespace Gateway.Tests
         [Fact]
         public void DiagnosticsWindowShowsEachTestResultByItsStatus()
         {
-            onUiThread(() =>
+            UiThread.run(() =>
             {
                 mainForm main = new mainForm();
                 diagnosticsForm diagnostics = new diagnosticsForm(main);

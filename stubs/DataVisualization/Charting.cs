@@ -48,7 +48,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class SeriesCollection : ChartNamedElementCollection<Series>
     {
+        internal Chart chart;
         public Series Add(string name) { Series s = new Series(name); Add(s); return s; }
+        // The forms call this once a redraw of the points is done; the chart is drawn again then.
+        public new void ResumeUpdates() { chart.Invalidate(); }
     }
     public class ChartAreaCollection : ChartNamedElementCollection<ChartArea> { }
     public class LegendCollection : ChartNamedElementCollection<Legend> { }
@@ -195,7 +198,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public Chart()
         {
-            ChartAreas = new ChartAreaCollection(); Series = new SeriesCollection(); Legends = new LegendCollection(); Titles = new TitleCollection();
+            ChartAreas = new ChartAreaCollection(); Series = new SeriesCollection { chart = this }; Legends = new LegendCollection(); Titles = new TitleCollection();
             BorderSkin = new BorderSkin();
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
         }

@@ -374,7 +374,7 @@ namespace Gateway
 				{
 					progressBar.Visible = true;
 					// update runs only when the write succeeds and was not stopped.
-					if (connectedMemoryTool.writeDeviceSettings(mainFormInstance.GlobalComPortNumber, ds, ref stopProgram))
+					if (connectedMemoryTool.writeDeviceSettings(globalComPortNumber, ds, ref stopProgram))
 					{
 						if (!(stopProgram))
 						{ update(); }

@@ -67,7 +67,7 @@ namespace Gateway.Tests
             startGauge(job);
             Exception failure = null;
             Properties.Settings settings = Properties.Settings.Default;
-            bool upgrade = settings.UpgradeRequired, detection = settings.settings_mainComPortDetection;
+            bool upgrade = settings.UpgradeRequired, detection = settings.settings_mainComPortDetection, simple = settings.settings_enableSimpleMode;
             int number = settings.settings_mainComPortValue, level = settings.settings_userLevelSelectIndex;
             string directory = settings.settings_currentDirectory;
             Thread ui = new Thread(() =>
@@ -100,6 +100,7 @@ namespace Gateway.Tests
                     settings.settings_mainComPortValue = number;
                     settings.settings_userLevelSelectIndex = level;
                     settings.settings_currentDirectory = directory;
+                    settings.settings_enableSimpleMode = simple;
                     settings.Save();
                 }
             });
@@ -269,6 +270,34 @@ namespace Gateway.Tests
                 Assert.Equal(new[] { "2", "1.5", "2700" }, new[] { 1, 3, 5 }.Select(c => Convert.ToString(steps.Rows[0].Cells[c].Value)));
                 Assert.Equal(new[] { "10", "2", "720" }, new[] { 1, 3, 5 }.Select(c => Convert.ToString(steps.Rows[1].Cells[c].Value)));
                 Assert.Equal("J-17", control<TextBox>(program, "jobNumberTextbox").Text);
+            });
+        }
+
+        [Fact]
+        public void SimpleModeWritesTheProgramOnItsOwnPort()
+        {
+            withMainForm(main =>
+            {
+                // The main window does not connect and keeps a new user's COM1; the simple window finds the gauge itself.
+                control<NumericUpDown>(main, "comPortEdit").Value = 1;
+                click(main, "simpleModeToolStripMenuItem_Click");
+                simpleModeMainForm simple = Application.OpenForms.OfType<simpleModeMainForm>().Single();
+                click(simple, "connectBtn_Click");
+                click(simple, "programBtn_Click");
+                DataGridView steps = control<DataGridView>(simple, "programStepsDataGrid");
+                steps.Rows[0].Cells[1].Value = "2";
+                steps.Rows[0].Cells[2].Value = "1.5";
+                steps.Rows[1].Cells[1].Value = "10";
+                steps.Rows[1].Cells[2].Value = "2";
+                click(simple, "writeProgramBtn_Click");
+                Assert.Contains(languageResource.str_ProgramSuccess, messages);
+
+                // Cleared on screen, then read from the gauge on a new connection.
+                steps.Rows[0].Cells[1].Value = steps.Rows[1].Cells[1].Value = "";
+                click(simple, "connectBtn_Click");
+
+                Assert.Equal(new[] { "2", "1.5", "2700" }, new[] { 1, 2, 3 }.Select(c => Convert.ToString(steps.Rows[0].Cells[c].Value)));
+                Assert.Equal(new[] { "10", "2", "720" }, new[] { 1, 2, 3 }.Select(c => Convert.ToString(steps.Rows[1].Cells[c].Value)));
             });
         }
 

@@ -758,7 +758,7 @@ class HalfInchTool : genericMemoryTool
         return returnArray;
     }
 
-    protected override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
+    protected internal override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
     {
 
         // Lines shorter than lineSize are ignored entirely, and keepLookingFlag is left unchanged.

@@ -995,7 +995,7 @@ internal class MegaQuartzTool : genericMemoryTool
     /// new job, an erased line ends the scan, and anything else extends the current job by one
     /// block.
     /// </summary>
-    protected override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
+    protected internal override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
     {
         int i;
         int _chip;

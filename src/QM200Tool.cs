@@ -930,7 +930,7 @@ internal class QM200Tool : genericMemoryTool
         return programBlockBytes;
     }
 
-    protected override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
+    protected internal override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
     {
         // The first line of each block has one of three forms. 0x37 in byte 0 with 255 in bytes 5
         // to 7 starts a new job. All 255 in bytes 0 to 7 is erased memory. Anything else continues

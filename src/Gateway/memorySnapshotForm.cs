@@ -598,6 +598,7 @@ namespace Gateway
                             {
                                 processingLine[q] = queryBlock[q];
                             }
+                        imageTool.parseJobHeader(processingLine, ref inJob, chipIndex, sectIndex, blckIndex);
                         blckIndex++; //increment the block index counter
                         // Each counter wraps to 0 only after it passes its count, and a sector
                         // wrap moves the chip on.

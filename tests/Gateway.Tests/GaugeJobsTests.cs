@@ -382,7 +382,7 @@ namespace Gateway.Tests
         }
 
         [Fact]
-        public void MemorySnapshotReadsTheGaugesMemory()
+        public void MemorySnapshotReadsTheGaugesMemoryAndOpenImageListsItsJob()
         {
             withMainForm(main =>
             {
@@ -395,6 +395,14 @@ namespace Gateway.Tests
                 // The whole flash, as the stand-in keeps it in the image file (flash first, then EEPROM).
                 byte[] flash = File.ReadAllBytes(image);
                 Assert.Equal(flash.Take(flash.Length - 256), File.ReadAllBytes(snapshot));
+
+                // Open Image of that file as the stand-in's board: the job fills blocks 8 and 9 of chip 0, sector 0.
+                form.boardTypeComboBox.SelectedItem = Gateway.Device_Classes.Memory_Tools.deviceResource.hades;
+                fileAnswers.Enqueue(snapshot);
+                click(form, "loadImageBtn_Click");
+                DataGridView jobs = form.jobListDataGrid;
+                Assert.Equal(1, jobs.RowCount);
+                Assert.Equal(new[] { "1", "2046", "0:0:8", "0:0:9" }, new[] { 0, 1, 2, 3 }.Select(c => Convert.ToString(jobs.Rows[0].Cells[c].Value)));
             }, job: 1500);
         }
 

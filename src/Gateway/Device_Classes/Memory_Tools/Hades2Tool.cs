@@ -652,7 +652,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 		/// A header line starting with 0x37 and 0xFF in bytes 5 to 7 opens a job; an erased line ends
 		/// the data; any other line continues the current job.
 		/// </summary>
-		protected override void parseJobHeader( byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block )
+		protected internal override void parseJobHeader( byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block )
 		{
 			if( blockHeaderLine.Length < dataBlockHeaderLength )
 			{

@@ -1613,7 +1613,7 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// bytes 5 to 7 at 0xFF opens a job, an all-0xFF header ends the scan, and anything else
         /// extends the current job. Headers shorter than lineSize are ignored.
         /// </summary>
-        protected override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
+        protected internal override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
         {
             if (blockHeaderLine.Length >= lineSize)
             {

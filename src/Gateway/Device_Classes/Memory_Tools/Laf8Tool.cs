@@ -1137,7 +1137,7 @@ namespace Gateway.Device_Classes.Memory_Tools
             return result;
         }
 
-        protected override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLooking, int chip, int sector, int block)
+        protected internal override void parseJobHeader(byte[] blockHeaderLine, ref bool keepLooking, int chip, int sector, int block)
         {
             // Lines shorter than lineSize (64 bytes) are ignored.
             if (blockHeaderLine.Length >= this.lineSize)

@@ -1104,7 +1104,7 @@ namespace Gateway.Device_Classes.Memory_Tools
         }
 
         //parse the job header - passthrough method
-        protected virtual void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
+        protected internal virtual void parseJobHeader(byte[] blockHeaderLine, ref bool keepLookingFlag, int chip, int sector, int block)
         {
 
         }

@@ -56,7 +56,8 @@ namespace Gateway.Tests
         // Quartz table (Time 0.5 s, Sampling 1.5 s, Transmitting 2 s): the fixed opening step (1 s for 30 s) is on
         // 0.75 s of each second, a 10 s rate is on 2 s of each 10. At 20 C (13.86 / 0.083 mA):
         // (30 * (0.75*13.86 + 0.25*0.083) + 8640 * (2*13.86 + 8*0.083)) / 3600 / 1000 = 0.0682 Ah;
-        // at 60 C (14.98 / 0.165 mA) the same program takes 0.0752 Ah.
+        // at 60 C (14.98 / 0.165 mA) the same program takes 0.0752 Ah; at 125 C, between the 120 and 130 C rows,
+        // the table's 125 C row (16.80 / 0.509 mA) gives 0.0905 Ah.
         [Fact]
         public void BatteryCalculatorEstimatesAQuartzProgramFromItsCurrentDrawTable()
         {
@@ -73,6 +74,10 @@ namespace Gateway.Tests
                 form.jobTemperatureEdit.Value = 60;
                 form.calculateBtn.PerformClick();
                 Assert.StartsWith("0.0752 ", form.batteryUsageLbl.Text);
+
+                form.jobTemperatureEdit.Value = 125;
+                form.calculateBtn.PerformClick();
+                Assert.StartsWith("0.0905 ", form.batteryUsageLbl.Text);
             });
         }
 

@@ -240,7 +240,7 @@ namespace Gateway {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The device information was restored automatically from the backup..
+        ///   Looks up a localized string similar to What was read from the device when it connected (device information, program, calibrations and tool history) is written back to it automatically once the format is done..
         /// </summary>
         internal static string str_AutoRestoreMessage {
             get {
@@ -3633,7 +3633,7 @@ namespace Gateway {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sampling Chart Title.
+        ///   Looks up a localized string similar to Pressure and Temperature.
         /// </summary>
         internal static string str_SamplingChartTitle {
             get {

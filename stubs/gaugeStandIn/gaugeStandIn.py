@@ -96,8 +96,11 @@ class Gauge:
         self.image_path = args.image
         size = self.flash_size + EEPROM_SIZE
         if not os.path.exists(self.image_path):
+            image = self.blank_image()
+            if self.job_samples:
+                self.log_job(image, self.job_samples)
             with open(self.image_path, 'wb') as f:
-                f.write(self.blank_image())
+                f.write(image)
         if os.path.getsize(self.image_path) != size:
             sys.exit('%s: %d bytes, but model %d needs %d (flash %d + EEPROM %d)'
                      % (self.image_path, os.path.getsize(self.image_path), self.model, size,
@@ -110,8 +113,6 @@ class Gauge:
         image = bytearray(b'\xff' * (self.flash_size + EEPROM_SIZE))
         for chip in range(CHIPS):
             image[chip * self.chip_size] = 0x88  # bad block table marker; all bits set: all good
-        if self.job_samples:
-            self.log_job(image, self.job_samples)
         return image
 
     def log_job(self, image, count):

@@ -240,7 +240,7 @@ namespace Gateway {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to What was read from the device when it connected (device information, program, calibrations and tool history) is written back to it automatically once the format is done..
+        ///   Looks up a localized string similar to The device information, program, calibrations and tool history read when the device connected are written back to it once the format is done..
         /// </summary>
         internal static string str_AutoRestoreMessage {
             get {

@@ -801,9 +801,8 @@ internal class MegaQuartzTool : genericMemoryTool
     }
 
     /// <summary>
-    /// Builds the 8192-byte program block that parseProgram reads back. It also changes
-    /// deviceSettings in place: each step's sampleRate is left in ticks, and the three strings are
-    /// trimmed and shortened to their field lengths.
+    /// Builds the 8192-byte program block that parseProgram reads back. It also trims the three
+    /// strings in deviceSettings and shortens them to their field lengths.
     /// </summary>
     protected override byte[] programToBytes()
     {
@@ -873,17 +872,17 @@ internal class MegaQuartzTool : genericMemoryTool
                 }
 
                 //NOTE: Time
-                pStep.sampleRate = pStep.sampleRate * this.timeIncrement;
-                if (pStep.sampleRate < 1)
+                double rawSampleRate = pStep.sampleRate * this.timeIncrement;
+                if (rawSampleRate < 1)
                 {
-                    pStep.sampleRate = 1;
+                    rawSampleRate = 1;
                 }
                 
                 // The rate is two bytes, most significant first, so at most 65,535 ticks; the 6000
                 // s maximum rate is 60,000 ticks. Convert.ToInt32 rounds half to even, so 2.5
                 // ticks becomes 2.
-                programBlockBytes[j * programStepSize + 4] = Convert.ToByte((Convert.ToInt32(pStep.sampleRate) / 256) % 256);
-                programBlockBytes[j * programStepSize + 5] = Convert.ToByte((Convert.ToInt32(pStep.sampleRate) % 256));
+                programBlockBytes[j * programStepSize + 4] = Convert.ToByte((Convert.ToInt32(rawSampleRate) / 256) % 256);
+                programBlockBytes[j * programStepSize + 5] = Convert.ToByte((Convert.ToInt32(rawSampleRate) % 256));
 
                 // Filter and gain come from the tool-wide fields rather than from the step, so
                 // every record carries the same values.

@@ -538,9 +538,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                 setToolStripStatus(languageResource.str_SavingProgramInfo, 0);
                 if (_readBadBlockTable(comPortNumber, out mainBadBlockTable, false, true))
                 {
-                    // The block is built once, before the chip loop, because programToBytes
-                    // rescales the step rates inside deviceSettings. Building it per chip would
-                    // scale them again.
+                    // The block is built once, before the chip loop, and the same bytes are
+                    // written to every chip.
                     byte[] data = programToBytes();
                     int i;
                     for (i = 0; i < chipSetList.Count; i++)
@@ -1369,21 +1368,21 @@ namespace Gateway.Device_Classes.Memory_Tools
                         data[programStepCounter * programStepSize + 3] = Convert.ToByte((currentProgramStepTimeVariable / 1) % 256);//reder to device interface
                     }
 
-                    // This scales the step object held in deviceSettings in place. After the call
-                    // its sampleRate holds the raw tick count, not the value the caller set.
+                    // The raw tick count is the step rate times timeIncrement, and the step object
+                    // in deviceSettings keeps the value the caller set.
                     // Example: 0.5 at timeIncrement 100 becomes 50.
-                    localProgramStep.sampleRate = localProgramStep.sampleRate * timeIncrement;
+                    double rawSampleRate = localProgramStep.sampleRate * timeIncrement;
                     // A raw rate below one tick is raised to 1. This sets the 0.01 and 2.0
                     // minimums in setTimeSetting (1/100 and 1/0.5).
-                    if (localProgramStep.sampleRate < 1)
+                    if (rawSampleRate < 1)
                     {
-                        localProgramStep.sampleRate = 1;
+                        rawSampleRate = 1;
                     }
 
                     // The rate is a big-endian 16-bit field, so 50 is written as 00 32. The rate
                     // checks cap at 655 and 131070, which give at most 65500 and 65535 here.
-                    data[programStepCounter * programStepSize + 4] = Convert.ToByte((Convert.ToInt32(localProgramStep.sampleRate) / 256) % 256);
-                    data[programStepCounter * programStepSize + 5] = Convert.ToByte(Convert.ToInt32(localProgramStep.sampleRate) % 256);
+                    data[programStepCounter * programStepSize + 4] = Convert.ToByte((Convert.ToInt32(rawSampleRate) / 256) % 256);
+                    data[programStepCounter * programStepSize + 5] = Convert.ToByte(Convert.ToInt32(rawSampleRate) % 256);
                     // Filter and gain come from the tool-wide fields set in initialization, not
                     // from the step.
                     data[programStepCounter * programStepSize + 6] = Convert.ToByte((pressureFilter / 256) % 256);

@@ -214,8 +214,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                     {
                         pressureLabel = fieldInfo[0].Trim();
                         temperatureLabel = fieldInfo[1].Trim();
-                        rawPressureLabel = rawPressureLabel.Trim();
-                        rawTemperatureLabel = rawTemperatureLabel.Trim();
+                        rawPressureLabel = fieldInfo[2].Trim();
+                        rawTemperatureLabel = fieldInfo[3].Trim();
                         calibrationInfo.datFile.pressureLabel = pressureLabel;
                         calibrationInfo.datFile.temperatureLabel = temperatureLabel;
                         calibrationInfo.datFile.rawPressureLabel = rawPressureLabel;
@@ -435,7 +435,6 @@ namespace Gateway.Device_Classes.Memory_Tools
                             }
                             catch
                             {
-                                ++fieldIndex;
                                 if (fieldIndex >= 4)
                                     fieldIndex = 0;
                             }

@@ -719,8 +719,9 @@ public partial class genericMemoryTool
 
         #region Port settings
 
-        // The rate set here is the value held in communicationBaudRate at this point.
-        mainSerialPort.BaudRate = communicationBaudRate;
+        // The port opens at the one offered rate; a communicationBaudRate of 1 makes _sendData
+        // scan the offered rates before each write.
+        mainSerialPort.BaudRate = this.communicationBaudRates[0];
         mainSerialPort.DataBits = 8;
         mainSerialPort.DiscardNull = false;
         mainSerialPort.Handshake = Handshake.None;

@@ -266,11 +266,11 @@ namespace Gateway.Device_Classes.Memory_Tools
                                         case (int)jobTimeFormat.realTime:
                                             // Real time is the job start plus the sample offset,
                                             // formatted with the shared long date format.
-                                            outputLineData = myJob.jobStartTime.AddSeconds(currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
+                                            outputLineData = myJob.jobStartTime.AddSeconds(double.IsNaN(currSample.timeStamp_Seconds) ? 0 : currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
                                             break;
 
                                         case (int)jobTimeFormat.realTimeAndSeconds:
-                                            outputLineData = myJob.jobStartTime.AddSeconds(currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
+                                            outputLineData = myJob.jobStartTime.AddSeconds(double.IsNaN(currSample.timeStamp_Seconds) ? 0 : currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
                                             outputLineData += String.Format("{0:F8}", outputTimeUnits) + dsvDelimeter;
                                             break;
 
@@ -295,11 +295,11 @@ namespace Gateway.Device_Classes.Memory_Tools
                                             break;
 
                                         case (int)jobTimeFormat.realTime:
-                                            outputLineData = myJob.jobStartTime.AddSeconds(currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "      ";
+                                            outputLineData = myJob.jobStartTime.AddSeconds(double.IsNaN(currSample.timeStamp_Seconds) ? 0 : currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "      ";
                                             break;
 
                                         case (int)jobTimeFormat.realTimeAndSeconds:
-                                            outputLineData = myJob.jobStartTime.AddSeconds(currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "     ";
+                                            outputLineData = myJob.jobStartTime.AddSeconds(double.IsNaN(currSample.timeStamp_Seconds) ? 0 : currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "     ";
                                             outputLineData += String.Format("{0:F8}", outputTimeUnits) + "      ";
                                             break;
 
@@ -338,11 +338,11 @@ namespace Gateway.Device_Classes.Memory_Tools
                                         case (int)jobTimeFormat.realTime:
                                             // Two tabs follow the date, regardless of how long the
                                             // formatted date is.
-                                            outputLineData = myJob.jobStartTime.AddSeconds(currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
+                                            outputLineData = myJob.jobStartTime.AddSeconds(double.IsNaN(currSample.timeStamp_Seconds) ? 0 : currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
                                             break;
 
                                         case (int)jobTimeFormat.realTimeAndSeconds:
-                                            outputLineData = myJob.jobStartTime.AddSeconds(currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
+                                            outputLineData = myJob.jobStartTime.AddSeconds(double.IsNaN(currSample.timeStamp_Seconds) ? 0 : currSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
 
                                             // This uses the same width rule as the seconds-only
                                             // case, so the voltage column lines up after the extra

@@ -110,8 +110,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                     foreach (sample mySample in samples)
                     {
                         outputLine = "";
-                        // A NaN timestamp prints as 0 elapsed time. The real-time columns still
-                        // use the unconverted timestamp.
+                        // A NaN timestamp prints as 0 elapsed time, and as the job start time in
+                        // the real-time columns.
                         if (Double.IsNaN(mySample.timeStamp_Seconds))
                         {
                             seconds = 0;
@@ -176,8 +176,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     // padding to a width. Columns line up only while field widths
                                     // stay constant.
                                     case 0: outputLine = string.Format("{0:F8}", seconds) + "          "; break;
-                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "      "; break;
-                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "     ";
+                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "      "; break;
+                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "     ";
                                         outputLine = outputLine + string.Format("{0:F8}", seconds) + "      "; break;
                                     default: outputLine = string.Format("{0:F8}", seconds) + "          "; break;
                                 }
@@ -195,8 +195,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                                         { outputLine = string.Format("{0:F8}", seconds) + Convert.ToChar(9) + Convert.ToChar(9); }
                                         else { outputLine = string.Format("{0:F8}", seconds) + Convert.ToChar(9); }
                                         break;
-                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9); break;
-                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
+                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9); break;
+                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
                                         if (seconds < 1000000)
                                         { outputLine = outputLine + string.Format("{0:F8}", seconds) + Convert.ToChar(9) + Convert.ToChar(9); }
                                         else { outputLine = outputLine + string.Format("{0:F8}", seconds) + Convert.ToChar(9); }
@@ -259,8 +259,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                     foreach (sample mySample in samples)
                     {
                         outputLine = "";
-                        // A NaN timestamp prints as 0 elapsed time. Real-time columns still use
-                        // the unconverted timestamp.
+                        // A NaN timestamp prints as 0 elapsed time, and as the job start time in
+                        // the real-time columns.
                         if (Double.IsNaN(mySample.timeStamp_Seconds)) { seconds = 0; }
                         else
                         {
@@ -279,8 +279,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 switch (jobFileSettings.timeFormatEnumeration)
                                 {
                                     case 0: outputLine = string.Format("{0:F8}", seconds) + dsvDelimeter; break;
-                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; break;
-                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; 
+                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; break;
+                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; 
                                         outputLine = outputLine + string.Format("{0:F8}", seconds) + dsvDelimeter; break;
                                     default: outputLine = string.Format("{0:F8}", seconds) + dsvDelimeter; break;
                                 }
@@ -293,8 +293,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 switch (jobFileSettings.timeFormatEnumeration)
                                 {
                                     case 0: outputLine = string.Format("{0:F8}", seconds) + "          "; break;
-                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "      "; break;
-                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "     "; 
+                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "      "; break;
+                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + "     "; 
                                         outputLine = outputLine + string.Format("{0:F8}", seconds) + "      "; break;
                                     default: outputLine = string.Format("{0:F8}", seconds) + "          "; break;
                                 }
@@ -308,8 +308,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                                         { outputLine = string.Format("{0:F8}", seconds) + Convert.ToChar(9) + Convert.ToChar(9); }
                                         else { outputLine = string.Format("{0:F8}", seconds) + Convert.ToChar(9); }
                                         break;
-                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9); break;
-                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
+                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9); break;
+                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
                                         if (seconds < 1000000)
                                         { outputLine = outputLine + string.Format("{0:F8}", seconds) + Convert.ToChar(9) + Convert.ToChar(9); }
                                         else { outputLine = outputLine + string.Format("{0:F8}", seconds) + Convert.ToChar(9); }

@@ -61,6 +61,11 @@ namespace Gateway.Device_Classes.Memory_Tools
                     }
                     else
                     {
+                        if (!channelOpen)
+                        {
+                            closeComPort();
+                        }
+
                         return false;
                     }
                 }
@@ -922,7 +927,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                 {
                     if (chipSetList[i].Count > 0)
                     {
-                        if (_readLine(comPortNumber, 0, toolDataSector, deviceInfo_BlockAddress, 0, 0, ref candidate, true))
+                        if (_readLine(comPortNumber, chipSetList[i][0], toolDataSector, deviceInfo_BlockAddress, 0, 0, ref candidate, true))
                         {
                             returned = true;
 
@@ -1544,6 +1549,10 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     if (!_readLine(comPortNumber, chip, sector, block, 0, 0, ref jobHeader, true))
                                     {
                                         MessageBox.Show("Failed Read");
+                                        if (!channelOpen)
+                                        {
+                                            closeComPort();
+                                        }
                                         return false;
                                     }
 
@@ -1705,6 +1714,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                     {
                         if (jobList.Count > 0)
                         {
+                            totalJobBlocks = 0;
                             for (int j = 0; j < jobList.Count; j++)
                             {
                                 totalJobBlocks += jobList[j].totalBlocks;

@@ -13,7 +13,8 @@ namespace Gateway
         private typeConversion myTypeConversion;                  // Create an instance of the typeConversion library
         /// <summary>
         /// Last raw bytes from a block, page, line or EEPROM read. It is null until one of those
-        /// succeeds, and is kept so the display can be re-wrapped at a new width.
+        /// succeeds, and again once the bad block table is drawn, and is kept so the display can
+        /// be re-wrapped at a new width.
         /// </summary>
         private byte[] displayData = null;
 
@@ -542,6 +543,7 @@ namespace Gateway
             // Cleared first so the table never mixes with a previous hex dump. With a null table
             // the box stays empty and only the warning appears.
             debugTextbox.Clear();
+            displayData = null;
 
             // A null table gets a warning (type 1), with the format recommendation after a
             // carriage return (char 13).
@@ -973,10 +975,10 @@ namespace Gateway
         private void bytesPerLineEdit_ValueChanged(object sender, EventArgs e)
         {
             // Redraw the display
-            if (debugTextbox.Lines.Length > 0)
+            if (debugTextbox.Lines.Length > 0 && displayData != null)
             {
                 // Re-formats displayData at the new width without reading the device; runs only
-                // when the box already holds lines.
+                // when the box already holds lines and displayData is set.
                 debugTextbox.Clear();
                 setOutputText(myTypeConversion.ByteArrayToHexString(displayData, " ", Convert.ToInt16(bytesPerLineEdit.Value)));
             }

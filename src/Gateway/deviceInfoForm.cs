@@ -982,10 +982,17 @@ namespace Gateway
                 }
                 catch { }
 
-                // Exceptions from the export are not caught here. The success message follows
-                // whenever the call returns.
-                mainFormInstance.connectedMemoryTool.exportDeviceInformation(mainFormInstance.saveFileDialog.FileName);
-                showMessageBox(Gateway.languageResource.str_DeviceInformationExportSuccess, 2);
+                // A failed export shows an error message. The success message follows whenever the
+                // call returns.
+                try
+                {
+                    mainFormInstance.connectedMemoryTool.exportDeviceInformation(mainFormInstance.saveFileDialog.FileName);
+                    showMessageBox(Gateway.languageResource.str_DeviceInformationExportSuccess, 2);
+                }
+                catch (Exception ex)
+                {
+                    showMessageBox(ex.Message, 0);
+                }
 
                 enableControls();
             }

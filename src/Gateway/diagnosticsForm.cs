@@ -484,6 +484,8 @@ namespace Gateway
                 Properties.Settings.Default.settings_currentDirectory = Path.GetDirectoryName(mainFormInstance.saveFileDialog.FileName);
                 // A StreamWriter created from a path overwrites any existing file rather than
                 // appending.
+                try
+                {
                 using (System.IO.StreamWriter file = new System.IO.StreamWriter(mainFormInstance.saveFileDialog.FileName))
                 {
                     //Add serial number.
@@ -606,6 +608,15 @@ namespace Gateway
                     }
                 }
                 showMessageBox(languageResource.str_DiagnosticsExportSuccess, 2);
+                }
+                catch (UnauthorizedAccessException ex)
+                {
+                    showMessageBox(ex.Message, 0);
+                }
+                catch (IOException ex)
+                {
+                    showMessageBox(ex.Message, 0);
+                }
             }
         }
 

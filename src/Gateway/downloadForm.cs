@@ -989,10 +989,12 @@ namespace Gateway
                         for (chipSetIndex = 0; chipSetIndex < this.mainFormInstance.connectedMemoryTool.ChipSetList[jobIndex].Count; chipSetIndex++) { this.chipSelectComboBox.Items.Add(languageResource.str_Primary + ": " + System.Convert.ToString(this.mainFormInstance.connectedMemoryTool.ChipSetList[jobIndex][chipSetIndex])); }
                     }
                 }
-                // Clamps the stored chip index into the range of the combo items.
-                if (this.mainFormInstance.connectedMemoryTool.ChipSelectIndex < 0) { this.chipSelectComboBox.SelectedIndex = 0; }
-                else if (this.mainFormInstance.connectedMemoryTool.ChipSelectIndex > (this.chipSelectComboBox.Items.Count - 1)) { this.chipSelectComboBox.SelectedIndex = (this.chipSelectComboBox.Items.Count - 1); }
-                else { this.chipSelectComboBox.SelectedIndex = this.mainFormInstance.connectedMemoryTool.ChipSelectIndex; }
+                // Selects the first item of the stored chip set, clamped into the range of the
+                // combo items.
+                int firstItemOfSet = 0;
+                for (int setIndex = 0; setIndex < this.mainFormInstance.connectedMemoryTool.ChipSelectIndex; setIndex++) { firstItemOfSet += this.mainFormInstance.connectedMemoryTool.ChipSetList[setIndex].Count; }
+                if (firstItemOfSet > (this.chipSelectComboBox.Items.Count - 1)) { this.chipSelectComboBox.SelectedIndex = (this.chipSelectComboBox.Items.Count - 1); }
+                else { this.chipSelectComboBox.SelectedIndex = firstItemOfSet; }
 
                 // The old selection has to be read before the row count is reset below, because
                 // the reset clears it. With no selected row, SelectedRows[0] throws and the first
@@ -1903,8 +1905,8 @@ namespace Gateway
         }
 
         /// <summary>
-        /// Stores the chosen index on the tool before reading, so later refreshes select the same
-        /// item.
+        /// Stores the chip set of the chosen item on the tool before reading, so later refreshes
+        /// select that set's first item.
         /// </summary>
         private void readJobsListClick()
         {
@@ -1912,10 +1914,10 @@ namespace Gateway
             this.mainFormInstance.disableControls();
             this.mainFormInstance.disableCommunicationControls();
 
-            this.mainFormInstance.connectedMemoryTool.ChipSelectIndex = this.chipSelectComboBox.SelectedIndex;
+            this.mainFormInstance.connectedMemoryTool.ChipSelectIndex = this.getChipSetIndex(this.chipSelectComboBox.SelectedIndex);
 
-            // The combo position is used directly as an index into ChipSetList. This relies on the
-            // combo holding one item per chip set, in the same order. A failed read still falls
+            // The combo position is mapped to the chip set holding the chosen chip, since the
+            // combo holds one item per chip, in ChipSetList order. A failed read still falls
             // through to refreshDownload, so the grid shows whatever JobList holds afterwards.
             if (!this.mainFormInstance.connectedMemoryTool.readMemoryChipJobList(this.mainFormInstance.GlobalComPortNumber, this.mainFormInstance.connectedMemoryTool.ChipSetList[this.mainFormInstance.connectedMemoryTool.ChipSelectIndex])) { this.showMessageBox(languageResource.str_ErrorReadingJobs, 0); }
 
@@ -1925,6 +1927,17 @@ namespace Gateway
             this.mainFormInstance.resetMainProgressBar();
             this.mainFormInstance.enableCommunicationControls();
             this.mainFormInstance.enableControls();
+        }
+
+        private int getChipSetIndex(int comboIndex)
+        {
+            int setIndex = 0;
+            while ((setIndex < this.mainFormInstance.connectedMemoryTool.ChipSetList.Count - 1) && (comboIndex >= this.mainFormInstance.connectedMemoryTool.ChipSetList[setIndex].Count))
+            {
+                comboIndex -= this.mainFormInstance.connectedMemoryTool.ChipSetList[setIndex].Count;
+                setIndex++;
+            }
+            return setIndex;
         }
 
         /// <summary>
@@ -1959,7 +1972,7 @@ namespace Gateway
                 // file is absent gets a warning instead.
                 if (this.mainFormInstance.EnableRawData == true)
                 {
-                    if (this.mainFormInstance.connectedMemoryTool.JobList.Count > 0)
+                    if ((this.mainFormInstance.connectedMemoryTool.JobList.Count > 0) && (this.jobListDataGrid.SelectedRows.Count > 0))
                     {
                         job myJob = this.mainFormInstance.connectedMemoryTool.JobList[this.jobListDataGrid.SelectedRows[0].Index];
                         if (myJob.jobDownloaded == true)
@@ -1988,7 +2001,7 @@ namespace Gateway
             {
                 this.setOpenRealFileButtonEnabledState(false);
                 openFileSemophore = true;
-                if (this.mainFormInstance.connectedMemoryTool.JobList.Count > 0)
+                if ((this.mainFormInstance.connectedMemoryTool.JobList.Count > 0) && (this.jobListDataGrid.SelectedRows.Count > 0))
                 {
                     job myJob = this.mainFormInstance.connectedMemoryTool.JobList[this.jobListDataGrid.SelectedRows[0].Index];
                     if (myJob.jobDownloaded == true)

@@ -824,7 +824,18 @@ public partial class genericMemoryTool
                     // downloaded if that read succeeds.
                     if (_readBadBlockTable(comPortNumber, out mainBadBlockTable, false, true))
                     {
-                        if (_downloadSingleJob(comPortNumber, ref downloadJob, calibrationInfo, jobFileSettings, true))
+                        bool jobDownloaded;
+                        try
+                        {
+                            jobDownloaded = _downloadSingleJob(comPortNumber, ref downloadJob, calibrationInfo, jobFileSettings, true);
+                        }
+                        catch (Exception fileError)
+                        {
+                            // A job file that cannot be written ends the download as a failed job.
+                            this.setMessageBoxMessageText(Gateway.languageResource.str_Error_Saving_File + " " + fileError.Message, messageBoxMessageIndex.showError);
+                            jobDownloaded = false;
+                        }
+                        if (jobDownloaded)
                         {
                             this.updateDownloadJobListDataGrid(downloadJob);
 

@@ -358,7 +358,18 @@ public partial class genericMemoryTool
                             // A failed single-job download stops the whole loop. Later jobs are
                             // left alone and nothing is written back to the tool, but the port is
                             // still closed below.
-                            if (this._downloadSingleJob(comPortNumber, ref currentJob, calibrationInfo, jobFileSettings, true))
+                            bool jobDownloaded;
+                            try
+                            {
+                                jobDownloaded = this._downloadSingleJob(comPortNumber, ref currentJob, calibrationInfo, jobFileSettings, true);
+                            }
+                            catch (Exception fileError)
+                            {
+                                // A job file that cannot be written ends the download as a failed job.
+                                this.setMessageBoxMessageText(Gateway.languageResource.str_Error_Saving_File + " " + fileError.Message, messageBoxMessageIndex.showError);
+                                jobDownloaded = false;
+                            }
+                            if (jobDownloaded)
                             {
                                 this.updateDownloadJobListDataGrid(currentJob);
 

@@ -22,7 +22,7 @@ namespace Gateway.Device_Classes.Memory_Tools
         {
             // Holds only the two column-heading lines. The data rows are built one at a time and
             // written straight to the file. Exceptions anywhere in the method are caught at the
-            // end and not rethrown. A failure leaves whatever lines were already appended.
+            // end and rethrown to the caller. A failure leaves whatever lines were already appended.
             List<string> lineData = new List<string>();
             double outputVoltage = 0.0;
             int lineCount = 0;
@@ -385,7 +385,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 // and is kept, 178 gives 58 and is kept, and 150 gives 30 and is
                                 // skipped. A negative timestamp gives a negative remainder and
                                 // fails both ranges. A zero secondsFilter throws here, and the
-                                // outer catch then ends the write.
+                                // outer catch then ends the write and rethrows.
                                 timeDeltaTest = (int)currSample.timeStamp_Seconds % jobFileSettings.secondsFilter;
 
                                 if ((timeDeltaTest >= 0 && timeDeltaTest <= jobFileSettings.secondsFilterTolerance) || (timeDeltaTest >= (jobFileSettings.secondsFilter - jobFileSettings.secondsFilterTolerance) && timeDeltaTest < jobFileSettings.secondsFilter))
@@ -424,7 +424,7 @@ namespace Gateway.Device_Classes.Memory_Tools
             }
             catch
             {
-
+                throw;
             }
 
         }

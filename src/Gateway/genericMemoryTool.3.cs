@@ -557,6 +557,8 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                 List<sample> SamplesForSmoothing = new List<sample>();
                 double maxPressureDelta;
+                double[] smoothedPressure = new double[jobData.Count];
+                double[] smoothedTemperature = new double[jobData.Count];
 
                 // point is the last index of the window, so the window covers point - 16 through
                 // point.
@@ -609,17 +611,21 @@ namespace Gateway.Device_Classes.Memory_Tools
                         weightedTemperature = weightedTemperature * ( pressureThreshold / maxPressureDelta ) + SamplesForSmoothing[8].realTemperature * ( 1 - pressureThreshold / maxPressureDelta );
                     }
 
-                    // The result is stored at the window's centre, point - 8. Because a sample is
-                    // changed through the list indexer, it must be a reference type, so this also
-                    // changes the object held by the buffer and by later windows. As a result, the
-                    // first eight entries of every later window already hold smoothed values. The
+                    // The result is kept for the window's centre, point - 8, and written back only
+                    // after every window is done, so each window reads measured values. The
                     // first eight and last eight samples of the list are never rewritten.
-                    jobData[point - 8].realPressure = weightedPressure;
-                    jobData[point - 8].realTemperature = weightedTemperature;
+                    smoothedPressure[point - 8] = weightedPressure;
+                    smoothedTemperature[point - 8] = weightedTemperature;
 
                     // The buffer is refilled for every window, so it must be emptied before the
                     // next fill.
                     SamplesForSmoothing.Clear();
+                }
+
+                for ( int point = 8; point < jobData.Count - 8; point++ )
+                {
+                    jobData[point].realPressure = smoothedPressure[point];
+                    jobData[point].realTemperature = smoothedTemperature[point];
                 }
             }
         }

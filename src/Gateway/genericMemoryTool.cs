@@ -158,8 +158,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     // Real time is job start plus raw elapsed seconds, not the
                                     // unit-converted value. A start of 08:00:00 with a timestamp
                                     // of 90 gives 08:01:30.
-                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; break;
-                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; 
+                                    case 1: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; break;
+                                    case 2: outputLine = myJob.jobStartTime.AddSeconds(Double.IsNaN(mySample.timeStamp_Seconds) ? 0 : mySample.timeStamp_Seconds).ToString(deviceResource.standardLongDateFormat) + dsvDelimeter; 
                                         outputLine = outputLine + string.Format("{0:F8}", seconds) + dsvDelimeter; break;
                                     default: outputLine = string.Format("{0:F8}", seconds) + dsvDelimeter; break;
                                 }

@@ -89,7 +89,7 @@ namespace Gateway
             Double test = (Double)myJob.samples.Count / (Double)maximumNumberOfDataPoints;
             // Count / (Count / 1000) rounds back to 1000 for any non-empty job: 25,000 samples
             // give test = 25 and a limit of 1000.
-            this.dataPointLimit = Convert.ToInt16(Math.Round((Double)myJob.samples.Count / test));
+            this.dataPointLimit = (myJob.samples.Count == 0) ? maximumNumberOfDataPoints : Convert.ToInt16(Math.Round((Double)myJob.samples.Count / test));
         }
 
         #endregion Constructors
@@ -1132,9 +1132,9 @@ namespace Gateway
                 }
                 else
                 {
-                    // Exactly 0 gets automatic scaling. Padding zero changes nothing, and
-                    // axisScaler cannot take 0.
-                    if (this.minimumPressure == 0)
+                    // Exactly 0, or a range still at its start value (no samples), gets automatic
+                    // scaling. Padding zero changes nothing, and axisScaler cannot take 0.
+                    if ((this.minimumPressure == 0) || (this.minimumPressure == Double.MaxValue))
                     {
                         this.dataChart.ChartAreas[0].AxisY.Minimum = Double.NaN;
                     }
@@ -1155,7 +1155,7 @@ namespace Gateway
                         }
                     }
 
-                    if (this.minimumTemperature == 0)
+                    if ((this.minimumTemperature == 0) || (this.minimumTemperature == Double.MaxValue))
                     {
                         this.dataChart.ChartAreas[0].AxisY2.Minimum = Double.NaN;
                     }
@@ -1171,7 +1171,7 @@ namespace Gateway
                         }
                     }
 
-                    if (this.maximumPressure == 0)
+                    if ((this.maximumPressure == 0) || (this.maximumPressure == Double.MinValue))
                     {
                         this.dataChart.ChartAreas[0].AxisY.Maximum = Double.NaN;
                     }
@@ -1187,7 +1187,7 @@ namespace Gateway
                         }
                     }
 
-                    if (this.maximumTemperature == 0)
+                    if ((this.maximumTemperature == 0) || (this.maximumTemperature == Double.MinValue))
                     {
                         this.dataChart.ChartAreas[0].AxisY2.Maximum = Double.NaN;
                     }

@@ -513,7 +513,6 @@ namespace Gateway
         {
             bool isUnknownDevice = false;
             bool proceedWithConnection = false;
-            memoryDeviceConnected = false;
 
             double dblMemoryMarker;
             double dblMemoryMarkerPercent = .75;
@@ -534,6 +533,7 @@ namespace Gateway
 
             if (proceedWithConnection)
             {
+                memoryDeviceConnected = false;
 
                 if (writeDebugTextFile && superUser)
                 {
@@ -815,7 +815,7 @@ namespace Gateway
                 // The first case starts the arrival callback and the second the removal callback.
                 // ReadInt32(LParam, 4) reads the second 32-bit field of the structure LParam
                 // points to, and only the value 3 triggers a port list refresh.
-                switch (m.WParam.ToInt32())
+                switch (m.Msg == WM_DEVICECHANGE ? m.WParam.ToInt32() : 0)
                 {
                     case 32768:
                         info = System.Runtime.InteropServices.Marshal.ReadInt32(m.LParam, 4);

@@ -829,7 +829,9 @@ namespace Gateway
                                     // check that the file exists. White space around the path
                                     // inside the element becomes part of the stored string.
                                     case xmlSettings_CustomLogoPath: {
-                                            reader.Read();
+                                            if(!reader.IsEmptyElement) {
+                                                reader.Read();
+                                            }
                                             if(reader.NodeType == XmlNodeType.Text) {
                                                 Properties.Settings.Default.settings_customLogoPath = reader.Value;
                                             }

@@ -380,11 +380,11 @@ namespace Gateway
 
                     //comment
                     writer.WriteComment("Calibration Type (CT)");
-                    writer.WriteElementString(xmlCalibrations_CalibrationType, xmlCalibrations_Pressure);
+                    writer.WriteElementString(xmlCalibrations_CalibrationType, xmlCalibrations_Temperature);
 
                     //comment
                     writer.WriteComment("Calibration Units (CU)");
-                    writer.WriteElementString(xmlCalibrations_CalibrationType, "degC");
+                    writer.WriteElementString(xmlCalibrations_CalibrationUnits, "degC");
 
 
                     //comment

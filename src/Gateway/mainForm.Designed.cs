@@ -210,10 +210,8 @@ namespace Gateway
                 case 213: initializeHades2Device(ref myTool, deviceID, model, firmwareDateEncoding); break;
                 case 214: initializeHades2Device(ref myTool, deviceID, model, firmwareDateEncoding); break;
                 case 215: initializeHades2Device(ref myTool, deviceID, model, firmwareDateEncoding); break;
-                // IDs 216 and 217 are treated as known but leave myTool unchanged, so the generic
-                // tool passed in is kept.
-                case 216: break;
-                case 217: break;
+                case 216: initializeSagaDevice(ref myTool, deviceID, model, firmwareDateEncoding); break;
+                case 217: initializeLadiesDevice(ref myTool, deviceID, model, firmwareDateEncoding); break;
 
                 // An unrecognised ID only raises the flag. myTool is left as passed in, and
                 // nothing is shown to the user here.

@@ -1078,7 +1078,7 @@ namespace Gateway
                 }
                 using (System.IO.MemoryStream Stream = new System.IO.MemoryStream(resourceData))
                 {
-                    using (System.IO.FileStream File = new System.IO.FileStream(filetoOpen, System.IO.FileMode.OpenOrCreate))
+                    using (System.IO.FileStream File = new System.IO.FileStream(filetoOpen, System.IO.FileMode.Create))
                     {
                         Stream.WriteTo(File);
                     }

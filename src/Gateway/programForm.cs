@@ -3160,7 +3160,10 @@ namespace Gateway
                                     }
 
                                     dataGridRowIndex = 0;
-                                    initializeProgramGrid();
+                                    if (programLine == "Program+")
+                                    {
+                                        initializeProgramGrid();
+                                    }
 
                                     while (programInfoReader.Peek() > -1 && dataGridRowIndex < mainFormInstance.connectedMemoryTool.NumberOfProgramSteps)
                                     {

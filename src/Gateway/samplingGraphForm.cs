@@ -813,8 +813,8 @@ namespace Gateway
 
         /// <summary>
         /// Sets the Y and Y2 bounds from the ranges computed in the last updateGraph, so it must
-        /// run after it. It leaves a bound automatic (NaN) for best fit, for a zero value, and for
-        /// low pressure.
+        /// run after it. It leaves a bound automatic (NaN) for best fit, for a zero value, for a
+        /// range still at its start value (nothing plotted), and for low pressure.
         /// </summary>
         private void updateAxis()
         {
@@ -861,9 +861,9 @@ namespace Gateway
                     }
                     else 
                     {
-                        // Zero must not reach axisScaler (see its exponent step), so an exact zero
-                        // leaves this bound automatic instead.
-                        if (minimumPressure == 0)
+                        // Zero must not reach axisScaler (see its exponent step), so an exact zero,
+                        // like a range with nothing plotted, leaves this bound automatic instead.
+                        if ((minimumPressure == 0) || (minimumPressure == Double.MaxValue))
                         {
                             setChartAreasAxisYMinimum(double.NaN);
                         }
@@ -876,7 +876,7 @@ namespace Gateway
                         }
                     }
 
-                    if (minimumTemperature == 0)
+                    if ((minimumTemperature == 0) || (minimumTemperature == Double.MaxValue))
                     {
                         setChartAreasAxisY2Minimum(double.NaN);
                     }
@@ -896,7 +896,7 @@ namespace Gateway
                     }
                     else
                     {
-                        if (maximumPressure == 0)
+                        if ((maximumPressure == 0) || (maximumPressure == Double.MinValue))
                         {
                             setChartAreasAxisYMaximum(double.NaN);
                         }
@@ -908,7 +908,7 @@ namespace Gateway
                         }
                     }
 
-                    if (maximumTemperature == 0)
+                    if ((maximumTemperature == 0) || (maximumTemperature == Double.MinValue))
                     {
                         setChartAreasAxisY2Maximum(double.NaN);
                     }

@@ -687,7 +687,7 @@ namespace Gateway
         {
             try
             {
-                Gateway.Properties.Settings.Default.settings_calibrationsFormOpen = getCalibrationsQuickPanelCheckBoxCheckedState();
+                Gateway.Properties.Settings.Default.settings_calibrationsFormOpen = getCalibrationsStartupCheckBoxCheckedState();
                 Gateway.Properties.Settings.Default.Save();
             }
             catch

@@ -144,10 +144,10 @@ namespace Gateway
                                 if (showMessageBox_PromptResponse(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_deviceDataIntegrityRisk + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_confirmDeviceNotMatch, 1))
                                 {
                                     this.connectMemoryDevice();
-                                    // The accepted gauge counts as valid only if its device ID was
-                                    // recognised by initializeMemoryDevice above. An unknown ID
-                                    // leaves validTool false even after connecting.
-                                    if (unknownDevice == false)
+                                    // The accepted gauge counts as valid only if it connected and its
+                                    // device ID was recognised by initializeMemoryDevice above. An
+                                    // unknown ID leaves validTool false even after connecting.
+                                    if (memoryDeviceConnected && unknownDevice == false)
                                     {
                                         //Update all the GUI variables:
                                         this.updateAll();

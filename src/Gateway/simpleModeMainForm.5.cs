@@ -455,9 +455,9 @@ namespace Gateway
                                     {
                                         // Reconnecting makes connectedMemoryTool the gauge that is
                                         // now attached. The validTool result that follows is taken
-                                        // from the unknownDevice flag of the scan above.
-                                        connectMemoryDevice();
-                                        if (unknownDevice == false)
+                                        // from the reconnect result and the unknownDevice flag of
+                                        // the scan above.
+                                        if (connectMemoryDevice() && unknownDevice == false)
                                         {
                                             update();
                                             validTool = true;

@@ -232,6 +232,12 @@ namespace Gateway
                                         // for each. isCoeffPresent reports whether coefficients
                                         // resulted.
                                         deviceCalibrationInfo.toolPolyCal = new polyCal(connectedMemoryTool.calibrationInfo.datFile, globalPressureNP, globalPressureNT, globalTemperatureNP, globalTemperatureNT, 0.01, 0.01, out isCoeffPresent);
+                                        if (!isCoeffPresent)
+                                        {
+                                            okToDownload = false;
+                                            success = false;
+                                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        }
                                     }
                                 }
                             }

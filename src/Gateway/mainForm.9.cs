@@ -729,6 +729,12 @@ namespace Gateway
                                     if (!connectedMemoryTool.CoefficientLock)
                                     {
                                         deviceCalibrationInfo.toolPolyCal = new polyCal(connectedMemoryTool.calibrationInfo.datFile, globalPressureNP, globalPressureNT, globalTemperatureNP, globalTemperatureNT, .01, .01, out rawCoefficientsCompatible);
+                                        if (!rawCoefficientsCompatible)
+                                        {
+                                            downloadComplete = false;
+                                            success1 = false;
+                                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        }
                                     }
                                 }
                             }

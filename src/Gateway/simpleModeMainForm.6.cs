@@ -650,6 +650,12 @@ namespace Gateway
                                     if (!connectedMemoryTool.CoefficientLock)
                                     {
                                         deviceCalibrationInfo.toolPolyCal = new polyCal(connectedMemoryTool.calibrationInfo.datFile, globalPressureNP, globalPressureNT, globalTemperatureNP, globalTemperatureNT, 0.01, 0.01, out validGaugeCalibrations);
+                                        if (!validGaugeCalibrations)
+                                        {
+                                            retVal = false;
+                                            getValue = false;
+                                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        }
                                     }
 								}
 							}

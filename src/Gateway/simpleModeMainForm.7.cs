@@ -174,6 +174,12 @@ namespace Gateway
                                                                                         0.01,
                                                                                         0.01,
                                                                                         out atmosphericPressureFactor);
+                                        if (!atmosphericPressureFactor)
+                                        {
+                                            proceed = false;
+                                            result = false;
+                                            showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
+                                        }
                                     }
                                 }
 

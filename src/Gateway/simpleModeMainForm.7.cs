@@ -1111,7 +1111,7 @@ namespace Gateway
         private void jobListDataGrid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             //Value Protected
-            if (!controlsDisabled)
+            if (!controlsDisabled && e.RowIndex >= 0)
             {
                 downloadJobIndex = e.RowIndex;
                 downloadingAllJobs = false;

@@ -1114,10 +1114,10 @@ namespace Gateway
                                 minTemperatureVoltageCount = minTemperature;
                                 maxTemperatureVoltageCount = maxTemperature;
                             }
-                            // For indices 1, 3, 5 and 7, AtmosphericValue is subtracted after
+                            // For indices 1, 3, 5, 7 and 9, AtmosphericValue is subtracted after
                             // conversion, so it has to be in the same unit as the converted
-                            // reading. Index 1 subtracts it straight from psi. Index 8 has no
-                            // gauge form, and any index not listed shows psi.
+                            // reading. Index 1 subtracts it straight from psi, and any index not
+                            // listed shows psi.
                             if (this.mainFormInstance.PressureUnitsSelectionIndex == 1)
                             {
                                 minPressureVoltageCount = minPressure - this.mainFormInstance.AtmosphericValue;
@@ -1157,6 +1157,11 @@ namespace Gateway
                             {
                                 minPressureVoltageCount = this.myUnitConversion.psiToKgCm2(minPressure);
                                 maxPressureVoltageCount = this.myUnitConversion.psiToKgCm2(maxPressure);
+                            }
+                            else if (this.mainFormInstance.PressureUnitsSelectionIndex == 9)
+                            {
+                                minPressureVoltageCount = this.myUnitConversion.psiToKgCm2(minPressure) - this.mainFormInstance.AtmosphericValue;
+                                maxPressureVoltageCount = this.myUnitConversion.psiToKgCm2(maxPressure) - this.mainFormInstance.AtmosphericValue;
                             }
                             else
                             {
@@ -1382,6 +1387,11 @@ namespace Gateway
             {
                 minPressureVoltageCount = this.myUnitConversion.psiToKgCm2(minPressure);
                 maxPressureVoltageCount = this.myUnitConversion.psiToKgCm2(maxPressure);
+            }
+            else if (this.mainFormInstance.PressureUnitsSelectionIndex == 9) //kgcm² (Gauge)
+            {
+                minPressureVoltageCount = this.myUnitConversion.psiToKgCm2(minPressure) - this.mainFormInstance.AtmosphericValue;
+                maxPressureVoltageCount = this.myUnitConversion.psiToKgCm2(maxPressure) - this.mainFormInstance.AtmosphericValue;
             }
             else //Use psi
             {

@@ -504,7 +504,7 @@ namespace Gateway
 			
 			if (mainFormInstance.PressureUnitsSelectionIndex == 1)
 			{
-				// The odd indices 1, 3, 5 and 7 are the gauge variants. AtmosphericValue is
+				// The odd indices 1, 3, 5, 7 and 9 are the gauge variants. AtmosphericValue is
 				// subtracted after conversion, so it must already be in the selected unit.
 				miPressure = (minPressure - mainFormInstance.AtmosphericValue);
 				maPressure = (maxPressure - mainFormInstance.AtmosphericValue);
@@ -543,6 +543,11 @@ namespace Gateway
 			{
 				miPressure = myUnitConversion.psiToKgCm2(minPressure);
 				maPressure = myUnitConversion.psiToKgCm2(maxPressure);
+			}
+			else if (mainFormInstance.PressureUnitsSelectionIndex == 9)
+			{
+				miPressure = (myUnitConversion.psiToKgCm2(minPressure) - mainFormInstance.AtmosphericValue);
+				maPressure = (myUnitConversion.psiToKgCm2(maxPressure) - mainFormInstance.AtmosphericValue);
 			}
 			else
 			{

@@ -849,6 +849,12 @@ namespace Gateway
                             minimumPressure = myUnitConversion.psiToKgCm2(minimumPressureInPsia);
                             maximumPressure = myUnitConversion.psiToKgCm2(maximumPressureInPsia);
                         }
+                        else if (mainFormInstance.PressureUnitsSelectionIndex == 9)
+                        {
+                            // kg/cm2G
+                            minimumPressure = myUnitConversion.psiToKgCm2(minimumPressureInPsia) - mainFormInstance.AtmosphericValue;
+                            maximumPressure = myUnitConversion.psiToKgCm2(maximumPressureInPsia) - mainFormInstance.AtmosphericValue;
+                        }
                         else
                         {
                             // psiA
@@ -1087,6 +1093,12 @@ namespace Gateway
                         minimumToolHistoryPressure = myUnitConversion.psiToKgCm2(minimumToolHistoryPressure);
                         maximumToolHistoryPressure = myUnitConversion.psiToKgCm2(maximumToolHistoryPressure);
                     }
+                    else if (mainFormInstance.PressureUnitsSelectionIndex == 9)
+                    {
+                        // kg/cm2G
+                        minimumToolHistoryPressure = myUnitConversion.psiToKgCm2(minimumToolHistoryPressure) - mainFormInstance.AtmosphericValue;
+                        maximumToolHistoryPressure = myUnitConversion.psiToKgCm2(maximumToolHistoryPressure) - mainFormInstance.AtmosphericValue;
+                    }
 
                     // Set the minimum and maximum thermometer displays
                     if (mainFormInstance.TemperatureUnitsSelectionIndex == 1)
@@ -1174,7 +1186,21 @@ namespace Gateway
                     Properties.Settings.Default.settings_currentDirectory = System.IO.Path.GetDirectoryName(mainFormInstance.saveFileDialog.FileName);
 
                     // Write the contents of the file to disk
-                    System.IO.StreamWriter streamWriterInstance = new System.IO.StreamWriter(mainFormInstance.saveFileDialog.FileName);
+                    System.IO.StreamWriter streamWriterInstance;
+                    try
+                    {
+                        streamWriterInstance = new System.IO.StreamWriter(mainFormInstance.saveFileDialog.FileName);
+                    }
+                    catch (System.IO.IOException ex)
+                    {
+                        showMessageBox(ex.Message, 0);
+                        return false;
+                    }
+                    catch (UnauthorizedAccessException ex)
+                    {
+                        showMessageBox(ex.Message, 0);
+                        return false;
+                    }
 
                     // Create a line separator
                     string separatorString = System.Convert.ToChar(9).ToString();
@@ -1527,6 +1553,12 @@ namespace Gateway
                                             minimumPressureInPsia = myUnitConversion.psiToKgCm2(minimumPressureInPsia);
                                             maximumPressureInPsia = myUnitConversion.psiToKgCm2(maximumPressureInPsia);
                                         }
+                                        else if (mainFormInstance.PressureUnitsSelectionIndex == 9)
+                                        {
+                                            // kg/cm2G
+                                            minimumPressureInPsia = myUnitConversion.psiToKgCm2(minimumPressureInPsia) - mainFormInstance.AtmosphericValue;
+                                            maximumPressureInPsia = myUnitConversion.psiToKgCm2(maximumPressureInPsia) - mainFormInstance.AtmosphericValue;
+                                        }
 
                                         if (!historyEntryInstance.duplicateEntry)
                                         {
@@ -1671,6 +1703,12 @@ namespace Gateway
                                         minimumToolHistoryPressure = myUnitConversion.psiToKgCm2(minimumToolHistoryPressure);
                                         maximumToolHistoryPressure = myUnitConversion.psiToKgCm2(maximumToolHistoryPressure);
                                     }
+                                    else if (mainFormInstance.PressureUnitsSelectionIndex == 9)
+                                    {
+                                        // kg/cm2G
+                                        minimumToolHistoryPressure = myUnitConversion.psiToKgCm2(minimumToolHistoryPressure) - mainFormInstance.AtmosphericValue;
+                                        maximumToolHistoryPressure = myUnitConversion.psiToKgCm2(maximumToolHistoryPressure) - mainFormInstance.AtmosphericValue;
+                                    }
 
                                     // Write the summary
                                     streamWriterInstance.WriteLine();
@@ -1739,8 +1777,8 @@ namespace Gateway
                 showMessageBox(languageResource.str_ToolHistoryUnsupported, 0);
             }
 
-            // False when the dialog was cancelled or the tool reports no history support. The
-            // caller shows success only on true.
+            // False when the dialog was cancelled, the file could not be opened, or the tool reports
+            // no history support. The caller shows success only on true.
             return exported;
         }
 

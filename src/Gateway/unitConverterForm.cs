@@ -69,6 +69,7 @@ namespace Gateway
             this.catagorylistBox.Size = new System.Drawing.Size(120, 160);
             this.catagorylistBox.TabIndex = 0;
             this.catagorylistBox.Click += new System.EventHandler(this.catagorylistBox_Click);
+            this.catagorylistBox.SelectedIndexChanged += new System.EventHandler(this.catagorylistBox_SelectedIndexChanged);
             //
             // valueLbl
             //
@@ -926,10 +927,16 @@ namespace Gateway
             mainFormInstance.closeUnitConverterForm();
         }
 
+        private void catagorylistBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (catagorylistBox.SelectedIndex >= 0)
+                catagorylistBox_Click(sender, e);
+        }
+
         /// <summary>
-        /// Runs on Click, not SelectedIndexChanged, so it fires on every mouse click, even on the
-        /// item already selected. Each run rebuilds the unit list and empties the output. A
-        /// selection moved with the arrow keys does not raise Click.
+        /// Runs on Click, so it fires on every mouse click, even on the item already selected,
+        /// and on SelectedIndexChanged for a selection moved with the arrow keys. Each run
+        /// rebuilds the unit list and empties the output.
         /// </summary>
         private void catagorylistBox_Click(object sender, EventArgs e)
         {

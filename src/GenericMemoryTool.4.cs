@@ -531,6 +531,10 @@ public partial class genericMemoryTool
 
 
                 //understand the sample data
+                dataSample.pressureRawAverage = 0;
+                dataSample.temperatureRawAverage = 0;
+                dataSample.pressureVariance = 0;
+                dataSample.temperatureVariance = 0;
                 for (int i = 0; i < samplingCountBufferSize; i++)
                 {
                     dataSample.pressureRealAverage += dataSample.samplingPressureRealBufferArray[i]; //allways track real time in psi, cause this is what have calibration values for

@@ -819,15 +819,15 @@ internal class QM200Tool : genericMemoryTool
 
                 // The rate is stored as a whole number of ticks, at least 1. With timeIncrement
                 // 10, 0.1 s becomes 1 and 3600 s becomes 36000, which fits the two bytes.
-                parsedStep.sampleRate = parsedStep.sampleRate * timeIncrement;
+                double sampleRateTicks = parsedStep.sampleRate * timeIncrement;
 
-                if (parsedStep.sampleRate < 1)
+                if (sampleRateTicks < 1)
                 {
-                    parsedStep.sampleRate = 1;
+                    sampleRateTicks = 1;
                 }
 
-                programBlockBytes[localAddress * programStepSize + 4] = Convert.ToByte((Convert.ToInt32(parsedStep.sampleRate) >> 8) & 255);
-                programBlockBytes[localAddress * programStepSize + 5] = Convert.ToByte(Convert.ToInt32(parsedStep.sampleRate) & 255);
+                programBlockBytes[localAddress * programStepSize + 4] = Convert.ToByte((Convert.ToInt32(sampleRateTicks) >> 8) & 255);
+                programBlockBytes[localAddress * programStepSize + 5] = Convert.ToByte(Convert.ToInt32(sampleRateTicks) & 255);
                 // With the filters at 65535 and the pressure gain at 255, bytes 6 to 10 of every
                 // step are all 255. Only the rate bytes 4 and 5 (at least 1, and at most 36000 at
                 // the 3600 s limit) keep a written step from matching the erased-step terminator

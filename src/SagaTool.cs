@@ -691,7 +691,7 @@ public class SagaTool : genericMemoryTool
                     // Ask the user about the block that could not be read
                     if (setMessageBoxMessage_PromptResponseText((languageResource.str_MemoryReadFail + " " + languageResource.str_Block + ": " + Convert.ToString(blockIndex) + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DoYouWishToContinue), 1))
                     {
-                        if (lastPopulatedIndex > 0)
+                        if (myJob.samples.Count > 0)
                         {
                             // Compute the duration from the last sample
                             lastPopulatedIndex = myJob.samples.Count - 1;
@@ -720,6 +720,7 @@ public class SagaTool : genericMemoryTool
                         }
                         // When the prompt returns true the download ends here with false.
                         // Otherwise the unread block is skipped and the loop goes on.
+                        if (!channelOpen) closeComPort();
                         return false;
                     }
                 }
@@ -1093,6 +1094,7 @@ public class SagaTool : genericMemoryTool
                         writeRecoveryBlock = !isEmptyBlock(epcResponse.payload);
                         successFlag = true;
                     }
+                    else writeRecoveryBlock = true;
                 }
                 else writeRecoveryBlock = true;
                 completedSteps++;
@@ -1571,6 +1573,7 @@ public class SagaTool : genericMemoryTool
                             }
                         }
                     }
+                    else successFlag = true;
                 }
             }
             // Close connection to the tool

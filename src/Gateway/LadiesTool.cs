@@ -1144,7 +1144,7 @@ namespace Gateway
                     polyCal localPolyCal = new polyCal(calibrationInfo.datFile, 4, 4, 4, 4, 0.01, 0.01, out errors);
 
                     // The scheduler coefficients are written only when the polyCal constructor
-                    // reports errors as true.
+                    // reports errors as true; otherwise the calibration image alone is the result.
                     if (errors)
                     {
                         setToolStripStatus(Gateway.languageResource.str_WritingCalibrationFile + ": Scheduler", 0);
@@ -1159,6 +1159,10 @@ namespace Gateway
                             // written.
                             returnValue = _writeData(comPortNumber, 8, 0, 4, temperatureByteSerial, true);
                         }
+                    }
+                    else
+                    {
+                        returnValue = true;
                     }
                 }
 
@@ -1446,7 +1450,7 @@ namespace Gateway
                         // download with false. A false answer skips the block and carries on.
                         if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_MemoryReadFail + " " + Gateway.languageResource.str_Block + ": " + Convert.ToString(readBlock) + Convert.ToChar(13) + Convert.ToChar(13) + Gateway.languageResource.str_DoYouWishToContinue, 1))
                         {
-                            if (lastSampleIndex > 0)
+                            if (myJob.samples.Count > 0)
                             {
                                 //Update data to last valid sample.
                                 lastSampleIndex = myJob.samples.Count - 1;
@@ -1470,6 +1474,13 @@ namespace Gateway
 
                                 myJob.checkJobLimits(ref myJob, deviceInfo.pressureRating, deviceInfo.temperatureRating);
                                 myJob.jobDownloaded = true;
+                            }
+
+                            //Check if interface was opened here.
+                            if (!channelOpen)
+                            {
+                                //Close the com port.
+                                closeComPort();
                             }
 
                             return false;

@@ -107,7 +107,7 @@ public class commonUtils
         }
         // A value more than one span outside is shifted again. With bounds 0..9, 25 goes to 15 and
         // then 5.
-        if (number < lowerBound || number > (upperBound + 1))
+        if (number < lowerBound || number > upperBound)
         {
             number = integerWrapAround(number, lowerBound, upperBound);
         }

@@ -910,6 +910,10 @@ public partial class genericMemoryTool
 
                     elapsedTimeStopwatch.Stop();
                 }
+                else
+                {
+                    retVal = false;
+                }
 
                 this.setMessageBoxMessageText(Convert.ToString(elapsedTimeStopwatch.Elapsed.TotalSeconds), messageBoxMessageIndex.showInformation);
             }
@@ -919,9 +923,15 @@ public partial class genericMemoryTool
                     stream.Dispose();
             }
 
-            this.setToolStripStatus(Gateway.languageResource.str_MemorySnapshotComplete, toolStripStatusIndex.showStatus);
+            if (retVal)
+            {
+                this.setToolStripStatus(Gateway.languageResource.str_MemorySnapshotComplete, toolStripStatusIndex.showStatus);
+            }
             this.updateProgressBar(0);
-            this.setMessageBoxMessageText(Gateway.languageResource.str_MemorySnapshotComplete, messageBoxMessageIndex.showInformation);
+            if (retVal)
+            {
+                this.setMessageBoxMessageText(Gateway.languageResource.str_MemorySnapshotComplete, messageBoxMessageIndex.showInformation);
+            }
 
             this.closeComPort();
         }

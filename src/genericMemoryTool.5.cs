@@ -352,6 +352,7 @@ public partial class genericMemoryTool
                                         myJob.jobDownloaded = true;
 
                                     }
+                                    if (!channelOpen) { closeComPort(); }
                                     return false;
                                 }
                             }
@@ -1163,10 +1164,10 @@ public partial class genericMemoryTool
                     {
                         diagnosticsTestsList[currentTestNumber].statusEnumeration = 0;
                     }
+                    elapsedTimeStopwatch.Stop();
+                    diagnosticsTestsList[currentTestNumber].status = String.Format("{0:F3}", elapsedTimeStopwatch.Elapsed.TotalSeconds) + " " + Gateway.languageResource.str_Seconds;
+                    updateDiagnosticsTestsDataGrid();
                 }
-                elapsedTimeStopwatch.Stop();
-                diagnosticsTestsList[currentTestNumber].status = String.Format("{0:F3}", elapsedTimeStopwatch.Elapsed.TotalSeconds) + " " + Gateway.languageResource.str_Seconds;
-                updateDiagnosticsTestsDataGrid();
                 myCommonUtils.timeOutTicks(100);
 
                 updateProgressBar(0);

@@ -21,9 +21,8 @@ public partial class genericMemoryTool
     {
         // Builds two column-header rows (names, then units) and appends them after the header
         // block that the writeDataFileHeaderInformation call writes. Fixed_Offest gets the _Old
-        // header block; every other format gets the _Modern one. Any exception is caught at the
-        // end and discarded, so the caller gets no signal, and anything already appended stays in
-        // the file.
+        // header block; every other format gets the _Modern one. Any exception is passed on to
+        // the caller, and anything already appended stays in the file.
         List<string> dataFile_HeaderRows = new List<string>();
         try
         {
@@ -166,7 +165,7 @@ public partial class genericMemoryTool
             }         
         }
         catch
-        { }
+        { throw; }
     }
 
     
@@ -181,7 +180,7 @@ public partial class genericMemoryTool
     {
         // Same layout as writeJobFileReal_Header, with two differences: the header block gets no
         // calibration (null, false), and the units row shows the RawP and RawT labels in place of
-        // the configured pressure and temperature units. Exceptions are discarded in the same way.
+        // the configured pressure and temperature units. Exceptions are passed on in the same way.
         List<string> dataFile_HeaderRows = new List<string>();
         try
         {
@@ -311,7 +310,7 @@ public partial class genericMemoryTool
             }          
         }
         catch
-        { }
+        { throw; }
     }
 
     /// <summary>
@@ -326,7 +325,8 @@ public partial class genericMemoryTool
     protected virtual void writeJobFileReal_Data(job myJob, String filename, List<sample> samples, dataFileSettings jobFileSettings, Boolean applyEncoding)
     {
         // Appends one line per sample, in the order of the list. An empty list adds nothing. Any
-        // exception ends the loop silently, and lines already written stay in the file.
+        // exception ends the loop and is passed on to the caller, and lines already written stay
+        // in the file.
         double realPressure = 0;
         double realTemperature = 0;
         try
@@ -337,6 +337,7 @@ public partial class genericMemoryTool
                 String dataLine = "";
                 double timeValue = 0;
                 int timeModResult = 0;
+                double timeStampSeconds = 0;
 
                 foreach (sample currentSample in samples)
                 {
@@ -344,8 +345,9 @@ public partial class genericMemoryTool
                     // checked, so filtered samples are formatted too.
                     dataLine = "";
 
-                    // A NaN timestamp is written as 0 elapsed time. The real-time branches below
-                    // still read timeStamp_Seconds directly.
+                    // A NaN timestamp is written as 0 elapsed time, and as the job start time in
+                    // the real-time branches below.
+                    timeStampSeconds = Double.IsNaN(currentSample.timeStamp_Seconds) ? 0 : currentSample.timeStamp_Seconds;
                     if (Double.IsNaN(currentSample.timeStamp_Seconds)) { timeValue = 0; }
                     else
                     { 
@@ -393,10 +395,10 @@ public partial class genericMemoryTool
                                 case ((int)JobFileMM_Job.Time_Format_Enumeration.RealTime):
                                     // Clock time is the job start plus the sample offset,
                                     // formatted with the shared long date format.
-                                    dataLine = myJob.jobStartTime.AddSeconds(currentSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
+                                    dataLine = myJob.jobStartTime.AddSeconds(timeStampSeconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
                                     break;
                                 case ((int)JobFileMM_Job.Time_Format_Enumeration.Both):
-                                    dataLine = myJob.jobStartTime.AddSeconds(currentSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
+                                    dataLine = myJob.jobStartTime.AddSeconds(timeStampSeconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + dsvDelimeter;
                                     dataLine = dataLine + String.Format("{0:F8}", timeValue) + dsvDelimeter;
                                     break;
                                 default:
@@ -415,10 +417,10 @@ public partial class genericMemoryTool
                                     dataLine = String.Format("{0:F8}", timeValue) + "          ";
                                     break;
                                 case ((int)JobFileMM_Job.Time_Format_Enumeration.RealTime):
-                                    dataLine = myJob.jobStartTime.AddSeconds(currentSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "      ";
+                                    dataLine = myJob.jobStartTime.AddSeconds(timeStampSeconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "      ";
                                     break;
                                 case ((int)JobFileMM_Job.Time_Format_Enumeration.Both):
-                                    dataLine = myJob.jobStartTime.AddSeconds(currentSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "     ";
+                                    dataLine = myJob.jobStartTime.AddSeconds(timeStampSeconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + "     ";
                                     dataLine = dataLine + String.Format("{0:F8}", timeValue) + "      ";
                                     break;
                                 default:
@@ -447,10 +449,10 @@ public partial class genericMemoryTool
                                     }
                                     break;
                                 case ((int)JobFileMM_Job.Time_Format_Enumeration.RealTime):
-                                    dataLine = myJob.jobStartTime.AddSeconds(currentSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
+                                    dataLine = myJob.jobStartTime.AddSeconds(timeStampSeconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
                                     break;
                                 case ((int)JobFileMM_Job.Time_Format_Enumeration.Both):
-                                    dataLine = myJob.jobStartTime.AddSeconds(currentSample.timeStamp_Seconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
+                                    dataLine = myJob.jobStartTime.AddSeconds(timeStampSeconds).ToString(Gateway.Device_Classes.Memory_Tools.deviceResource.standardLongDateFormat) + Convert.ToChar(9) + Convert.ToChar(9);
                                     // Same width rule as TimeDiff, applied after the date column.
                                     if (timeValue < 1000000)
                                     {
@@ -495,8 +497,8 @@ public partial class genericMemoryTool
                         // The cast truncates fractional seconds before the modulo. For example,
                         // with secondsFilter 60 and tolerance 2: 121 s gives 1 (kept), 118 s gives
                         // 58 (kept, since 58 >= 60 - 2), and 90 s gives 30 (dropped). A
-                        // secondsFilter of 0 throws DivideByZeroException, which the outer catch
-                        // swallows, ending the write.
+                        // secondsFilter of 0 throws DivideByZeroException, which ends the write
+                        // and reaches the caller.
                         timeModResult = (int)currentSample.timeStamp_Seconds % jobFileSettings.secondsFilter;
                         // The && pairs bind before the ||. Either the remainder is near the
                         // multiple below (0 to tolerance), or it is near the next one
@@ -531,7 +533,7 @@ public partial class genericMemoryTool
             }
         }
         catch
-        { }
+        { throw; }
     }
     #endregion
 }

@@ -17,8 +17,8 @@ namespace Gateway.Device_Classes.Memory_Tools
         {
             List<string> lines = new List<string>();
             double realTemp = 0, realpres = 0, seconds;
-            // Any exception ends writing silently. The using block still closes the file, keeping
-            // the lines written so far.
+            // Any exception ends writing and is passed on to the caller. The using block still
+            // closes the file, keeping the lines written so far.
             try
             {
                 string timeUnits = "";
@@ -217,9 +217,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                         if (jobFileSettings.enableTimeFilter)
                         {
                             // The cast truncates the timestamp to whole seconds before the modulo.
-                            // A secondsFilter of 0 throws DivideByZeroException. The empty catch
-                            // then stops the remaining rows, and lines already written stay in the
-                            // file.
+                            // A secondsFilter of 0 throws DivideByZeroException, which stops the
+                            // remaining rows and reaches the caller; lines already written stay in
+                            // the file.
                             filterInterval = (int)mySample.timeStamp_Seconds % jobFileSettings.secondsFilter;
                             // && binds tighter than ||, so this tests two ranges. With
                             // secondsFilter 60 and tolerance 2, remainders 0 to 2 and 58 to 59 are
@@ -239,7 +239,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                     }
                 }
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                         {
                             // Same filter as the calibrated writer. The timestamp is truncated to
                             // whole seconds, and a secondsFilter of 0 throws, which ends the
-                            // remaining rows.
+                            // remaining rows and reaches the caller.
                             filterInterval = (int)mySample.timeStamp_Seconds % jobFileSettings.secondsFilter;
                             if (filterInterval >= 0 && filterInterval <= jobFileSettings.secondsFilterTolerance || filterInterval >= (jobFileSettings.secondsFilter - jobFileSettings.secondsFilterTolerance) && filterInterval < jobFileSettings.secondsFilter)
                             {
@@ -348,7 +348,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                     }
                 }
             }
-            catch { }
+            catch { throw; }
         }
         /// <summary>
         /// Encodes the UTF-8 bytes of the text, so "abc" becomes "YWJj". Non-ASCII characters take

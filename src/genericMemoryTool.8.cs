@@ -34,7 +34,7 @@ public partial class genericMemoryTool
             blockDataList.Add(blockData);
             foreach (int chip in chipList)
             {
-                if (_eraseBlock_Chunk(comPortNumber, chip, sector, 0, true))
+                if (_eraseBlock_Chunk(comPortNumber, chip, sector, startBlock, true))
                 {
                     // Writes eraseBlockChunk consecutive blocks starting at startBlock; for
                     // example, blocks 8 to 11 when startBlock is 8 and the chunk is 4.

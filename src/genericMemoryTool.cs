@@ -710,7 +710,7 @@ public partial class genericMemoryTool
         this.initialization(0, 0, 0, 0, 0, 0, 0);
         // Only one rate, 115200, is offered.
         this.communicationBaudRates = new int[] { 115200 };
-        this.communicationBaudRate = 1;
+        this.communicationBaudRate = this.communicationBaudRates[0];
         this.maxMessageRetries = maxMessageRetries;
         this.responseWaitTime = responseWaitTime;
 

@@ -100,6 +100,7 @@ public partial class genericMemoryTool
 				//Write the original read data back for later comparison
 				if (!(_testWriteBlocks(comPortNumber, testChip, testSector, testBlock, blocksList, true)))
 				{
+					diagnosticsTestsList[testCounter].statusEnumeration = 0;
 					readTestSuccess = false;
 				}
 
@@ -159,6 +160,10 @@ public partial class genericMemoryTool
 					{
 						diagnosticsTestsList[testCounter].statusEnumeration = 1;
 					}
+					else
+					{
+						diagnosticsTestsList[testCounter].statusEnumeration = 0;
+					}
 				}
 				else
 				{
@@ -169,7 +174,7 @@ public partial class genericMemoryTool
 
 				myCommonUtils.timeOutTicks(500);
 			}
-			else
+			else if (diagnosticsTestsList[testCounter].statusEnumeration != 0)
 			{
 				diagnosticsTestsList[testCounter].status = languageResource.str_Skipped;
 				diagnosticsTestsList[testCounter].statusEnumeration = -1;

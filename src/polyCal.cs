@@ -589,7 +589,7 @@ public class polyCal
         }
         catch
         {
-
+            throw;
         }
     }
     #endregion

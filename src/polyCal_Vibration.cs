@@ -365,7 +365,7 @@ public class polyCal_Vibration
         }
         catch
         {
-
+            throw;
         }
     }
     #endregion

@@ -30,6 +30,12 @@ public class programStep
     public programStep deepCopy()
     {
         programStep copySchedulerStep = (programStep)this.MemberwiseClone();
+        if (this.triggerList != null)
+        {
+            copySchedulerStep.triggerList = new List<SchedulerTrigger>();
+            foreach (SchedulerTrigger t in this.triggerList)
+                copySchedulerStep.triggerList.Add(new SchedulerTrigger(t.type, t.exitThreshold, t.nextStep));
+        }
         return copySchedulerStep;
     }
 

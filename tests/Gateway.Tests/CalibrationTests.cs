@@ -124,6 +124,12 @@ namespace Gateway.Tests
                 Assert.Equal(2250.0, shown("maximumPressureTextBox"), 3);
                 Assert.Equal(25.0, shown("minimumTemperatureTextBox"), 3);
                 Assert.Equal(50.0, shown("maximumTemperatureTextBox"), 3);
+
+                // kg/cm2 gauge: converted, less the atmosphere (held in that unit).
+                main.PressureUnitsSelectionIndex = 9;
+                main.AtmosphericValue = 1.0332;
+                history.update();
+                Assert.Equal(new unitConversion().psiToKgCm2(2250) - 1.0332, shown("maximumPressureTextBox"), 0);
             });
         }
 

@@ -136,7 +136,8 @@ namespace Gateway.Tests
             tool.deviceSettings.jobNumber = "J42";
 
             hadesProbe reader = new hadesProbe();
-            reader.parse(tool.program());
+            byte[] block = tool.program();
+            reader.parse(block);
 
             Assert.Equal(3, reader.deviceSettings.programSteps.Count);
             Assert.Equal(360, reader.deviceSettings.programSteps[0].triggerList[0].exitThreshold, 6);
@@ -144,6 +145,8 @@ namespace Gateway.Tests
             Assert.Equal(10, reader.deviceSettings.programSteps[1].sampleRate, 6);
             Assert.Equal(360UL, reader.deviceSettings.programSteps[0].totalSamples);
             Assert.Equal("J42", reader.deviceSettings.jobNumber);
+            // Writing the same settings again (a second Write Program) sends the same block.
+            Assert.Equal(block, tool.program());
         }
 
         [Fact]
@@ -214,6 +217,24 @@ namespace Gateway.Tests
             Assert.Equal(0x123456u, s.rawPressure);
             Assert.Equal(0x0A0B0Cu, s.rawTemperature);
             Assert.Equal(1, myJob.sampleCounter);
+        }
+
+        [Fact]
+        public void SmoothingWeighsEachMeasuredSampleByItsDistanceFromTheCentre()
+        {
+            // One 81 psi spike in a flat series spreads as the weights 1, 2, ... 9, ... 1.
+            List<sample> samples = new List<sample>();
+            for (int i = 0; i < 41; i++)
+            {
+                sample s = new sample(0);
+                s.realPressure = i == 20 ? 81 : 0;
+                samples.Add(s);
+            }
+            new hadesProbe().smoothData(ref samples, 1e9);
+            for (int k = -8; k <= 8; k++)
+            {
+                Assert.Equal(9 - System.Math.Abs(k), samples[20 + k].realPressure, 9);
+            }
         }
 
         [Fact]

@@ -138,6 +138,11 @@ namespace Gateway.Tests
                 Assert.Equal(new[] { 0, 0.5, 1.0 }, chart.Series[0].Points.Select(p => p.XValue));
                 Assert.Equal(new[] { 1000.0, 1001, 1002 }, chart.Series[0].Points.Select(p => p.YValues[0]));
                 Assert.Equal(new[] { 20.0, 21, 22 }, chart.Series[1].Points.Select(p => p.YValues[0]));
+
+                // A job with no samples still opens its (empty) graph.
+                graph.Close();
+                new mainForm().displayJobGraphForm(new job());
+                Assert.Single(Application.OpenForms.OfType<jobGraphForm>());
             });
         }
 

@@ -344,6 +344,25 @@ namespace Gateway.Tests
         }
 
         [Fact]
+        public void JobFileThatCannotBeWrittenEndsTheDownloadWithAnError()
+        {
+            withMainForm(main =>
+            {
+                string folderName = Path.Combine(files, "download");
+                // A folder stands where the job's file would be written.
+                Directory.CreateDirectory(Path.Combine(folderName, "_Job1.rec"));
+                click(main, "connectBtn_Click");
+                click(main, "downloadToolStripButton_Click");
+                downloadForm download = Application.OpenForms.OfType<downloadForm>().Single();
+                fileAnswers.Enqueue(folderName);
+                fileAnswers.Enqueue(datFile("download.dat"));
+                click(download, "downloadAllJobsBtn_Click");
+
+                Assert.Contains(messages, m => m.StartsWith(languageResource.str_Error_Saving_File));
+            }, job: 10);
+        }
+
+        [Fact]
         public void SamplingShowsLiveSamples()
         {
             withMainForm(main =>

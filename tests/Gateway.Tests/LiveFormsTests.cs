@@ -52,6 +52,10 @@ namespace Gateway.Tests
                 Assert.Equal(string.Format("{0:F2}", 130.0), find<TextBox>(graph, "pressureTextBox").Text);
                 Assert.Equal(string.Format("{0:F2}", 120.0), find<TextBox>(graph, "minimumPressureTextBox").Text);
                 Assert.Equal("9:05:08", find<TextBox>(graph, "timeTextBox").Text);
+
+                // With nothing to plot, the bounds are left automatic.
+                graph.updateGraph(new List<sample>());
+                Assert.True(double.IsNaN(chart.ChartAreas[0].AxisY.Minimum) && double.IsNaN(chart.ChartAreas[0].AxisY2.Maximum));
             });
         }
 

@@ -39,6 +39,8 @@ namespace Gateway.Tests
         {
             double value = Properties.Settings.Default.settings_atmosphereValue;
             double multiplier = Properties.Settings.Default.settings_atmosphereMultiplier;
+            string logo = Properties.Settings.Default.settings_customLogoPath;
+            bool bold = Properties.Settings.Default.settings_enableBoldFont;
             string file = Path.GetTempFileName();
             try
             {
@@ -48,20 +50,27 @@ namespace Gateway.Tests
                     // 14.5 psi shown in kPa, as the settings window stores it.
                     Properties.Settings.Default.settings_atmosphereValue = 14.5;
                     Properties.Settings.Default.settings_atmosphereMultiplier = 6.89476;
+                    // An empty logo path is written as an empty element, just before the bold font.
+                    Properties.Settings.Default.settings_customLogoPath = "";
+                    Properties.Settings.Default.settings_enableBoldFont = true;
                     main.saveSettingsXML(file);
                     Properties.Settings.Default.settings_atmosphereValue = 14.7;
                     Properties.Settings.Default.settings_atmosphereMultiplier = 1;
+                    Properties.Settings.Default.settings_enableBoldFont = false;
 
                     main.readSettingsXML(file);
 
                     Assert.Equal(14.5, Properties.Settings.Default.settings_atmosphereValue);
                     Assert.Equal(6.89476, Properties.Settings.Default.settings_atmosphereMultiplier);
+                    Assert.True(Properties.Settings.Default.settings_enableBoldFont);
                 });
             }
             finally
             {
                 Properties.Settings.Default.settings_atmosphereValue = value;
                 Properties.Settings.Default.settings_atmosphereMultiplier = multiplier;
+                Properties.Settings.Default.settings_customLogoPath = logo;
+                Properties.Settings.Default.settings_enableBoldFont = bold;
                 Properties.Settings.Default.Save();
                 File.Delete(file);
             }

@@ -814,14 +814,14 @@ namespace Gateway
                 // These cases run after base.WndProc, so default processing always happens first.
                 // The first case starts the arrival callback and the second the removal callback.
                 // ReadInt32(LParam, 4) reads the second 32-bit field of the structure LParam
-                // points to, and only the value 3 triggers a port list refresh.
+                // points to, and only a port (DBT_DEVTYP_PORT) triggers a port list refresh.
                 switch (m.Msg == WM_DEVICECHANGE ? m.WParam.ToInt32() : 0)
                 {
-                    case 32768:
+                    case DBT_DEVICEARRIVAL:
                         info = System.Runtime.InteropServices.Marshal.ReadInt32(m.LParam, 4);
 
                         //verify event is a serial port change type
-                        if (info == 3)
+                        if (info == DBT_DEVTYP_PORT)
                         {
                             mDelegUSBArival = new getFriendlyNameListDelegate(getFriendlyNameList);
                             AsyncCallback callback = getFriendlyNameListArivalCallback;
@@ -832,11 +832,11 @@ namespace Gateway
                             mDelegUSBArival.BeginInvoke(callback, new object());
                         }
                         break;
-                    case 32772:
+                    case DBT_DEVICEREMOVECOMPLETE:
                         info = System.Runtime.InteropServices.Marshal.ReadInt32(m.LParam, 4);
 
                         //verify event is a serial port change type
-                        if (info == 3)
+                        if (info == DBT_DEVTYP_PORT)
                         {
                             mDelegUSBRemoval = new getFriendlyNameListDelegate(getFriendlyNameList);
                             AsyncCallback callback = getFriendlyNameListRemovalCallback;

@@ -57,7 +57,7 @@ namespace Gateway
         /// <summary>
         /// Always 0; no field or setting feeds this value.
         /// </summary>
-        public double LowPressureLimit { get { return 0; } }
+        public double LowPressureLimit { get { return lowPressureLimit; } }
 
         private int globalComPortNumber = 0;
         public int GlobalComPortNumber { get { return globalComPortNumber; } }

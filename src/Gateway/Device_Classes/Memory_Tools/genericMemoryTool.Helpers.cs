@@ -16,338 +16,338 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         protected virtual byte[] calibrationCoefficientFileToBytes(calibrationObject calibrationObject)
         {
-            List<byte> list = new List<byte>();
+            List<byte> imageBytes = new List<byte>();
             if (calibrationObject.toolPolyCal != null)
             {
-                list.Add((byte) Convert.ToChar(0xff));
-                byte[] collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
-                foreach (byte num in collection)
+                imageBytes.Add((byte) Convert.ToChar(0xff));
+                byte[] fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add(0x20);
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
-                foreach (byte num2 in collection)
+                imageBytes.Add(0x20);
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
                 // Each field ends in CR LF and fields are written in a fixed order. Adding,
                 // removing or reordering a field changes the position of every byte after it.
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.CT);
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.CT);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.CU);
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.CU);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
                 // Numbers are formatted with a fixed culture, and dates with InvariantCulture.
                 // This keeps the written text, including the decimal separator, the same whatever
                 // the culture of the machine running the program.
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.NT, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.NT, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PT, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PT, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.MT, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.MT, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.FTO, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.FTO, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.NP, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.NP, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PP, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PP, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.MP, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.MP, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.FPO, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.FPO, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
                 double[] coefficients = calibrationObject.toolPolyCal.PressureCoefficients.coefficients;
                 // Writes exactly (NT + 1) * (NP + 1) coefficients, so the array must hold at least
                 // that many or indexing throws. Example: NT = 3 and NP = 2 give 12 coefficients.
                 for (int j = 0; j < ((calibrationObject.toolPolyCal.PressureCoefficients.NT + 1) * (calibrationObject.toolPolyCal.PressureCoefficients.NP + 1)); j++)
                 {
-                    collection = this.myTypeConversion.StringToByteArray(Convert.ToString(coefficients[j], this.englishCanadaCultureInfo));
-                    foreach (byte num5 in collection)
+                    fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(coefficients[j], this.englishCanadaCultureInfo));
+                    foreach (byte fieldByte in fieldBytes)
                     {
-                        list.Add(num5);
+                        imageBytes.Add(fieldByte);
                     }
-                    list.Add((byte) Convert.ToChar(13));
-                    list.Add((byte) Convert.ToChar(10));
+                    imageBytes.Add((byte) Convert.ToChar(13));
+                    imageBytes.Add((byte) Convert.ToChar(10));
                 }
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.span, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.span, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.zero, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.zero, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.TMIN, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.TMIN, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.TMAX, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.TMAX, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PMIN, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PMIN, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PMAX, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.PressureCoefficients.PMAX, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                int count = list.Count;
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                int count = imageBytes.Count;
                 // Pads the pressure half with 0xFF up to 8 * pageSize so the temperature record
                 // starts on a fixed page boundary. If the pressure record is already longer,
                 // nothing is added and every later byte shifts, so the record must fit in 8 pages.
                 for (int i = count; i < (8 * this.pageSize); i++)
                 {
-                    list.Add(0xff);
+                    imageBytes.Add(0xff);
                 }
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
-                foreach (byte num2 in collection)
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add(0x20);
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
-                foreach (byte num2 in collection)
+                imageBytes.Add(0x20);
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.CT);
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.CT);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.CU);
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.CU);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.NT, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.NT, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PT, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PT, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.MT, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.MT, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.FTO, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.FTO, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.NP, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.NP, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PP, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PP, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.MP, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.MP, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.FPO, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.FPO, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
                 coefficients = calibrationObject.toolPolyCal.TemperatureCoefficients.coefficients;
                 for (int j = 0; j < ((calibrationObject.toolPolyCal.TemperatureCoefficients.NT + 1) * (calibrationObject.toolPolyCal.TemperatureCoefficients.NP + 1)); j++)
                 {
-                    collection = this.myTypeConversion.StringToByteArray(Convert.ToString(coefficients[j], this.englishCanadaCultureInfo));
-                    foreach (byte num5 in collection)
+                    fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(coefficients[j], this.englishCanadaCultureInfo));
+                    foreach (byte fieldByte in fieldBytes)
                     {
-                        list.Add(num5);
+                        imageBytes.Add(fieldByte);
                     }
-                    list.Add((byte) Convert.ToChar(13));
-                    list.Add((byte) Convert.ToChar(10));
+                    imageBytes.Add((byte) Convert.ToChar(13));
+                    imageBytes.Add((byte) Convert.ToChar(10));
                 }
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.span, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.span, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.zero, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.zero, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.TMIN, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.TMIN, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.TMAX, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.TMAX, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PMIN, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PMIN, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PMAX, this.englishCanadaCultureInfo));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(Convert.ToString(calibrationObject.toolPolyCal.TemperatureCoefficients.PMAX, this.englishCanadaCultureInfo));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.TemperatureCoefficients.calibrationDate.ToString(deviceResource.standardShortDateFormat, CultureInfo.InvariantCulture));
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                collection = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
-                foreach (byte num2 in collection)
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                fieldBytes = this.myTypeConversion.StringToByteArray(calibrationObject.toolPolyCal.PressureCoefficients.serialNumber);
+                foreach (byte fieldByte in fieldBytes)
                 {
-                    list.Add(num2);
+                    imageBytes.Add(fieldByte);
                 }
-                list.Add((byte) Convert.ToChar(13));
-                list.Add((byte) Convert.ToChar(10));
-                count = list.Count;
+                imageBytes.Add((byte) Convert.ToChar(13));
+                imageBytes.Add((byte) Convert.ToChar(10));
+                count = imageBytes.Count;
                 // Pads so that exactly 3 bytes remain before 16 * pageSize. The three trailer
                 // bytes below then occupy the last positions of the image, as long as neither
                 // record overflowed its 8 pages.
                 for (int i = count; i < ((16 * this.pageSize) - 3); i++)
                 {
-                    list.Add(0xff);
+                    imageBytes.Add(0xff);
                 }
-                list.Add(0xfc);
-                list.Add(14);
-                list.Add(0xff);
+                imageBytes.Add(0xfc);
+                imageBytes.Add(14);
+                imageBytes.Add(0xff);
             }
-            return list.ToArray();
+            return imageBytes.ToArray();
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         protected virtual bool compareCalibrations(calibrationObject calibrationObject1, calibrationObject calibrationObject2)
         {
-            bool flag = false;
+            bool calibrationsMatch = false;
             if ((calibrationObject1 != null) && (calibrationObject2 != null))
             {
                 if (this.datFileCompatible)
@@ -368,15 +368,15 @@ namespace Gateway.Device_Classes.Memory_Tools
                 {
                     if (!calibrationObject1.compareCoefficientObjects_PT(calibrationObject1.toolPolyCal.PressureCoefficients, calibrationObject2.toolPolyCal.PressureCoefficients))
                     {
-                        return flag;
+                        return calibrationsMatch;
                     }
                     if (calibrationObject1.compareCoefficientObjects_PT(calibrationObject1.toolPolyCal.TemperatureCoefficients, calibrationObject2.toolPolyCal.TemperatureCoefficients))
                     {
-                        flag = true;
+                        calibrationsMatch = true;
                     }
                 }
             }
-            return flag;
+            return calibrationsMatch;
         }
 
         /// <summary>
@@ -458,31 +458,30 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         protected virtual ulong calculateSampleCapacity()
         {
-            ulong num = 0L;
-            int num2 = 0;
-            int num6 = 0;
-            num2 = ((this.numberOfBlocks - this.dataStartBlock) + ((this.numberOfSectors - 1) * this.numberOfBlocks)) * this.numberOfChips;
+            int dataBlocks = 0;
+            int extraChipBlocks = 0;
+            dataBlocks = ((this.numberOfBlocks - this.dataStartBlock) + ((this.numberOfSectors - 1) * this.numberOfBlocks)) * this.numberOfChips;
             for (int i = 0; i < this.chipSetList.Count; i++)
             {
                 // Each chip set adds one full chip of blocks for every entry after its first, with
                 // no dataStartBlock deduction. A set with one entry adds nothing.
                 for (int j = 1; j < this.chipSetList[i].Count; j++)
                 {
-                    num6 += this.numberOfBlocks * this.numberOfSectors;
+                    extraChipBlocks += this.numberOfBlocks * this.numberOfSectors;
                 }
             }
-            num2 += num6;
-            return (Convert.ToUInt64(this.totalSamplesPerBlock) * Convert.ToUInt64(num2));
+            dataBlocks += extraChipBlocks;
+            return (Convert.ToUInt64(this.totalSamplesPerBlock) * Convert.ToUInt64(dataBlocks));
         }
 
         protected ulong calculateTotalSampleCapacity()
         {
-            ulong num2;
-            ulong num3;
-            this.summarizeBadBlocks(this.mainBadBlockTable, out num2, out num3);
+            ulong totalBadBlocks;
+            ulong criticalBadBlocks;
+            this.summarizeBadBlocks(this.mainBadBlockTable, out totalBadBlocks, out criticalBadBlocks);
             // Removes only the bad blocks that are not tool-details blocks. Critical bad blocks do
             // not reduce the sample capacity.
-            return (this.calculateSampleCapacity() - ((num2 - num3) * Convert.ToUInt64(this.totalSamplesPerBlock)));
+            return (this.calculateSampleCapacity() - ((totalBadBlocks - criticalBadBlocks) * Convert.ToUInt64(this.totalSamplesPerBlock)));
         }
 
         /// <summary>
@@ -505,7 +504,6 @@ namespace Gateway.Device_Classes.Memory_Tools
         public void summarizeBadBlocks(bool[] badBlockTable, out ulong totalBadBlocks, out ulong criticalBadBlocks)
         {
             int badBlockTableIndex = 0;
-            double num2 = 0.0;
             totalBadBlocks = 0L;
             criticalBadBlocks = 0L;
             if (badBlockTable == null)
@@ -527,7 +525,6 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 criticalBadBlocks += 1L;
                             }
                         }
-                        num2 += 1.0;
                     }
                 }
             }
@@ -669,9 +666,9 @@ namespace Gateway.Device_Classes.Memory_Tools
             List<int> listToSort = new List<int>();
             for (int i = startIndex; i < myList.Count; i++)
             {
-                foreach (int num2 in myList[i])
+                foreach (int value in myList[i])
                 {
-                    listToSort.Add(num2);
+                    listToSort.Add(value);
                 }
             }
             this.sortIntegerList(listToSort);
@@ -684,20 +681,20 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         protected bool isEmptySample(byte[] block, byte emptyValue, int startIndex, int sampleLength)
         {
-            bool flag = true;
-            int num2 = startIndex + sampleLength;
-            if (num2 > (block.Length - 1))
+            bool isEmpty = true;
+            int endIndex = startIndex + sampleLength;
+            if (endIndex > (block.Length - 1))
             {
-                num2 = block.Length - 1;
+                endIndex = block.Length - 1;
             }
-            for (int i = startIndex; i < num2; i++)
+            for (int i = startIndex; i < endIndex; i++)
             {
                 if (block[i] != emptyValue)
                 {
                     return false;
                 }
             }
-            return flag;
+            return isEmpty;
         }
 
         /// <summary>
@@ -706,19 +703,19 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         protected List<int> sortIntegerList(List<int> listToSort)
         {
-            int num;
-            int num2;
-            int num3;
+            int lastIndex;
+            int index;
+            int swap;
             int count = listToSort.Count;
-            for (num = count - 1; num >= 0; num--)
+            for (lastIndex = count - 1; lastIndex >= 0; lastIndex--)
             {
-                for (num2 = 1; num2 <= num; num2++)
+                for (index = 1; index <= lastIndex; index++)
                 {
-                    if (listToSort[num2 - 1] > listToSort[num2])
+                    if (listToSort[index - 1] > listToSort[index])
                     {
-                        num3 = listToSort[num2 - 1];
-                        listToSort[num2 - 1] = listToSort[num2];
-                        listToSort[num2] = num3;
+                        swap = listToSort[index - 1];
+                        listToSort[index - 1] = listToSort[index];
+                        listToSort[index] = swap;
                     }
                 }
             }
@@ -731,7 +728,7 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         public double calculateDeviceThresholdValue(double pressure)
         {
-            double num = 0.0;
+            double thresholdValue = 0.0;
             if (pressure <= 6000.0)
             {
                 return 0.5;
@@ -740,8 +737,8 @@ namespace Gateway.Device_Classes.Memory_Tools
             {
                 return 2.0;
             }
-            num = 3.0;
-            return num;
+            thresholdValue = 3.0;
+            return thresholdValue;
         }
 
         /// <summary>
@@ -769,7 +766,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 
         private double getSamplingPowerDraw(genericCurrentDrawFile myCurrentDrawFile, double jobTemperature)
         {
-            double num = 0.0;
+            double currentDraw = 0.0;
             // Math.Round rounds halves to even, so 2.5 becomes 2 and 3.5 becomes 4. The rounded
             // value must equal a table entry exactly, otherwise the draw is 0.
             jobTemperature = Math.Round(jobTemperature);
@@ -777,16 +774,16 @@ namespace Gateway.Device_Classes.Memory_Tools
             {
                 if (jobTemperature == myCurrentDrawFile.TemperatureArray[i])
                 {
-                    num = Math.Round(myCurrentDrawFile.CurrentDrawSamplingArray[i], 6);
+                    currentDraw = Math.Round(myCurrentDrawFile.CurrentDrawSamplingArray[i], 6);
                     break;
                 }
             }
-            return num;
+            return currentDraw;
         }
 
         private double getSleepingPowerDraw(genericCurrentDrawFile myCurrentDrawFile, double jobTemperature)
         {
-            double num = 0.0;
+            double currentDraw = 0.0;
             // Same rounding and exact-match rule as the sampling lookup. No matching entry gives
             // 0.
             jobTemperature = Math.Round(jobTemperature);
@@ -794,11 +791,11 @@ namespace Gateway.Device_Classes.Memory_Tools
             {
                 if (jobTemperature == myCurrentDrawFile.TemperatureArray[i])
                 {
-                    num = Math.Round(myCurrentDrawFile.CurrentDrawSleepingArray[i], 6);
+                    currentDraw = Math.Round(myCurrentDrawFile.CurrentDrawSleepingArray[i], 6);
                     break;
                 }
             }
-            return num;
+            return currentDraw;
         }
 
         /// <summary>
@@ -810,22 +807,22 @@ namespace Gateway.Device_Classes.Memory_Tools
         {
             try
             {
-                if (Convert.ToDouble(jobTemperature) <= myCurrentDrawFile.MaxTemperature)
+                if (jobTemperature <= myCurrentDrawFile.MaxTemperature)
                 {
-                    double totalTime;
-                    double thresholdValue = 1.0;
-                    double num5 = 0.0;
-                    double num6 = 0.0;
-                    double elapsedTime = 0.0;
-                    double samplingTime = 0.0;
-                    double num11 = 0.0;
-                    double num12 = 0.0;
-                    double num13 = 0.0;
-                    double num14 = 0.0;
-                    double num15 = 0.0;
-                    double num16 = 0.0;
-                    double num17 = 0.0;
-                    double num18 = 0.0;
+                    double sampleOnSeconds;
+                    double stepSeconds = 1.0;
+                    double percentRemaining = 0.0;
+                    double totalUsage = 0.0;
+                    double sampleIntervalSeconds = 0.0;
+                    double samplingCurrent = 0.0;
+                    double sleepingCurrent = 0.0;
+                    double sleepSeconds = 0.0;
+                    double chargePerSample = 0.0;
+                    double sampleCount = 0.0;
+                    double stepCharge = 0.0;
+                    double stepChargeMilliampHours = 0.0;
+                    double stepChargeAmpHours = 0.0;
+                    double capacity = 0.0;
                     programStep step = null;
                     programStep.SchedulerTrigger trigger = null;
                     // The last entry of programList is never included. Only steps whose trigger 0
@@ -848,71 +845,71 @@ namespace Gateway.Device_Classes.Memory_Tools
                         // rate 10 with SampleDuration[3] = 2 gives 2.
                         if ((step.sampleRate >= 5.0) && (step.sampleRate < myCurrentDrawFile.SampleDuration[3]))
                         {
-                            totalTime = step.sampleRate;
+                            sampleOnSeconds = step.sampleRate;
                         }
                         else if ((step.sampleRate >= 5.0) && (step.sampleRate >= myCurrentDrawFile.SampleDuration[3]))
                         {
-                            totalTime = myCurrentDrawFile.SampleDuration[3];
+                            sampleOnSeconds = myCurrentDrawFile.SampleDuration[3];
                         }
                         else if ((step.sampleRate >= 2.0) && (step.sampleRate < 5.0) && (step.sampleRate < myCurrentDrawFile.SampleDuration[2]))
                         {
-                            totalTime = step.sampleRate;
+                            sampleOnSeconds = step.sampleRate;
                         }
                         else if ((step.sampleRate >= 2.0) && (step.sampleRate < 5.0) && (step.sampleRate >= myCurrentDrawFile.SampleDuration[2]))
                         {
-                            totalTime = myCurrentDrawFile.SampleDuration[2];
+                            sampleOnSeconds = myCurrentDrawFile.SampleDuration[2];
                         }
                         else if ((step.sampleRate >= 1.0) && (step.sampleRate < 2.0) && (step.sampleRate < myCurrentDrawFile.SampleDuration[1]))
                         {
-                            totalTime = step.sampleRate;
+                            sampleOnSeconds = step.sampleRate;
                         }
                         else if ((step.sampleRate >= 1.0) && (step.sampleRate < 2.0) && (step.sampleRate >= myCurrentDrawFile.SampleDuration[1]))
                         {
-                            totalTime = myCurrentDrawFile.SampleDuration[1];
+                            sampleOnSeconds = myCurrentDrawFile.SampleDuration[1];
                         }
                         else if (step.sampleRate < myCurrentDrawFile.SampleDuration[0])
                         {
-                            totalTime = step.sampleRate;
+                            sampleOnSeconds = step.sampleRate;
                         }
                         else
                         {
-                            totalTime = myCurrentDrawFile.SampleDuration[0];
+                            sampleOnSeconds = myCurrentDrawFile.SampleDuration[0];
                         }
-                        thresholdValue = trigger.exitThreshold;
-                        elapsedTime = step.sampleRate;
-                        if (elapsedTime > 0.0)
+                        stepSeconds = trigger.exitThreshold;
+                        sampleIntervalSeconds = step.sampleRate;
+                        if (sampleIntervalSeconds > 0.0)
                         {
-                            samplingTime = this.getSamplingPowerDraw(myCurrentDrawFile, Convert.ToDouble(jobTemperature));
-                            num11 = this.getSleepingPowerDraw(myCurrentDrawFile, Convert.ToDouble(jobTemperature));
+                            samplingCurrent = this.getSamplingPowerDraw(myCurrentDrawFile, jobTemperature);
+                            sleepingCurrent = this.getSleepingPowerDraw(myCurrentDrawFile, jobTemperature);
                             // The rest of the interval is sleep. The interval's charge is
                             // multiplied by the number of samples, exitThreshold / sampleRate,
                             // then divided by 3600 and 1000. Example: rate 10, on 2, sampling 20,
                             // sleeping 0.1, threshold 3600 give (40 + 0.8) * 360 / 3600 / 1000 =
                             // 0.00408.
-                            num12 = elapsedTime - totalTime;
-                            num13 = (totalTime * samplingTime) + (num12 * num11);
-                            num14 = thresholdValue / elapsedTime;
-                            num15 = num14 * num13;
-                            num16 = num15 / 3600.0;
-                            num17 = num16 / 1000.0;
-                            num6 += num17;
+                            sleepSeconds = sampleIntervalSeconds - sampleOnSeconds;
+                            chargePerSample = (sampleOnSeconds * samplingCurrent) + (sleepSeconds * sleepingCurrent);
+                            sampleCount = stepSeconds / sampleIntervalSeconds;
+                            stepCharge = sampleCount * chargePerSample;
+                            stepChargeMilliampHours = stepCharge / 3600.0;
+                            stepChargeAmpHours = stepChargeMilliampHours / 1000.0;
+                            totalUsage += stepChargeAmpHours;
                             continue;
                         }
                         // A non-positive sample rate stops the loop. The usage summed from earlier
                         // steps is still reported below.
-                        this.setMessageBoxMessageText(Gateway.languageResource.str_InvalidSampleRate, 0);
+                        this.setMessageBoxMessageText(Gateway.languageResource.str_InvalidSampleRate, messageBoxMessageIndex.showError);
                         break;
                     }
-                    batteryUsage = num6;
-                    num18 = Convert.ToDouble(batteryCapacity);
+                    batteryUsage = totalUsage;
+                    capacity = batteryCapacity;
                     // Percentage of batteryCapacity left. A zero capacity gives an infinite or NaN
                     // result rather than an exception, because this is double arithmetic.
-                    num5 = 100.0 - (((num6 / num18) / 1.0) * 100.0);
-                    batteryRemaining = num5;
+                    percentRemaining = 100.0 - ((totalUsage / capacity) * 100.0);
+                    batteryRemaining = percentRemaining;
                 }
                 else
                 {
-                    this.setMessageBoxMessageText(Gateway.languageResource.str_exceededToolTemperature, 0);
+                    this.setMessageBoxMessageText(Gateway.languageResource.str_exceededToolTemperature, messageBoxMessageIndex.showError);
                 }
             }
             catch

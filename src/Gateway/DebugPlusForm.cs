@@ -334,16 +334,16 @@ namespace Gateway
         /// <summary>
         /// Shows or hides the pressureLabel
         /// </summary>
-        /// <param name="enabled">true or false</param>
-        private void setPressureLabelVisibleState(bool enabled)
+        /// <param name="visible">true or false</param>
+        private void setPressureLabelVisibleState(bool visible)
         {
             if (pressureLbl.InvokeRequired == true)
             {
-                pressureLbl.Invoke(new Action<bool>(setPressureLabelVisibleState), new object[] { enabled });
+                pressureLbl.Invoke(new Action<bool>(setPressureLabelVisibleState), new object[] { visible });
             }
             else
             {
-                pressureLbl.Visible = enabled;
+                pressureLbl.Visible = visible;
             }
         }
 
@@ -366,16 +366,16 @@ namespace Gateway
         /// <summary>
         /// Shows or hides the temperatureLabel
         /// </summary>
-        /// <param name="enabled">true or false</param>
-        private void setTemperatureLabelVisibleState(bool enabled)
+        /// <param name="visible">true or false</param>
+        private void setTemperatureLabelVisibleState(bool visible)
         {
             if (temperatureLbl.InvokeRequired == true)
             {
-                temperatureLbl.Invoke(new Action<bool>(setTemperatureLabelVisibleState), new object[] { enabled });
+                temperatureLbl.Invoke(new Action<bool>(setTemperatureLabelVisibleState), new object[] { visible });
             }
             else
             {
-                temperatureLbl.Visible = enabled;
+                temperatureLbl.Visible = visible;
             }
         }
 
@@ -398,16 +398,16 @@ namespace Gateway
         /// <summary>
         /// Shows or hides the summaryLbl
         /// </summary>
-        /// <param name="enabled">true or false</param>
-        private void setSummaryLabelVisibleState(bool enabled)
+        /// <param name="visible">true or false</param>
+        private void setSummaryLabelVisibleState(bool visible)
         {
             if (summaryLbl.InvokeRequired == true)
             {
-                summaryLbl.Invoke(new Action<bool>(setSummaryLabelVisibleState), new object[] { enabled });
+                summaryLbl.Invoke(new Action<bool>(setSummaryLabelVisibleState), new object[] { visible });
             }
             else
             {
-                summaryLbl.Visible = enabled;
+                summaryLbl.Visible = visible;
             }
         }
 
@@ -430,16 +430,16 @@ namespace Gateway
         /// <summary>
         /// Shows or hides the pressureTestValueEdit
         /// </summary>
-        /// <param name="enabled">true or false</param>
-        private void setPressureTestValueEditVisibleState(bool enabled)
+        /// <param name="visible">true or false</param>
+        private void setPressureTestValueEditVisibleState(bool visible)
         {
             if (pressureTestValueEdit.InvokeRequired == true)
             {
-                pressureTestValueEdit.Invoke(new Action<bool>(setPressureTestValueEditVisibleState), new object[] { enabled });
+                pressureTestValueEdit.Invoke(new Action<bool>(setPressureTestValueEditVisibleState), new object[] { visible });
             }
             else
             {
-                pressureTestValueEdit.Visible = enabled;
+                pressureTestValueEdit.Visible = visible;
             }
         }
 
@@ -462,16 +462,16 @@ namespace Gateway
         /// <summary>
         /// Shows or hides the temperatureTestValueEdit
         /// </summary>
-        /// <param name="enabled">true or false</param>
-        private void setTemperatureTestValueEditVisibleState(bool enabled)
+        /// <param name="visible">true or false</param>
+        private void setTemperatureTestValueEditVisibleState(bool visible)
         {
             if (temperatureTestValueEdit.InvokeRequired == true)
             {
-                temperatureTestValueEdit.Invoke(new Action<bool>(setTemperatureTestValueEditVisibleState), new object[] { enabled });
+                temperatureTestValueEdit.Invoke(new Action<bool>(setTemperatureTestValueEditVisibleState), new object[] { visible });
             }
             else
             {
-                temperatureTestValueEdit.Visible = enabled;
+                temperatureTestValueEdit.Visible = visible;
             }
         }
 
@@ -523,16 +523,16 @@ namespace Gateway
         /// <summary>
         /// Shows or hides the testBtn
         /// </summary>
-        /// <param name="enabled">true or false</param>
-        private void setTestButtonVisibleState(bool enabled)
+        /// <param name="visible">true or false</param>
+        private void setTestButtonVisibleState(bool visible)
         {
             if (temperatureTestValueEdit.InvokeRequired == true)
             {
-                testBtn.Invoke(new Action<bool>(setTestButtonVisibleState), new object[] { enabled });
+                testBtn.Invoke(new Action<bool>(setTestButtonVisibleState), new object[] { visible });
             }
             else
             {
-                testBtn.Visible = enabled;
+                testBtn.Visible = visible;
             }
         }
 
@@ -555,16 +555,16 @@ namespace Gateway
         /// <summary>
         /// Shows or hides the diagnosticsTestGrid
         /// </summary>
-        /// <param name="enabled">true or false</param>
-        private void setDiagnosticsTestGridVisibleState(bool enabled)
+        /// <param name="visible">true or false</param>
+        private void setDiagnosticsTestGridVisibleState(bool visible)
         {
             if (temperatureTestValueEdit.InvokeRequired == true)
             {
-                diagnosticsTestGrid.Invoke(new Action<bool>(setDiagnosticsTestGridVisibleState), new object[] { enabled });
+                diagnosticsTestGrid.Invoke(new Action<bool>(setDiagnosticsTestGridVisibleState), new object[] { visible });
             }
             else
             {
-                diagnosticsTestGrid.Visible = enabled;
+                diagnosticsTestGrid.Visible = visible;
             }
         }
 

@@ -1041,15 +1041,15 @@ namespace Gateway
             }
         }
         
-        private void setUseConnectedToolCheckBoxVisibleState(bool enabled)
+        private void setUseConnectedToolCheckBoxVisibleState(bool visible)
         {
             if (useConnectedToolCheckBox.InvokeRequired)
             {
-                useConnectedToolCheckBox.Invoke(new Action<bool>(setUseConnectedToolCheckBoxVisibleState), new object[] { enabled });
+                useConnectedToolCheckBox.Invoke(new Action<bool>(setUseConnectedToolCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                useConnectedToolCheckBox.Visible = enabled;
+                useConnectedToolCheckBox.Visible = visible;
             }
         }
         
@@ -1065,15 +1065,15 @@ namespace Gateway
             }
         }
         
-        private void settoolTypeComboBoxVisibleState(bool enabled)
+        private void settoolTypeComboBoxVisibleState(bool visible)
         {
             if (toolTypeComboBox.InvokeRequired)
             {
-                toolTypeComboBox.Invoke(new Action<bool>(settoolTypeComboBoxVisibleState), new object[] { enabled });
+                toolTypeComboBox.Invoke(new Action<bool>(settoolTypeComboBoxVisibleState), new object[] { visible });
             }
             else
             {
-                toolTypeComboBox.Visible = enabled;
+                toolTypeComboBox.Visible = visible;
             }
         }
         
@@ -1089,15 +1089,15 @@ namespace Gateway
             }
         }
         
-        private void setBatteryCapacityEditVisibleState(bool enabled)
+        private void setBatteryCapacityEditVisibleState(bool visible)
         {
             if (batteryCapacityEdit.InvokeRequired)
             {
-                batteryCapacityEdit.Invoke(new Action<bool>(setBatteryCapacityEditVisibleState), new object[] { enabled });
+                batteryCapacityEdit.Invoke(new Action<bool>(setBatteryCapacityEditVisibleState), new object[] { visible });
             }
             else
             {
-                batteryCapacityEdit.Visible = enabled;
+                batteryCapacityEdit.Visible = visible;
             }
         }
         
@@ -1113,15 +1113,15 @@ namespace Gateway
             }
         }
         
-        private void setBatteryLifeRemainingProgressBarVisibleState(bool enabled)
+        private void setBatteryLifeRemainingProgressBarVisibleState(bool visible)
         {
             if (batteryLifeRemainingProgressBar.InvokeRequired)
             {
-                batteryLifeRemainingProgressBar.Invoke(new Action<bool>(setBatteryLifeRemainingProgressBarVisibleState), new object[] { enabled });
+                batteryLifeRemainingProgressBar.Invoke(new Action<bool>(setBatteryLifeRemainingProgressBarVisibleState), new object[] { visible });
             }
             else
             {
-                batteryLifeRemainingProgressBar.Visible = enabled;
+                batteryLifeRemainingProgressBar.Visible = visible;
             }
         }
         
@@ -1137,15 +1137,15 @@ namespace Gateway
             }
         }
         
-        private void setToolTypeLabelVisibleState(bool enabled)
+        private void setToolTypeLabelVisibleState(bool visible)
         {
             if (toolTypeLbl.InvokeRequired)
             {
-                toolTypeLbl.Invoke(new Action<bool>(setToolTypeLabelVisibleState), new object[] { enabled });
+                toolTypeLbl.Invoke(new Action<bool>(setToolTypeLabelVisibleState), new object[] { visible });
             }
             else
             {
-                toolTypeLbl.Visible = enabled;
+                toolTypeLbl.Visible = visible;
             }
         }
         
@@ -1161,15 +1161,15 @@ namespace Gateway
             }
         }
         
-        private void setAmpHoursLabelVisibleState(bool enabled)
+        private void setAmpHoursLabelVisibleState(bool visible)
         {
             if (ampHoursLbl.InvokeRequired)
             {
-                ampHoursLbl.Invoke(new Action<bool>(setAmpHoursLabelVisibleState), new object[] { enabled });
+                ampHoursLbl.Invoke(new Action<bool>(setAmpHoursLabelVisibleState), new object[] { visible });
             }
             else
             {
-                ampHoursLbl.Visible = enabled;
+                ampHoursLbl.Visible = visible;
             }
         }
         
@@ -1185,15 +1185,15 @@ namespace Gateway
             }
         }
         
-        private void setBatteryLifeRemainingLabelVisibleState(bool enabled)
+        private void setBatteryLifeRemainingLabelVisibleState(bool visible)
         {
             if (batteryLifeRemainingLbl.InvokeRequired)
             {
-                batteryLifeRemainingLbl.Invoke(new Action<bool>(setBatteryLifeRemainingLabelVisibleState), new object[] { enabled });
+                batteryLifeRemainingLbl.Invoke(new Action<bool>(setBatteryLifeRemainingLabelVisibleState), new object[] { visible });
             }
             else
             {
-                batteryLifeRemainingLbl.Visible = enabled;
+                batteryLifeRemainingLbl.Visible = visible;
             }
         }
         
@@ -1209,27 +1209,27 @@ namespace Gateway
             }
         }
         
-        private void setBatteryLifeRemainingLabel2VisibleState(bool enabled)
+        private void setBatteryLifeRemainingLabel2VisibleState(bool visible)
         {
             if (batteryLifeRemainingLbl2.InvokeRequired)
             {
-                batteryLifeRemainingLbl2.Invoke(new Action<bool>(setBatteryLifeRemainingLabel2VisibleState), new object[] { enabled });
+                batteryLifeRemainingLbl2.Invoke(new Action<bool>(setBatteryLifeRemainingLabel2VisibleState), new object[] { visible });
             }
             else
             {
-                batteryLifeRemainingLbl2.Visible = enabled;
+                batteryLifeRemainingLbl2.Visible = visible;
             }
         }
         
-        private void setIncludeBatteryCapacityCheckboxCheckedState(bool enabled)
+        private void setIncludeBatteryCapacityCheckboxCheckedState(bool isChecked)
         {
             if (includeBatteryCapacityCheckbox.InvokeRequired)
             {
-                includeBatteryCapacityCheckbox.Invoke(new Action<bool>(setIncludeBatteryCapacityCheckboxCheckedState), new object[] { enabled });
+                includeBatteryCapacityCheckbox.Invoke(new Action<bool>(setIncludeBatteryCapacityCheckboxCheckedState), new object[] { isChecked });
             }
             else
             {
-                includeBatteryCapacityCheckbox.Checked = enabled;
+                includeBatteryCapacityCheckbox.Checked = isChecked;
             }
         }
         
@@ -1246,15 +1246,15 @@ namespace Gateway
             }
         }
 
-        private void setUseConnectedToolCheckBoxCheckedState(bool enabled)
+        private void setUseConnectedToolCheckBoxCheckedState(bool isChecked)
         {
             if (useConnectedToolCheckBox.InvokeRequired)
             {
-                useConnectedToolCheckBox.Invoke(new Action<bool>(setUseConnectedToolCheckBoxCheckedState), new object[] { enabled });
+                useConnectedToolCheckBox.Invoke(new Action<bool>(setUseConnectedToolCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
-                useConnectedToolCheckBox.Checked = enabled;
+                useConnectedToolCheckBox.Checked = isChecked;
             }
         }
 

@@ -998,12 +998,12 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The parameter is named enabled but sets Visible.
+        /// The visible parameter sets Visible.
         /// </summary>
-        private void setChipEditVisibleState(bool enabled)
+        private void setChipEditVisibleState(bool visible)
         {
-            if (chipEdit.InvokeRequired) chipEdit.Invoke(new Action<bool>(setChipEditVisibleState), new object[] { enabled });
-            else chipEdit.Visible = enabled;
+            if (chipEdit.InvokeRequired) chipEdit.Invoke(new Action<bool>(setChipEditVisibleState), new object[] { visible });
+            else chipEdit.Visible = visible;
         }
 
         private void setSectorEditEnabledState(bool enabled)
@@ -1012,10 +1012,10 @@ namespace Gateway
             else sectorEdit.Enabled = enabled;
         }
 
-        private void setSectorEditVisibleState(bool enabled)
+        private void setSectorEditVisibleState(bool visible)
         {
-            if (sectorEdit.InvokeRequired) sectorEdit.Invoke(new Action<bool>(setSectorEditVisibleState), new object[] { enabled });
-            else sectorEdit.Visible = enabled;
+            if (sectorEdit.InvokeRequired) sectorEdit.Invoke(new Action<bool>(setSectorEditVisibleState), new object[] { visible });
+            else sectorEdit.Visible = visible;
         }
 
         private void setBlockEditEnabledState(bool enabled)
@@ -1024,10 +1024,10 @@ namespace Gateway
             else blockEdit.Enabled = enabled;
         }
 
-        private void setBlockEditVisibleState(bool enabled)
+        private void setBlockEditVisibleState(bool visible)
         {
-            if (blockEdit.InvokeRequired) blockEdit.Invoke(new Action<bool>(setBlockEditVisibleState), new object[] { enabled });
-            else blockEdit.Visible = enabled;
+            if (blockEdit.InvokeRequired) blockEdit.Invoke(new Action<bool>(setBlockEditVisibleState), new object[] { visible });
+            else blockEdit.Visible = visible;
         }
 
         private void setPageEditEnabledState(bool enabled)
@@ -1036,10 +1036,10 @@ namespace Gateway
             else pageEdit.Enabled = enabled;
         }
 
-        private void setPageEditVisibleState(bool enabled)
+        private void setPageEditVisibleState(bool visible)
         {
-            if (pageEdit.InvokeRequired) pageEdit.Invoke(new Action<bool>(setPageEditVisibleState), new object[] { enabled });
-            else pageEdit.Visible = enabled;
+            if (pageEdit.InvokeRequired) pageEdit.Invoke(new Action<bool>(setPageEditVisibleState), new object[] { visible });
+            else pageEdit.Visible = visible;
         }
 
         private void setLineEditEnabledState(bool enabled)
@@ -1048,10 +1048,10 @@ namespace Gateway
             else lineEdit.Enabled = enabled;
         }
 
-        private void setLineEditVisibleState(bool enabled)
+        private void setLineEditVisibleState(bool visible)
         {
-            if (lineEdit.InvokeRequired) lineEdit.Invoke(new Action<bool>(setLineEditVisibleState), new object[] { enabled });
-            else lineEdit.Visible = enabled;
+            if (lineEdit.InvokeRequired) lineEdit.Invoke(new Action<bool>(setLineEditVisibleState), new object[] { visible });
+            else lineEdit.Visible = visible;
         }
 
         private void setBytesPerLineEditEnabledState(bool enabled)
@@ -1060,10 +1060,10 @@ namespace Gateway
             else bytesPerLineEdit.Enabled = enabled;
         }
 
-        private void setBytesPerLineEditVisibleState(bool enabled)
+        private void setBytesPerLineEditVisibleState(bool visible)
         {
-            if (bytesPerLineEdit.InvokeRequired) bytesPerLineEdit.Invoke(new Action<bool>(setBytesPerLineEditVisibleState), new object[] { enabled });
-            else bytesPerLineEdit.Visible = enabled;
+            if (bytesPerLineEdit.InvokeRequired) bytesPerLineEdit.Invoke(new Action<bool>(setBytesPerLineEditVisibleState), new object[] { visible });
+            else bytesPerLineEdit.Visible = visible;
         }
 
         /// <summary>
@@ -1090,10 +1090,10 @@ namespace Gateway
             }
         }
 
-        private void setReadBlockButtonVisibleState(bool enabled)
+        private void setReadBlockButtonVisibleState(bool visible)
         {
-            if (readBlockBtn.InvokeRequired) readBlockBtn.Invoke(new Action<bool>(setReadBlockButtonVisibleState), new object[] { enabled });
-            else readBlockBtn.Visible = enabled;
+            if (readBlockBtn.InvokeRequired) readBlockBtn.Invoke(new Action<bool>(setReadBlockButtonVisibleState), new object[] { visible });
+            else readBlockBtn.Visible = visible;
         }
 
         private bool getReadPageButtonEnabledState()
@@ -1113,10 +1113,10 @@ namespace Gateway
             }
         }
 
-        private void setReadPageButtonVisibleState(bool enabled)
+        private void setReadPageButtonVisibleState(bool visible)
         {
-            if (readPageBtn.InvokeRequired) readPageBtn.Invoke(new Action<bool>(setReadPageButtonVisibleState), new object[] { enabled });
-            else readPageBtn.Visible = enabled;
+            if (readPageBtn.InvokeRequired) readPageBtn.Invoke(new Action<bool>(setReadPageButtonVisibleState), new object[] { visible });
+            else readPageBtn.Visible = visible;
         }
 
         private bool getReadLineButtonEnabledState()
@@ -1136,10 +1136,10 @@ namespace Gateway
             }
         }
 
-        private void setReadLineButtonVisibleState(bool enabled)
+        private void setReadLineButtonVisibleState(bool visible)
         {
-            if (readLineBtn.InvokeRequired) readLineBtn.Invoke(new Action<bool>(setReadLineButtonVisibleState), new object[] { enabled });
-            else readLineBtn.Visible = enabled;
+            if (readLineBtn.InvokeRequired) readLineBtn.Invoke(new Action<bool>(setReadLineButtonVisibleState), new object[] { visible });
+            else readLineBtn.Visible = visible;
         }
 
         private bool getReadBadBlockTableButtonEnabledState()
@@ -1159,10 +1159,10 @@ namespace Gateway
             }
         }
 
-        private void setReadBadBlockTableButtonVisibleState(bool enabled)
+        private void setReadBadBlockTableButtonVisibleState(bool visible)
         {
-            if (readBadBlockTableBtn.InvokeRequired) readBadBlockTableBtn.Invoke(new Action<bool>(setReadBadBlockTableButtonVisibleState), new object[] { enabled });
-            else readBadBlockTableBtn.Visible = enabled;
+            if (readBadBlockTableBtn.InvokeRequired) readBadBlockTableBtn.Invoke(new Action<bool>(setReadBadBlockTableButtonVisibleState), new object[] { visible });
+            else readBadBlockTableBtn.Visible = visible;
         }
         private bool getReadEEPROMButtonEnabledState()
         {
@@ -1181,10 +1181,10 @@ namespace Gateway
             }
         }
 
-        private void setReadEEPROMButtonVisibleState(bool enabled)
+        private void setReadEEPROMButtonVisibleState(bool visible)
         {
-            if (readEEPROMBtn.InvokeRequired) readEEPROMBtn.Invoke(new Action<bool>(setReadEEPROMButtonVisibleState), new object[] { enabled });
-            else readEEPROMBtn.Visible = enabled;
+            if (readEEPROMBtn.InvokeRequired) readEEPROMBtn.Invoke(new Action<bool>(setReadEEPROMButtonVisibleState), new object[] { visible });
+            else readEEPROMBtn.Visible = visible;
         }
 
         private bool getEraseBlockButtonEnabledState()
@@ -1204,10 +1204,10 @@ namespace Gateway
             }
         }
 
-        private void setEraseBlockButtonVisibleState(bool enabled)
+        private void setEraseBlockButtonVisibleState(bool visible)
         {
-            if (eraseBlockBtn.InvokeRequired) eraseBlockBtn.Invoke(new Action<bool>(setEraseBlockButtonVisibleState), new object[] { enabled });
-            else eraseBlockBtn.Visible = enabled;
+            if (eraseBlockBtn.InvokeRequired) eraseBlockBtn.Invoke(new Action<bool>(setEraseBlockButtonVisibleState), new object[] { visible });
+            else eraseBlockBtn.Visible = visible;
         }
 
         private void setTestButtonEnabledState(bool enabled)
@@ -1216,10 +1216,10 @@ namespace Gateway
             else testBtn.Enabled = enabled;
         }
 
-        private void setTestButtonVisibleState(bool enabled)
+        private void setTestButtonVisibleState(bool visible)
         {
-            if (testBtn.InvokeRequired) testBtn.Invoke(new Action<bool>(setTestButtonVisibleState), new object[] { enabled });
-            else testBtn.Visible = enabled;
+            if (testBtn.InvokeRequired) testBtn.Invoke(new Action<bool>(setTestButtonVisibleState), new object[] { visible });
+            else testBtn.Visible = visible;
         }
 
         private void setMemoryAddressGroupBoxEnabledState(bool enabled)
@@ -1228,10 +1228,10 @@ namespace Gateway
             else memoryAddressGroupBox.Enabled = enabled;
         }
 
-        private void setMemoryAddressGroupBoxVisibleState(bool enabled)
+        private void setMemoryAddressGroupBoxVisibleState(bool visible)
         {
-            if (memoryAddressGroupBox.InvokeRequired) memoryAddressGroupBox.Invoke(new Action<bool>(setMemoryAddressGroupBoxVisibleState), new object[] { enabled });
-            else memoryAddressGroupBox.Visible = enabled;
+            if (memoryAddressGroupBox.InvokeRequired) memoryAddressGroupBox.Invoke(new Action<bool>(setMemoryAddressGroupBoxVisibleState), new object[] { visible });
+            else memoryAddressGroupBox.Visible = visible;
         }
 
         private void setBytesPerLineLabelEnabledState(bool enabled)
@@ -1240,10 +1240,10 @@ namespace Gateway
             else bytesPerLineLbl.Enabled = enabled;
         }
 
-        private void setBytesPerLineLabelVisibleState(bool enabled)
+        private void setBytesPerLineLabelVisibleState(bool visible)
         {
-            if (bytesPerLineLbl.InvokeRequired) bytesPerLineLbl.Invoke(new Action<bool>(setBytesPerLineLabelVisibleState), new object[] { enabled });
-            else bytesPerLineLbl.Visible = enabled;
+            if (bytesPerLineLbl.InvokeRequired) bytesPerLineLbl.Invoke(new Action<bool>(setBytesPerLineLabelVisibleState), new object[] { visible });
+            else bytesPerLineLbl.Visible = visible;
         }
 
         #endregion

@@ -1090,15 +1090,15 @@ namespace Gateway
             }
         }
 
-        private void setSerialNumberTextboxVisibleState(bool enabled)
+        private void setSerialNumberTextboxVisibleState(bool visible)
         {
             if (serialNumberTextbox.InvokeRequired)
             {
-                serialNumberTextbox.Invoke(new Action<bool>(setSerialNumberTextboxVisibleState), new object[] { enabled });
+                serialNumberTextbox.Invoke(new Action<bool>(setSerialNumberTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                serialNumberTextbox.Visible = enabled;
+                serialNumberTextbox.Visible = visible;
             }
         }
 
@@ -1114,15 +1114,15 @@ namespace Gateway
             }
         }
 
-        private void setPressureRatingTextboxVisibleState(bool enabled)
+        private void setPressureRatingTextboxVisibleState(bool visible)
         {
             if (pressureRatingTextbox.InvokeRequired)
             {
-                pressureRatingTextbox.Invoke(new Action<bool>(setPressureRatingTextboxVisibleState), new object[] { enabled });
+                pressureRatingTextbox.Invoke(new Action<bool>(setPressureRatingTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                pressureRatingTextbox.Visible = enabled;
+                pressureRatingTextbox.Visible = visible;
             }
         }
 
@@ -1138,15 +1138,15 @@ namespace Gateway
             }
         }
 
-        private void setTemperatureRatingTextboxVisibleState(bool enabled)
+        private void setTemperatureRatingTextboxVisibleState(bool visible)
         {
             if (temperatureRatingTextbox.InvokeRequired)
             {
-                temperatureRatingTextbox.Invoke(new Action<bool>(setTemperatureRatingTextboxVisibleState), new object[] { enabled });
+                temperatureRatingTextbox.Invoke(new Action<bool>(setTemperatureRatingTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                temperatureRatingTextbox.Visible = enabled;
+                temperatureRatingTextbox.Visible = visible;
             }
         }
 
@@ -1162,15 +1162,15 @@ namespace Gateway
             }
         }
 
-        private void setHousingMaterialTextboxVisibleState(bool enabled)
+        private void setHousingMaterialTextboxVisibleState(bool visible)
         {
             if (housingMaterialTextbox.InvokeRequired)
             {
-                housingMaterialTextbox.Invoke(new Action<bool>(setHousingMaterialTextboxVisibleState), new object[] { enabled });
+                housingMaterialTextbox.Invoke(new Action<bool>(setHousingMaterialTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                housingMaterialTextbox.Visible = enabled;
+                housingMaterialTextbox.Visible = visible;
             }
         }
 
@@ -1186,15 +1186,15 @@ namespace Gateway
             }
         }
 
-        private void setTransducerMaterialTextboxVisibleState(bool enabled)
+        private void setTransducerMaterialTextboxVisibleState(bool visible)
         {
             if (transducerMaterialTextbox.InvokeRequired)
             {
-                transducerMaterialTextbox.Invoke(new Action<bool>(setTransducerMaterialTextboxVisibleState), new object[] { enabled });
+                transducerMaterialTextbox.Invoke(new Action<bool>(setTransducerMaterialTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                transducerMaterialTextbox.Visible = enabled;
+                transducerMaterialTextbox.Visible = visible;
             }
         }
 
@@ -1210,15 +1210,15 @@ namespace Gateway
             }
         }
 
-        private void setToolTypeTextboxVisibleState(bool enabled)
+        private void setToolTypeTextboxVisibleState(bool visible)
         {
             if (toolTypeTextbox.InvokeRequired)
             {
-                toolTypeTextbox.Invoke(new Action<bool>(setToolTypeTextboxVisibleState), new object[] { enabled });
+                toolTypeTextbox.Invoke(new Action<bool>(setToolTypeTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                toolTypeTextbox.Visible = enabled;
+                toolTypeTextbox.Visible = visible;
             }
         }
 
@@ -1234,15 +1234,15 @@ namespace Gateway
             }
         }
 
-        private void setAutoThresholdCheckBoxVisibleState(bool enabled)
+        private void setAutoThresholdCheckBoxVisibleState(bool visible)
         {
             if (autoThresholdCheckBox.InvokeRequired)
             {
-                autoThresholdCheckBox.Invoke(new Action<bool>(setAutoThresholdCheckBoxVisibleState), new object[] { enabled });
+                autoThresholdCheckBox.Invoke(new Action<bool>(setAutoThresholdCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                autoThresholdCheckBox.Visible = enabled;
+                autoThresholdCheckBox.Visible = visible;
             }
         }
 
@@ -1258,15 +1258,15 @@ namespace Gateway
             }
         }
 
-        private void setThresholdTextboxVisibleState(bool enabled)
+        private void setThresholdTextboxVisibleState(bool visible)
         {
             if (thresholdTextbox.InvokeRequired)
             {
-                thresholdTextbox.Invoke(new Action<bool>(setThresholdTextboxVisibleState), new object[] { enabled });
+                thresholdTextbox.Invoke(new Action<bool>(setThresholdTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                thresholdTextbox.Visible = enabled;
+                thresholdTextbox.Visible = visible;
             }
         }
 
@@ -1294,15 +1294,15 @@ namespace Gateway
             }
         }
 
-        private void setCommentsTextboxVisibleState(bool enabled)
+        private void setCommentsTextboxVisibleState(bool visible)
         {
             if (commentsTextbox.InvokeRequired)
             {
-                commentsTextbox.Invoke(new Action<bool>(setCommentsTextboxVisibleState), new object[] { enabled });
+                commentsTextbox.Invoke(new Action<bool>(setCommentsTextboxVisibleState), new object[] { visible });
             }
             else
             {
-                commentsTextbox.Visible = enabled;
+                commentsTextbox.Visible = visible;
             }
         }
 
@@ -1344,15 +1344,15 @@ namespace Gateway
             }
         }
 
-        private void setImportToolInfoButtonVisibleState(bool enabled)
+        private void setImportToolInfoButtonVisibleState(bool visible)
         {
             if (importToolInfoBtn.InvokeRequired)
             {
-                importToolInfoBtn.Invoke(new Action<bool>(setImportToolInfoButtonVisibleState), new object[] { enabled });
+                importToolInfoBtn.Invoke(new Action<bool>(setImportToolInfoButtonVisibleState), new object[] { visible });
             }
             else
             {
-                importToolInfoBtn.Visible = enabled;
+                importToolInfoBtn.Visible = visible;
             }
         }
 
@@ -1388,15 +1388,15 @@ namespace Gateway
             }
         }
 
-        private void setExportToolInfoButtonVisibleState(bool enabled)
+        private void setExportToolInfoButtonVisibleState(bool visible)
         {
             if (exportToolInfoBtn.InvokeRequired)
             {
-                exportToolInfoBtn.Invoke(new Action<bool>(setExportToolInfoButtonVisibleState), new object[] { enabled });
+                exportToolInfoBtn.Invoke(new Action<bool>(setExportToolInfoButtonVisibleState), new object[] { visible });
             }
             else
             {
-                exportToolInfoBtn.Visible = enabled;
+                exportToolInfoBtn.Visible = visible;
             }
         }
 
@@ -1432,15 +1432,15 @@ namespace Gateway
             }
         }
 
-        private void setSaveToolInfoButtonVisibleState(bool enabled)
+        private void setSaveToolInfoButtonVisibleState(bool visible)
         {
             if (saveToolInfoBtn.InvokeRequired)
             {
-                saveToolInfoBtn.Invoke(new Action<bool>(setSaveToolInfoButtonVisibleState), new object[] { enabled });
+                saveToolInfoBtn.Invoke(new Action<bool>(setSaveToolInfoButtonVisibleState), new object[] { visible });
             }
             else
             {
-                saveToolInfoBtn.Visible = enabled;
+                saveToolInfoBtn.Visible = visible;
             }
         }
 
@@ -1476,15 +1476,15 @@ namespace Gateway
             }
         }
 
-        private void setPrintToolInfoButtonVisibleState(bool enabled)
+        private void setPrintToolInfoButtonVisibleState(bool visible)
         {
             if (printToolInfoBtn.InvokeRequired)
             {
-                printToolInfoBtn.Invoke(new Action<bool>(setPrintToolInfoButtonVisibleState), new object[] { enabled });
+                printToolInfoBtn.Invoke(new Action<bool>(setPrintToolInfoButtonVisibleState), new object[] { visible });
             }
             else
             {
-                printToolInfoBtn.Visible = enabled;
+                printToolInfoBtn.Visible = visible;
             }
         }
 
@@ -1500,15 +1500,15 @@ namespace Gateway
             }
         }
 
-        private void setSerialNumberLabelVisibleState(bool enabled)
+        private void setSerialNumberLabelVisibleState(bool visible)
         {
             if (serialNumberLbl.InvokeRequired)
             {
-                serialNumberLbl.Invoke(new Action<bool>(setSerialNumberLabelVisibleState), new object[] { enabled });
+                serialNumberLbl.Invoke(new Action<bool>(setSerialNumberLabelVisibleState), new object[] { visible });
             }
             else
             {
-                serialNumberLbl.Visible = enabled;
+                serialNumberLbl.Visible = visible;
             }
         }
 
@@ -1524,15 +1524,15 @@ namespace Gateway
             }
         }
 
-        private void setPressureRatingLabelVisibleState(bool enabled)
+        private void setPressureRatingLabelVisibleState(bool visible)
         {
             if (pressureRatingLbl.InvokeRequired)
             {
-                pressureRatingLbl.Invoke(new Action<bool>(setPressureRatingLabelVisibleState), new object[] { enabled });
+                pressureRatingLbl.Invoke(new Action<bool>(setPressureRatingLabelVisibleState), new object[] { visible });
             }
             else
             {
-                pressureRatingLbl.Visible = enabled;
+                pressureRatingLbl.Visible = visible;
             }
         }
 
@@ -1548,15 +1548,15 @@ namespace Gateway
             }
         }
 
-        private void setTemperatureRatingLabelVisibleState(bool enabled)
+        private void setTemperatureRatingLabelVisibleState(bool visible)
         {
             if (temperatureRatingLbl.InvokeRequired)
             {
-                temperatureRatingLbl.Invoke(new Action<bool>(setTemperatureRatingLabelVisibleState), new object[] { enabled });
+                temperatureRatingLbl.Invoke(new Action<bool>(setTemperatureRatingLabelVisibleState), new object[] { visible });
             }
             else
             {
-                temperatureRatingLbl.Visible = enabled;
+                temperatureRatingLbl.Visible = visible;
             }
         }
 
@@ -1572,15 +1572,15 @@ namespace Gateway
             }
         }
 
-        private void setHousingMaterialLabelVisibleState(bool enabled)
+        private void setHousingMaterialLabelVisibleState(bool visible)
         {
             if (housingMaterialLbl.InvokeRequired)
             {
-                housingMaterialLbl.Invoke(new Action<bool>(setHousingMaterialLabelVisibleState), new object[] { enabled });
+                housingMaterialLbl.Invoke(new Action<bool>(setHousingMaterialLabelVisibleState), new object[] { visible });
             }
             else
             {
-                housingMaterialLbl.Visible = enabled;
+                housingMaterialLbl.Visible = visible;
             }
         }
 
@@ -1596,15 +1596,15 @@ namespace Gateway
             }
         }
 
-        private void setTransducerMaterialLabelVisibleState(bool enabled)
+        private void setTransducerMaterialLabelVisibleState(bool visible)
         {
             if (transducerMaterialLbl.InvokeRequired)
             {
-                transducerMaterialLbl.Invoke(new Action<bool>(setTransducerMaterialLabelVisibleState), new object[] { enabled });
+                transducerMaterialLbl.Invoke(new Action<bool>(setTransducerMaterialLabelVisibleState), new object[] { visible });
             }
             else
             {
-                transducerMaterialLbl.Visible = enabled;
+                transducerMaterialLbl.Visible = visible;
             }
         }
 
@@ -1620,15 +1620,15 @@ namespace Gateway
             }
         }
 
-        private void setToolTypeLabelVisibleState(bool enabled)
+        private void setToolTypeLabelVisibleState(bool visible)
         {
             if (toolTypeLbl.InvokeRequired)
             {
-                toolTypeLbl.Invoke(new Action<bool>(setToolTypeLabelVisibleState), new object[] { enabled });
+                toolTypeLbl.Invoke(new Action<bool>(setToolTypeLabelVisibleState), new object[] { visible });
             }
             else
             {
-                toolTypeLbl.Visible = enabled;
+                toolTypeLbl.Visible = visible;
             }
         }
 
@@ -1644,15 +1644,15 @@ namespace Gateway
             }
         }
 
-        private void setCommentsLabelVisibleState(bool enabled)
+        private void setCommentsLabelVisibleState(bool visible)
         {
             if (commentsLbl.InvokeRequired)
             {
-                commentsLbl.Invoke(new Action<bool>(setCommentsLabelVisibleState), new object[] { enabled });
+                commentsLbl.Invoke(new Action<bool>(setCommentsLabelVisibleState), new object[] { visible });
             }
             else
             {
-                commentsLbl.Visible = enabled;
+                commentsLbl.Visible = visible;
             }
         }
 
@@ -1668,27 +1668,27 @@ namespace Gateway
             }
         }
 
-        private void setThreshholdLabelVisibleState(bool enabled)
+        private void setThreshholdLabelVisibleState(bool visible)
         {
             if (threshholdLbl.InvokeRequired)
             {
-                threshholdLbl.Invoke(new Action<bool>(setThreshholdLabelVisibleState), new object[] { enabled });
+                threshholdLbl.Invoke(new Action<bool>(setThreshholdLabelVisibleState), new object[] { visible });
             }
             else
             {
-                threshholdLbl.Visible = enabled;
+                threshholdLbl.Visible = visible;
             }
         }
 
-        private void setAutoThresholdCheckBoxCheckedState(bool enabled)
+        private void setAutoThresholdCheckBoxCheckedState(bool isChecked)
         {
             if (autoThresholdCheckBox.InvokeRequired)
             {
-                autoThresholdCheckBox.Invoke(new Action<bool>(setAutoThresholdCheckBoxCheckedState), new object[] { enabled });
+                autoThresholdCheckBox.Invoke(new Action<bool>(setAutoThresholdCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
-                autoThresholdCheckBox.Checked = enabled;
+                autoThresholdCheckBox.Checked = isChecked;
             }
         }
         private bool getAutoThresholdCheckBoxCheckedState()

@@ -665,15 +665,15 @@ namespace Gateway
         // Set Start Sampling Button Visible State - Structured so it can be accessed from any thread.
         //
         //
-        private void setStartSamplingButtonVisibleState(bool enabled)
+        private void setStartSamplingButtonVisibleState(bool visible)
         {
             if (this.startBtn.InvokeRequired)
             {
-                this.startBtn.Invoke(new Action<bool>(setStartSamplingButtonVisibleState), enabled);
+                this.startBtn.Invoke(new Action<bool>(setStartSamplingButtonVisibleState), visible);
             }
             else
             {
-                this.startBtn.Visible = enabled;
+                this.startBtn.Visible = visible;
             }
         }
 
@@ -718,15 +718,15 @@ namespace Gateway
         // Set Export Diagnostic Button Visible State - Structured so it can be accessed from any thread.
         // 
         //
-        private void setExportDiagnosticButtonVisibleState(bool enabled)
+        private void setExportDiagnosticButtonVisibleState(bool visible)
         {
             if (this.exportDiagnosticBtn.InvokeRequired)
             {
-                this.exportDiagnosticBtn.Invoke(new Action<bool>(setExportDiagnosticButtonVisibleState), enabled);
+                this.exportDiagnosticBtn.Invoke(new Action<bool>(setExportDiagnosticButtonVisibleState), visible);
             }
             else
             {
-                this.exportDiagnosticBtn.Visible = enabled;
+                this.exportDiagnosticBtn.Visible = visible;
             }
         }
 
@@ -750,15 +750,15 @@ namespace Gateway
         // Set Diagnostics Test Grid Visible State - Structured so it can be accessed from any thread.
         // 
         //
-        private void setDiagnosticsTestGridVisibleState(bool enabled)
+        private void setDiagnosticsTestGridVisibleState(bool visible)
         {
             if (this.diagnosticsTestGrid.InvokeRequired)
             {
-                this.diagnosticsTestGrid.Invoke(new Action<bool>(setDiagnosticsTestGridVisibleState), enabled);
+                this.diagnosticsTestGrid.Invoke(new Action<bool>(setDiagnosticsTestGridVisibleState), visible);
             }
             else
             {
-                this.diagnosticsTestGrid.Visible = enabled;
+                this.diagnosticsTestGrid.Visible = visible;
             }
         }
 

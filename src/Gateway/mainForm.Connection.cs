@@ -22,71 +22,71 @@ namespace Gateway
         /// re-enter themselves through Invoke, which is synchronous, so the caller waits until the
         /// UI thread has applied the value.
         /// </summary>
-        private void setFWDatePanelVisibleState(bool enabled)
+        private void setFWDatePanelVisibleState(bool visible)
         {
 
             if (this.fwDatePanel.InvokeRequired)
             {
-                fwDatePanel.Invoke(new Action<bool>(setFWDatePanelVisibleState), new object[] { enabled });
+                fwDatePanel.Invoke(new Action<bool>(setFWDatePanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.fwDatePanel.Visible = enabled;
+                this.fwDatePanel.Visible = visible;
             }
         }
-        private void setMemoryModePanelVisibleState(bool enabled)
+        private void setMemoryModePanelVisibleState(bool visible)
         {
             if (this.memoryModePanel.InvokeRequired)
             {
-                memoryModePanel.Invoke(new Action<bool>(setMemoryModePanelVisibleState), new object[] { enabled });
+                memoryModePanel.Invoke(new Action<bool>(setMemoryModePanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.memoryModePanel.Visible = enabled;
+                this.memoryModePanel.Visible = visible;
             }
         }
-        private void setDeviceInformationGroupBoxVisibleState(bool enabled)
+        private void setDeviceInformationGroupBoxVisibleState(bool visible)
         {
             if (this.deviceInformationGroupBox.InvokeRequired)
             {
-                deviceInformationGroupBox.Invoke(new Action<bool>(setDeviceInformationGroupBoxVisibleState), new object[] { enabled });
+                deviceInformationGroupBox.Invoke(new Action<bool>(setDeviceInformationGroupBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.deviceInformationGroupBox.Visible = enabled;
+                this.deviceInformationGroupBox.Visible = visible;
             }
         }
-        private void setMemoryInformationGroupBoxVisibleState(bool enabled)
+        private void setMemoryInformationGroupBoxVisibleState(bool visible)
         {
             if (memoryInformationGroupBox.InvokeRequired)
             {
-                memoryInformationGroupBox.Invoke(new Action<bool>(setMemoryInformationGroupBoxVisibleState), new object[] { enabled });
+                memoryInformationGroupBox.Invoke(new Action<bool>(setMemoryInformationGroupBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.memoryInformationGroupBox.Visible = enabled;
+                this.memoryInformationGroupBox.Visible = visible;
             }
         }
-        private void setCalibrationsGroupBoxVisibleState(bool enabled)
+        private void setCalibrationsGroupBoxVisibleState(bool visible)
         {
             if (this.calibrationsGroupBox.InvokeRequired)
             {
-                calibrationsGroupBox.Invoke(new Action<bool>(setCalibrationsGroupBoxVisibleState), new object[] { enabled });
+                calibrationsGroupBox.Invoke(new Action<bool>(setCalibrationsGroupBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.calibrationsGroupBox.Visible = enabled;
+                this.calibrationsGroupBox.Visible = visible;
             }
         }
-        private void setDataSamplingGroupBoxVisibleState(bool enabled)
+        private void setDataSamplingGroupBoxVisibleState(bool visible)
         {
             if (this.dataSamplingGroupBox.InvokeRequired)
             {
-                dataSamplingGroupBox.Invoke(new Action<bool>(setDataSamplingGroupBoxVisibleState), new object[] { enabled });
+                dataSamplingGroupBox.Invoke(new Action<bool>(setDataSamplingGroupBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.dataSamplingGroupBox.Visible = enabled;
+                this.dataSamplingGroupBox.Visible = visible;
             }
         }
         private void setRealPressureLabelVisibleState(bool visible)
@@ -155,15 +155,15 @@ namespace Gateway
                 this.temperatureRealTextBox.Visible = visible;
             }
         }
-        private void setEnableSoundCheckBoxCheckedState(bool enabled)
+        private void setEnableSoundCheckBoxCheckedState(bool isChecked)
         {
             if (this.enableSoundCheckBox.InvokeRequired)
             {
-                enableSoundCheckBox.Invoke(new Action<bool>(setEnableSoundCheckBoxCheckedState), new object[] { enabled });
+                enableSoundCheckBox.Invoke(new Action<bool>(setEnableSoundCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
-                this.enableSoundCheckBox.Checked = enabled;
+                this.enableSoundCheckBox.Checked = isChecked;
             }
         }
         /// <summary>
@@ -181,15 +181,15 @@ namespace Gateway
                 return this.enableSoundCheckBox.Checked;
             }
         }
-        private void setSaveSamplesCheckBoxCheckedState(bool enabled)
+        private void setSaveSamplesCheckBoxCheckedState(bool isChecked)
         {
             if (this.saveSamplesCheckBox.InvokeRequired)
             {
-                saveSamplesCheckBox.Invoke(new Action<bool>(setSaveSamplesCheckBoxCheckedState), new object[] { enabled });
+                saveSamplesCheckBox.Invoke(new Action<bool>(setSaveSamplesCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
-                this.saveSamplesCheckBox.Checked = enabled;
+                this.saveSamplesCheckBox.Checked = isChecked;
             }
         }
         private bool getSaveSamplesCheckBoxCheckedState()
@@ -203,15 +203,15 @@ namespace Gateway
                 return this.saveSamplesCheckBox.Checked;
             }
         }
-        private void setAutoComPortRadioButtonCheckedState(bool enabled)
+        private void setAutoComPortRadioButtonCheckedState(bool isChecked)
         {
             if (this.autoComPortRadioButton.InvokeRequired)
             {
-                autoComPortRadioButton.Invoke(new Action<bool>(setAutoComPortRadioButtonCheckedState), new object[] { enabled });
+                autoComPortRadioButton.Invoke(new Action<bool>(setAutoComPortRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
-                this.autoComPortRadioButton.Checked = enabled;
+                this.autoComPortRadioButton.Checked = isChecked;
             }
         }
         private bool getAutoComPortRadioButtonCheckedState()
@@ -225,15 +225,15 @@ namespace Gateway
                 return this.autoComPortRadioButton.Checked;
             }
         }
-        private void setManualComPortRadioButtonCheckedState(bool enabled)
+        private void setManualComPortRadioButtonCheckedState(bool isChecked)
         {
             if (this.manualComPortRadioButton.InvokeRequired)
             {
-                manualComPortRadioButton.Invoke(new Action<bool>(setManualComPortRadioButtonCheckedState), new object[] { enabled });
+                manualComPortRadioButton.Invoke(new Action<bool>(setManualComPortRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
-                this.manualComPortRadioButton.Checked = enabled;
+                this.manualComPortRadioButton.Checked = isChecked;
             }
         }
         private bool getManualComPortRadioButtonCheckedState()
@@ -247,15 +247,15 @@ namespace Gateway
                 return this.manualComPortRadioButton.Checked;
             }
         }
-        private void setQuickConnectCheckBoxCheckedState(bool enabled)
+        private void setQuickConnectCheckBoxCheckedState(bool isChecked)
         {
             if (this.quickConnectCheckBox.InvokeRequired)
             {
-                quickConnectCheckBox.Invoke(new Action<bool>(setQuickConnectCheckBoxCheckedState), new object[] { enabled });
+                quickConnectCheckBox.Invoke(new Action<bool>(setQuickConnectCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
-                this.quickConnectCheckBox.Checked = enabled;
+                this.quickConnectCheckBox.Checked = isChecked;
             }
         }
         private bool getQuickConnectCheckBoxCheckedState()

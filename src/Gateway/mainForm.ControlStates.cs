@@ -47,18 +47,18 @@ namespace Gateway
 	        /// The parameter is applied to Visible, not Enabled. The item's Enabled flag is left as
 	        /// it was, so a hidden item shown again keeps its earlier enabled state.
 	        /// </summary>
-	        private void setCloseAllToolStripMenuItemVisibleState(bool enabled)
+	        private void setCloseAllToolStripMenuItemVisibleState(bool visible)
 	        {
 	            if (this.mainToolStrip.InvokeRequired)
 	            {
 	                this.mainToolStrip.Invoke(
 	                        new Action<bool>(setCloseAllToolStripMenuItemVisibleState),
-	                        enabled
+	                        visible
 	                );
 	            }
 	            else
 	            {
-	                this.closeAllToolStripMenuItem.Visible = enabled;
+	                this.closeAllToolStripMenuItem.Visible = visible;
 	            }
 	        }
 
@@ -77,18 +77,18 @@ namespace Gateway
 	            }
 	        }
 
-	        private void setSettingsToolStripButtonVisibleState(bool enabled)
+	        private void setSettingsToolStripButtonVisibleState(bool visible)
 	        {
 	            if (this.mainToolStrip.InvokeRequired)
 	            {
 	                this.mainToolStrip.Invoke(
 	                        new Action<bool>(setSettingsToolStripButtonVisibleState),
-	                        enabled
+	                        visible
 	                );
 	            }
 	            else
 	            {
-	                this.settingsToolStripButton.Visible = enabled;
+	                this.settingsToolStripButton.Visible = visible;
 	            }
 	        }
 
@@ -107,18 +107,18 @@ namespace Gateway
 	            }
 	        }
 
-	        private void setSimpleModeToolStripButtonVisibleState(bool enabled)
+	        private void setSimpleModeToolStripButtonVisibleState(bool visible)
 	        {
 	            if (this.mainToolStrip.InvokeRequired)
 	            {
 	                this.mainToolStrip.Invoke(
 	                        new Action<bool>(setSimpleModeToolStripButtonVisibleState),
-	                        enabled
+	                        visible
 	                );
 	            }
 	            else
 	            {
-	                this.simpleModeToolStripDropDownButton.Visible = enabled;
+	                this.simpleModeToolStripDropDownButton.Visible = visible;
 	            }
 	        }
 
@@ -137,18 +137,18 @@ namespace Gateway
 	            }
 	        }
 
-	        private void setHelpToolStripDropDownButtonVisibleState(bool enabled)
+	        private void setHelpToolStripDropDownButtonVisibleState(bool visible)
 	        {
 	            if (this.mainToolStrip.InvokeRequired)
 	            {
 	                this.mainToolStrip.Invoke(
 	                        new Action<bool>(setHelpToolStripDropDownButtonVisibleState),
-	                        enabled
+	                        visible
 	                );
 	            }
 	            else
 	            {
-	                this.helpToolStripDropDownButton.Visible = enabled;
+	                this.helpToolStripDropDownButton.Visible = visible;
 	            }
 	        }
 
@@ -167,18 +167,18 @@ namespace Gateway
 	            }
 	        }
 
-	        private void setSoftwareHelpToolStripMenuItemVisibleState(bool enabled)
+	        private void setSoftwareHelpToolStripMenuItemVisibleState(bool visible)
 	        {
 	            if (this.mainToolStrip.InvokeRequired)
 	            {
 	                this.mainToolStrip.Invoke(
 	                        new Action<bool>(setSoftwareHelpToolStripMenuItemVisibleState),
-	                        enabled
+	                        visible
 	                );
 	            }
 	            else
 	            {
-	                this.softwareHelpToolStripMenuItem.Visible = enabled;
+	                this.softwareHelpToolStripMenuItem.Visible = visible;
 	            }
 	        }
 
@@ -197,18 +197,18 @@ namespace Gateway
 	            }
 	        }
 
-	        private void setAboutToolStripMenuItemVisibleState(bool enabled)
+	        private void setAboutToolStripMenuItemVisibleState(bool visible)
 	        {
 	            if (this.mainToolStrip.InvokeRequired)
 	            {
 	                this.mainToolStrip.Invoke(
 	                        new Action<bool>(setAboutToolStripMenuItemVisibleState),
-	                        enabled
+	                        visible
 	                );
 	            }
 	            else
 	            {
-	                this.aboutToolStripMenuItem.Visible = enabled;
+	                this.aboutToolStripMenuItem.Visible = visible;
 	            }
 	        }
 
@@ -274,18 +274,18 @@ namespace Gateway
 		/// The argument sets Visible. Hiding the group box also hides every control inside it; when
 		/// it is shown again, each child appears according to its own Visible flag.
 		/// </summary>
-		private void setComPortDetectGroupBoxVisibleState(bool enabled)
+		private void setComPortDetectGroupBoxVisibleState(bool visible)
 		{
 			if (this.comPortDetectGroupBox.InvokeRequired)
 			{
 				this.comPortDetectGroupBox.Invoke(
 						new Action<bool>(setComPortDetectGroupBoxVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.comPortDetectGroupBox.Visible = enabled;
+				this.comPortDetectGroupBox.Visible = visible;
 			}
 		}
 
@@ -308,18 +308,18 @@ namespace Gateway
 			}
 		}
 
-		private void setComPortEditVisibleState(bool enabled)
+		private void setComPortEditVisibleState(bool visible)
 		{
 			if (this.comPortEdit.InvokeRequired)
 			{
 				this.comPortEdit.Invoke(
 						new Action<bool>(setComPortEditVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.comPortEdit.Visible = enabled;
+				this.comPortEdit.Visible = visible;
 			}
 		}
 
@@ -342,18 +342,18 @@ namespace Gateway
 			}
 		}
 
-		private void setComPortLabelVisibleState(bool enabled)
+		private void setComPortLabelVisibleState(bool visible)
 		{
 			if (this.comPortLbl.InvokeRequired)
 			{
 				this.comPortLbl.Invoke(
 						new Action<bool>(setComPortLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.comPortLbl.Visible = enabled;
+				this.comPortLbl.Visible = visible;
 			}
 		}
 
@@ -394,18 +394,18 @@ namespace Gateway
 			}
 		}
 
-		private void setQuickConnectCheckBoxVisibleState(bool enabled)
+		private void setQuickConnectCheckBoxVisibleState(bool visible)
 		{
 			if (this.quickConnectCheckBox.InvokeRequired)
 			{
 				this.quickConnectCheckBox.Invoke(
 						new Action<bool>(setQuickConnectCheckBoxVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.quickConnectCheckBox.Visible = enabled;
+				this.quickConnectCheckBox.Visible = visible;
 			}
 		}
 
@@ -540,18 +540,18 @@ namespace Gateway
 		/// Only Visible changes here. Enabled and the background image stay as the enabled-state
 		/// setter last left them, so hiding and showing the button does not reset them.
 		/// </summary>
-		private void setStartSamplingButtonVisibleState(bool enabled)
+		private void setStartSamplingButtonVisibleState(bool visible)
 		{
 			if (this.startsamplingBtn.InvokeRequired)
 			{
 				this.startsamplingBtn.Invoke(
 						new Action<bool>(setStartSamplingButtonVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.startsamplingBtn.Visible = enabled;
+				this.startsamplingBtn.Visible = visible;
 			}
 		}
 
@@ -559,18 +559,18 @@ namespace Gateway
 		/// Only Visible changes here, as with the start button. The enabled flag and image are kept
 		/// while the button is hidden.
 		/// </summary>
-		private void setStopSamplingButtonVisibleState(bool enabled)
+		private void setStopSamplingButtonVisibleState(bool visible)
 		{
 			if (this.stopSamplingBtn.InvokeRequired)
 			{
 				this.stopSamplingBtn.Invoke(
 						new Action<bool>(setStopSamplingButtonVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.stopSamplingBtn.Visible = enabled;
+				this.stopSamplingBtn.Visible = visible;
 			}
 		}
 
@@ -659,34 +659,34 @@ namespace Gateway
 
 		}
 
-		private void setReadCalibrationsButtonVisibleState(bool enabled)
+		private void setReadCalibrationsButtonVisibleState(bool visible)
 		{
 			if (this.readCalibrationsBtn.InvokeRequired)
 			{
 				this.readCalibrationsBtn.Invoke(
 						new Action<bool>(setReadCalibrationsButtonVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.readCalibrationsBtn.Visible = enabled;
+				this.readCalibrationsBtn.Visible = visible;
 			}
 
 		}
 
-		private void setWriteCalibrationsButtonVisibleState(bool enabled)
+		private void setWriteCalibrationsButtonVisibleState(bool visible)
 		{
 			if (this.writeCalibrationsBtn.InvokeRequired)
 			{
 				this.writeCalibrationsBtn.Invoke(
 						new Action<bool>(setWriteCalibrationsButtonVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.writeCalibrationsBtn.Visible = enabled;
+				this.writeCalibrationsBtn.Visible = visible;
 			}
 
 		}
@@ -695,34 +695,34 @@ namespace Gateway
 		/// The device and local elapsed-time labels have separate setters. Callers switch both when
 		/// they should show or hide together.
 		/// </summary>
-		private void setDeviceTimeElaspsedLabelVisibleState(bool enabled)
+		private void setDeviceTimeElaspsedLabelVisibleState(bool visible)
 		{
 			if (this.deviceTimeElaspsedLbl.InvokeRequired)
 			{
 				this.deviceTimeElaspsedLbl.Invoke(
 						new Action<bool>(setDeviceTimeElaspsedLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.deviceTimeElaspsedLbl.Visible = enabled;
+				this.deviceTimeElaspsedLbl.Visible = visible;
 			}
 
 		}
 
-		private void setTimeElaspsedLabelVisibleState(bool enabled)
+		private void setTimeElaspsedLabelVisibleState(bool visible)
 		{
 			if (this.timeElaspsedLbl.InvokeRequired)
 			{
 				this.timeElaspsedLbl.Invoke(
 						new Action<bool>(setTimeElaspsedLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.timeElaspsedLbl.Visible = enabled;
+				this.timeElaspsedLbl.Visible = visible;
 			}
 
 		}
@@ -799,18 +799,18 @@ namespace Gateway
 
 		}
 
-		private void setPressureRawLabelVisibleState(bool enabled)
+		private void setPressureRawLabelVisibleState(bool visible)
 		{
 			if (this.pressureRawLbl.InvokeRequired)
 			{
 				this.pressureRawLbl.Invoke(
 						new Action<bool>(setPressureRawLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.pressureRawLbl.Visible = enabled;
+				this.pressureRawLbl.Visible = visible;
 			}
 
 		}
@@ -834,18 +834,18 @@ namespace Gateway
 
 		}
 
-		private void setTemperatureRawLabelVisibleState(bool enabled)
+		private void setTemperatureRawLabelVisibleState(bool visible)
 		{
 			if (this.temperatureRawLbl.InvokeRequired)
 			{
 				this.temperatureRawLbl.Invoke(
 						new Action<bool>(setTemperatureRawLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.temperatureRawLbl.Visible = enabled;
+				this.temperatureRawLbl.Visible = visible;
 			}
 
 		}
@@ -866,18 +866,18 @@ namespace Gateway
 
 		}
 
-		private void setPressureRawTextBoxVisibleState(bool enabled)
+		private void setPressureRawTextBoxVisibleState(bool visible)
 		{
 			if (this.pressureRawTextBox.InvokeRequired)
 			{
 				this.pressureRawTextBox.Invoke(
 						new Action<bool>(setPressureRawTextBoxVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.pressureRawTextBox.Visible = enabled;
+				this.pressureRawTextBox.Visible = visible;
 			}
 
 		}
@@ -898,18 +898,18 @@ namespace Gateway
 
 		}
 
-		private void setTemperatureRawTextBoxVisibleState(bool enabled)
+		private void setTemperatureRawTextBoxVisibleState(bool visible)
 		{
 			if (this.temperatureRawTextBox.InvokeRequired)
 			{
 				this.temperatureRawTextBox.Invoke(
 						new Action<bool>(setTemperatureRawTextBoxVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.temperatureRawTextBox.Visible = enabled;
+				this.temperatureRawTextBox.Visible = visible;
 			}
 
 		}
@@ -919,163 +919,163 @@ namespace Gateway
 		/// down to transducerMaterial. A hidden panel hides everything inside it, whatever its own
 		/// Visible flag says.
 		/// </summary>
-		private void setSerialNumberLabelVisibleState(bool enabled)
+		private void setSerialNumberLabelVisibleState(bool visible)
 		{
 			if (this.serialNumberLbl.InvokeRequired)
 			{
 				this.serialNumberLbl.Invoke(
 						new Action<bool>(setSerialNumberLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.serialNumberLbl.Visible = enabled;
+				this.serialNumberLbl.Visible = visible;
 			}
 
 		}
 
-		private void setToolTypeLabelVisibleState(bool enabled)
+		private void setToolTypeLabelVisibleState(bool visible)
 		{
 			if (this.toolTypeLbl.InvokeRequired)
 			{
 				this.toolTypeLbl.Invoke(
 						new Action<bool>(setToolTypeLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.toolTypeLbl.Visible = enabled;
+				this.toolTypeLbl.Visible = visible;
 			}
 
 		}
 
-		private void setBoardTypeLabelVisibleState(bool enabled)
+		private void setBoardTypeLabelVisibleState(bool visible)
 		{
 			if (this.boardTypeLbl.InvokeRequired)
 			{
 				this.boardTypeLbl.Invoke(
 						new Action<bool>(setBoardTypeLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.boardTypeLbl.Visible = enabled;
+				this.boardTypeLbl.Visible = visible;
 			}
 
 		}
 
-		private void setCalibrationDateDeviceLabelVisibleState(bool enabled)
+		private void setCalibrationDateDeviceLabelVisibleState(bool visible)
 		{
 			if (this.calibrationDateDeviceLbl.InvokeRequired)
 			{
 				this.calibrationDateDeviceLbl.Invoke(
 						new Action<bool>(setCalibrationDateDeviceLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.calibrationDateDeviceLbl.Visible = enabled;
+				this.calibrationDateDeviceLbl.Visible = visible;
 			}
 
 		}
 
-		private void setPressureRatingLabelVisibleState(bool enabled)
+		private void setPressureRatingLabelVisibleState(bool visible)
 		{
 			if (this.pressureRatingLbl.InvokeRequired)
 			{
 				this.pressureRatingLbl.Invoke(
 						new Action<bool>(setPressureRatingLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.pressureRatingLbl.Visible = enabled;
+				this.pressureRatingLbl.Visible = visible;
 			}
 
 		}
 
-		private void setTemperatureRatingLabelVisibleState(bool enabled)
+		private void setTemperatureRatingLabelVisibleState(bool visible)
 		{
 			if (this.temperatureRatingLbl.InvokeRequired)
 			{
 				this.temperatureRatingLbl.Invoke(
 						new Action<bool>(setTemperatureRatingLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.temperatureRatingLbl.Visible = enabled;
+				this.temperatureRatingLbl.Visible = visible;
 			}
 
 		}
 
-		private void setHousingMaterialLabelVisibleState(bool enabled)
+		private void setHousingMaterialLabelVisibleState(bool visible)
 		{
 			if (this.housingMaterialLbl.InvokeRequired)
 			{
 				this.housingMaterialLbl.Invoke(
 						new Action<bool>(setHousingMaterialLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.housingMaterialLbl.Visible = enabled;
+				this.housingMaterialLbl.Visible = visible;
 			}
 
 		}
 
 
-		private void setTransducerMaterialLabelVisibleState(bool enabled)
+		private void setTransducerMaterialLabelVisibleState(bool visible)
 		{
 			if (this.transducerMaterialLbl.InvokeRequired)
 			{
 				this.transducerMaterialLbl.Invoke(
 						new Action<bool>(setTransducerMaterialLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.transducerMaterialLbl.Visible = enabled;
+				this.transducerMaterialLbl.Visible = visible;
 			}
 
 		}
 
-		private void setFWDateLabelVisibleState(bool enabled)
+		private void setFWDateLabelVisibleState(bool visible)
 		{
 			if (this.fwDateLbl.InvokeRequired)
 			{
 				this.fwDateLbl.Invoke(
 						new Action<bool>(setFWDateLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.fwDateLbl.Visible = enabled;
+				this.fwDateLbl.Visible = visible;
 			}
 
 		}
 
-		private void setMemoryModeLabelVisibleState(bool enabled)
+		private void setMemoryModeLabelVisibleState(bool visible)
 		{
 			if (this.memoryModeLbl.InvokeRequired)
 			{
 				this.memoryModeLbl.Invoke(
 						new Action<bool>(setMemoryModeLabelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.memoryModeLbl.Visible = enabled;
+				this.memoryModeLbl.Visible = visible;
 			}
 
 		}
@@ -1084,114 +1084,114 @@ namespace Gateway
 		/// Hiding the panel hides all its child controls. Showing it again restores them according
 		/// to their own Visible flags.
 		/// </summary>
-		private void setSerialNumberPanelVisibleState(bool enabled)
+		private void setSerialNumberPanelVisibleState(bool visible)
 		{
 			if (this.serialNumberPanel.InvokeRequired)
 			{
 				this.serialNumberPanel.Invoke(
 						new Action<bool>(setSerialNumberPanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.serialNumberPanel.Visible = enabled;
+				this.serialNumberPanel.Visible = visible;
 			}
 
 		}
 
-		private void setToolTypePanelVisibleState(bool enabled)
+		private void setToolTypePanelVisibleState(bool visible)
 		{
 			if (this.toolTypePanel.InvokeRequired)
 			{
 				this.toolTypePanel.Invoke(
 						new Action<bool>(setToolTypePanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.toolTypePanel.Visible = enabled;
+				this.toolTypePanel.Visible = visible;
 			}
 
 		}
 
-		private void setBoardTypePanelVisibleState(bool enabled)
+		private void setBoardTypePanelVisibleState(bool visible)
 		{
 			if (this.boardTypePanel.InvokeRequired)
 			{
 				this.boardTypePanel.Invoke(
 						new Action<bool>(setBoardTypePanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.boardTypePanel.Visible = enabled;
+				this.boardTypePanel.Visible = visible;
 			}
 
 		}
 
-		private void setCalibrationDateDevicePanelVisibleState(bool enabled)
+		private void setCalibrationDateDevicePanelVisibleState(bool visible)
 		{
 			if (this.calibrationDateDevicePanel.InvokeRequired)
 			{
 				this.calibrationDateDevicePanel.Invoke(
 						new Action<bool>(setCalibrationDateDevicePanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.calibrationDateDevicePanel.Visible = enabled;
+				this.calibrationDateDevicePanel.Visible = visible;
 			}
 
 		}
 
-		private void setPressureRatingPanelVisibleState(bool enabled)
+		private void setPressureRatingPanelVisibleState(bool visible)
 		{
 			if (this.pressureRatingPanel.InvokeRequired)
 			{
 				this.pressureRatingPanel.Invoke(
 						new Action<bool>(setPressureRatingPanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.pressureRatingPanel.Visible = enabled;
+				this.pressureRatingPanel.Visible = visible;
 			}
 
 		}
 
-		private void setTemperatureRatingPanelVisibleState(bool enabled)
+		private void setTemperatureRatingPanelVisibleState(bool visible)
 		{
 			if (this.temperatureRatingPanel.InvokeRequired)
 			{
 				this.temperatureRatingPanel.Invoke(
 						new Action<bool>(setTemperatureRatingPanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.temperatureRatingPanel.Visible = enabled;
+				this.temperatureRatingPanel.Visible = visible;
 			}
 
 		}
 
-		private void setHousingMaterialPanelVisibleState(bool enabled)
+		private void setHousingMaterialPanelVisibleState(bool visible)
 		{
 			if (this.housingMaterialPanel.InvokeRequired)
 			{
 				this.housingMaterialPanel.Invoke(
 						new Action<bool>(setHousingMaterialPanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.housingMaterialPanel.Visible = enabled;
+				this.housingMaterialPanel.Visible = visible;
 			}
 
 		}
@@ -1201,18 +1201,18 @@ namespace Gateway
 		/// The last detail panel. It follows the same parent-hides-children rule as the panels
 		/// above.
 		/// </summary>
-		private void setTransducerMaterialPanelVisibleState(bool enabled)
+		private void setTransducerMaterialPanelVisibleState(bool visible)
 		{
 			if (this.transducerMaterialPanel.InvokeRequired)
 			{
 				this.transducerMaterialPanel.Invoke(
 						new Action<bool>(setTransducerMaterialPanelVisibleState),
-						enabled
+						visible
 						);
 			}
 			else
 			{
-				this.transducerMaterialPanel.Visible = enabled;
+				this.transducerMaterialPanel.Visible = visible;
 			}
 
 		}

@@ -29,16 +29,16 @@ namespace Gateway
                 debugPlusStartMenuItem.Enabled = enabled;
         }
         /// <summary>
-        /// The parameter named enabled drives Visible here: true shows the item and false hides it.
+        /// The parameter named visible drives Visible here: true shows the item and false hides it.
         /// While its drop-down is closed, a menu item reads back Visible as false even after true
         /// was set. Keep the requested state elsewhere rather than rereading the property.
         /// </summary>
-        private void setDebugPlusStartMenuItemVisibleState(bool enabled)
+        private void setDebugPlusStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDebugPlusStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDebugPlusStartMenuItemVisibleState), visible);
             else
-                debugPlusStartMenuItem.Visible = enabled;
+                debugPlusStartMenuItem.Visible = visible;
         }
         private void setMemorySnapshotStartMenuItemEnabledState(bool enabled)
         {
@@ -47,12 +47,12 @@ namespace Gateway
             else
                 memorySnapshotStartMenuItem.Enabled = enabled;
         }
-        private void setMemorySnapshotStartMenuItemVisibleState(bool enabled)
+        private void setMemorySnapshotStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setMemorySnapshotStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setMemorySnapshotStartMenuItemVisibleState), visible);
             else
-                memorySnapshotStartMenuItem.Visible = enabled;
+                memorySnapshotStartMenuItem.Visible = visible;
         }
         private void setBatteryCalculatorStartMenuItemEnabledState(bool enabled)
         {
@@ -61,12 +61,12 @@ namespace Gateway
             else
                 batteryCalculatorStartMenuItem.Enabled = enabled;
         }
-        private void setBatteryCalculatorStartMenuItemVisibleState(bool enabled)
+        private void setBatteryCalculatorStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setBatteryCalculatorStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setBatteryCalculatorStartMenuItemVisibleState), visible);
             else
-                batteryCalculatorStartMenuItem.Visible = enabled;
+                batteryCalculatorStartMenuItem.Visible = visible;
         }
         private void setUnitConverterStartMenuItemEnabledState(bool enabled)
         {
@@ -75,12 +75,12 @@ namespace Gateway
             else
                 unitConverterStartMenuItem.Enabled = enabled;
         }
-        private void setUnitConverterStartMenuItemVisibleState(bool enabled)
+        private void setUnitConverterStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setUnitConverterStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setUnitConverterStartMenuItemVisibleState), visible);
             else
-                unitConverterStartMenuItem.Visible = enabled;
+                unitConverterStartMenuItem.Visible = visible;
         }
         private void setDeviceDriverInstallationStartMenuItemEnabledState(bool enabled)
         {
@@ -89,12 +89,12 @@ namespace Gateway
             else
                 deviceDriverInstallationStartMenuItem.Enabled = enabled;
         }
-        private void setDeviceDriverInstallationStartMenuItemVisibleState(bool enabled)
+        private void setDeviceDriverInstallationStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDeviceDriverInstallationStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDeviceDriverInstallationStartMenuItemVisibleState), visible);
             else
-                deviceDriverInstallationStartMenuItem.Visible = enabled;
+                deviceDriverInstallationStartMenuItem.Visible = visible;
         }
         private void setWindowStartMenuItemEnabledState(bool enabled)
         {
@@ -103,12 +103,12 @@ namespace Gateway
             else
                 windowStartMenuItem.Enabled = enabled;
         }
-        private void setWindowStartMenuItemVisibleState(bool enabled)
+        private void setWindowStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setWindowStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setWindowStartMenuItemVisibleState), visible);
             else
-                windowStartMenuItem.Visible = enabled;
+                windowStartMenuItem.Visible = visible;
         }
         private void setShowAllStartMenuItemEnabledState(bool enabled)
         {
@@ -117,12 +117,12 @@ namespace Gateway
             else
                 showAllStartMenuItem.Enabled = enabled;
         }
-        private void setShowAllStartMenuItemVisibleState(bool enabled)
+        private void setShowAllStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setShowAllStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setShowAllStartMenuItemVisibleState), visible);
             else
-                showAllStartMenuItem.Visible = enabled;
+                showAllStartMenuItem.Visible = visible;
         }
         private void setCloseAllStartMenuItemEnabledState(bool enabled)
         {
@@ -131,12 +131,12 @@ namespace Gateway
             else
                 closeAllStartMenuItem.Enabled = enabled;
         }
-        private void setCloseAllStartMenuItemVisibleState(bool enabled)
+        private void setCloseAllStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setCloseAllStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setCloseAllStartMenuItemVisibleState), visible);
             else
-                closeAllStartMenuItem.Visible = enabled;
+                closeAllStartMenuItem.Visible = visible;
         }
         private void setSettingsStartMenuItemEnabledState(bool enabled)
         {
@@ -145,12 +145,12 @@ namespace Gateway
             else
                 settingsStartMenuItem.Enabled = enabled;
         }
-        private void setSettingsStartMenuItemVisibleState(bool enabled)
+        private void setSettingsStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setSettingsStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setSettingsStartMenuItemVisibleState), visible);
             else
-                settingsStartMenuItem.Visible = enabled;
+                settingsStartMenuItem.Visible = visible;
         }
         private void setSimpleModeStartMenuItemEnabledState(bool enabled)
         {
@@ -159,12 +159,12 @@ namespace Gateway
             else
                 simpleModeToolStripMenuItem.Enabled = enabled;
         }
-        private void setSimpleModeStartMenuItemVisibleState(bool enabled)
+        private void setSimpleModeStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setSimpleModeStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setSimpleModeStartMenuItemVisibleState), visible);
             else
-                simpleModeToolStripMenuItem.Visible = enabled;
+                simpleModeToolStripMenuItem.Visible = visible;
         }
         private void setHelpStartMenuItemEnabledState(bool enabled)
         {
@@ -173,12 +173,12 @@ namespace Gateway
             else
                 helpStartMenuItem.Enabled = enabled;
         }
-        private void setHelpStartMenuItemVisibleState(bool enabled)
+        private void setHelpStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setHelpStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setHelpStartMenuItemVisibleState), visible);
             else
-                helpStartMenuItem.Visible = enabled;
+                helpStartMenuItem.Visible = visible;
         }
         private void setSoftwareHelpStartMenuItemEnabledState(bool enabled)
         {
@@ -187,12 +187,12 @@ namespace Gateway
             else
                 softwareHelpStartMenuItem.Enabled = enabled;
         }
-        private void setSoftwareHelpStartMenuItemVisibleState(bool enabled)
+        private void setSoftwareHelpStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setSoftwareHelpStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setSoftwareHelpStartMenuItemVisibleState), visible);
             else
-                softwareHelpStartMenuItem.Visible = enabled;
+                softwareHelpStartMenuItem.Visible = visible;
         }
         private void setAboutStartMenuItemEnabledState(bool enabled)
         {
@@ -201,12 +201,12 @@ namespace Gateway
             else
                 aboutStartMenuItem.Enabled = enabled;
         }
-        private void setAboutStartMenuItemVisibleState(bool enabled)
+        private void setAboutStartMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setAboutStartMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setAboutStartMenuItemVisibleState), visible);
             else
-                aboutStartMenuItem.Visible = enabled;
+                aboutStartMenuItem.Visible = visible;
         }
 
         /// <summary>
@@ -224,12 +224,12 @@ namespace Gateway
         /// Hiding this button hides the whole Start menu with it. The items keep their own Visible
         /// settings and show them again once the button is shown.
         /// </summary>
-        private void setStartToolStripDropDownButtonVisibleState(bool enabled)
+        private void setStartToolStripDropDownButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setStartToolStripDropDownButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setStartToolStripDropDownButtonVisibleState), visible);
             else
-                startToolStripDropDownButton.Visible = enabled;
+                startToolStripDropDownButton.Visible = visible;
         }
         private void setDeviceInformationToolStripButtonEnabledState(bool enabled)
         {
@@ -238,12 +238,12 @@ namespace Gateway
             else
                 deviceInformationToolStripButton.Enabled = enabled;
         }
-        private void setDeviceInformationToolStripButtonVisibleState(bool enabled)
+        private void setDeviceInformationToolStripButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDeviceInformationToolStripButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDeviceInformationToolStripButtonVisibleState), visible);
             else
-                deviceInformationToolStripButton.Visible = enabled;
+                deviceInformationToolStripButton.Visible = visible;
         }
         private void setDownloadToolStripButtonEnabledState(bool enabled)
         {
@@ -252,12 +252,12 @@ namespace Gateway
             else
                 downloadToolStripButton.Enabled = enabled;
         }
-        private void setDownloadToolStripButtonVisibleState(bool enabled)
+        private void setDownloadToolStripButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDownloadToolStripButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDownloadToolStripButtonVisibleState), visible);
             else
-                downloadToolStripButton.Visible = enabled;
+                downloadToolStripButton.Visible = visible;
         }
         private void setProgramToolStripButtonEnabledState(bool enabled)
         {
@@ -266,12 +266,12 @@ namespace Gateway
             else
                 programToolStripButton.Enabled = enabled;
         }
-        private void setProgramToolStripButtonVisibleState(bool enabled)
+        private void setProgramToolStripButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setProgramToolStripButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setProgramToolStripButtonVisibleState), visible);
             else
-                programToolStripButton.Visible = enabled;
+                programToolStripButton.Visible = visible;
         }
         private void setCalibrationsToolStripButtonEnabledState(bool enabled)
         {
@@ -280,12 +280,12 @@ namespace Gateway
             else
                 calibrationsToolStripButton.Enabled = enabled;
         }
-        private void setCalibrationsToolStripButtonVisibleState(bool enabled)
+        private void setCalibrationsToolStripButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setCalibrationsToolStripButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setCalibrationsToolStripButtonVisibleState), visible);
             else
-                calibrationsToolStripButton.Visible = enabled;
+                calibrationsToolStripButton.Visible = visible;
         }
 
         /// <summary>
@@ -299,12 +299,12 @@ namespace Gateway
             else
                 samplingDropDownButton.Enabled = enabled;
         }
-        private void setSamplingDropDownButtonVisibleState(bool enabled)
+        private void setSamplingDropDownButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setSamplingDropDownButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setSamplingDropDownButtonVisibleState), visible);
             else
-                samplingDropDownButton.Visible = enabled;
+                samplingDropDownButton.Visible = visible;
         }
         private void setSamplingToolStripMenuItemEnabledState(bool enabled)
         {
@@ -313,12 +313,12 @@ namespace Gateway
             else
                 samplingToolStripMenuItem.Enabled = enabled;
         }
-        private void setSamplingToolStripMenuItemVisibleState(bool enabled)
+        private void setSamplingToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setSamplingToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setSamplingToolStripMenuItemVisibleState), visible);
             else
-                samplingToolStripMenuItem.Visible = enabled;
+                samplingToolStripMenuItem.Visible = visible;
         }
         private void setGraphToolStripMenuItemEnabledState(bool enabled)
         {
@@ -327,12 +327,12 @@ namespace Gateway
             else
                 graphToolStripMenuItem.Enabled = enabled;
         }
-        private void setGraphToolStripMenuItemVisibleState(bool enabled)
+        private void setGraphToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setGraphToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setGraphToolStripMenuItemVisibleState), visible);
             else
-                graphToolStripMenuItem.Visible = enabled;
+                graphToolStripMenuItem.Visible = visible;
         }
 
         /// <summary>
@@ -346,12 +346,12 @@ namespace Gateway
             else
                 utilitiesToolStripDropDownButton.Enabled = enabled;
         }
-        private void setUtilitiesToolStripDropDownButtonVisibleState(bool enabled)
+        private void setUtilitiesToolStripDropDownButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setUtilitiesToolStripDropDownButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setUtilitiesToolStripDropDownButtonVisibleState), visible);
             else
-                utilitiesToolStripDropDownButton.Visible = enabled;
+                utilitiesToolStripDropDownButton.Visible = visible;
         }
         private void setDiagnosticsToolStripMenuItemEnabledState(bool enabled)
         {
@@ -360,12 +360,12 @@ namespace Gateway
             else
                 diagnosticsToolStripMenuItem.Enabled = enabled;
         }
-        private void setDiagnosticsToolStripMenuItemVisibleState(bool enabled)
+        private void setDiagnosticsToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDiagnosticsToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDiagnosticsToolStripMenuItemVisibleState), visible);
             else
-                diagnosticsToolStripMenuItem.Visible = enabled;
+                diagnosticsToolStripMenuItem.Visible = visible;
         }
         private void setToolHistoryToolStripMenuItemEnabledState(bool enabled)
         {
@@ -374,12 +374,12 @@ namespace Gateway
             else
                 toolHistoryToolStripMenuItem.Enabled = enabled;
         }
-        private void setToolHistoryToolStripMenuItemVisibleState(bool enabled)
+        private void setToolHistoryToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setToolHistoryToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setToolHistoryToolStripMenuItemVisibleState), visible);
             else
-                toolHistoryToolStripMenuItem.Visible = enabled;
+                toolHistoryToolStripMenuItem.Visible = visible;
         }
         private void setDebugToolStripMenuItemEnabledState(bool enabled)
         {
@@ -388,12 +388,12 @@ namespace Gateway
             else
                 debugToolStripMenuItem.Enabled = enabled;
         }
-        private void setDebugToolStripMenuItemVisibleState(bool enabled)
+        private void setDebugToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDebugToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDebugToolStripMenuItemVisibleState), visible);
             else
-                debugToolStripMenuItem.Visible = enabled;
+                debugToolStripMenuItem.Visible = visible;
         }
         /// <summary>
         /// debugPlusStartMenuItem and debugPlusToolStripMenuItem are separate items, and each
@@ -410,12 +410,12 @@ namespace Gateway
         /// Same pairing rule as above for visibility: hiding this item leaves
         /// debugPlusStartMenuItem shown until its own setter is called.
         /// </summary>
-        private void setDebugPlusToolStripMenuItemVisibleState(bool enabled)
+        private void setDebugPlusToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDebugPlusToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDebugPlusToolStripMenuItemVisibleState), visible);
             else
-                debugPlusToolStripMenuItem.Visible = enabled;
+                debugPlusToolStripMenuItem.Visible = visible;
         }
         /// <summary>
         /// memorySnapshotStartMenuItem is a separate item with its own setters; enabling this one
@@ -428,12 +428,12 @@ namespace Gateway
             else
                 memorySnapshotToolStripMenuItem.Enabled = enabled;
         }
-        private void setMemorySnapshotToolStripMenuItemVisibleState(bool enabled)
+        private void setMemorySnapshotToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setMemorySnapshotToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setMemorySnapshotToolStripMenuItemVisibleState), visible);
             else
-                memorySnapshotToolStripMenuItem.Visible = enabled;
+                memorySnapshotToolStripMenuItem.Visible = visible;
         }
         /// <summary>
         /// batteryCalculatorStartMenuItem is set independently; keep both in step if both menus
@@ -446,12 +446,12 @@ namespace Gateway
             else
                 batteryCalculatorToolStripMenuItem.Enabled = enabled;
         }
-        private void setBatteryCalculatorToolStripMenuItemVisibleState(bool enabled)
+        private void setBatteryCalculatorToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setBatteryCalculatorToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setBatteryCalculatorToolStripMenuItemVisibleState), visible);
             else
-                batteryCalculatorToolStripMenuItem.Visible = enabled;
+                batteryCalculatorToolStripMenuItem.Visible = visible;
         }
         /// <summary>
         /// unitConverterStartMenuItem is set independently of this item.
@@ -463,12 +463,12 @@ namespace Gateway
             else
                 unitConverterToolStripMenuItem.Enabled = enabled;
         }
-        private void setUnitConverterToolStripMenuItemVisibleState(bool enabled)
+        private void setUnitConverterToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setUnitConverterToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setUnitConverterToolStripMenuItemVisibleState), visible);
             else
-                unitConverterToolStripMenuItem.Visible = enabled;
+                unitConverterToolStripMenuItem.Visible = visible;
         }
         /// <summary>
         /// deviceDriverInstallationStartMenuItem is set independently of this item.
@@ -480,12 +480,12 @@ namespace Gateway
             else
                 deviceDriverInstallationToolStripMenuItem.Enabled = enabled;
         }
-        private void setDeviceDriverInstallationToolStripMenuItemVisibleState(bool enabled)
+        private void setDeviceDriverInstallationToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setDeviceDriverInstallationToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setDeviceDriverInstallationToolStripMenuItemVisibleState), visible);
             else
-                deviceDriverInstallationToolStripMenuItem.Visible = enabled;
+                deviceDriverInstallationToolStripMenuItem.Visible = visible;
         }
 
         /// <summary>
@@ -503,12 +503,12 @@ namespace Gateway
         /// Hiding the Window drop-down hides its items with it. Their own Visible settings take
         /// effect again only when this is shown.
         /// </summary>
-        private void setWindowToolStripDropDownButtonVisibleState(bool enabled)
+        private void setWindowToolStripDropDownButtonVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setWindowToolStripDropDownButtonVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setWindowToolStripDropDownButtonVisibleState), visible);
             else
-                windowToolStripDropDownButton.Visible = enabled;
+                windowToolStripDropDownButton.Visible = visible;
         }
         /// <summary>
         /// showAllStartMenuItem is a separate item; this setter does not reach it.
@@ -520,12 +520,12 @@ namespace Gateway
             else
                 showAllToolStripMenuItem.Enabled = enabled;
         }
-        private void setShowAllToolStripMenuItemVisibleState(bool enabled)
+        private void setShowAllToolStripMenuItemVisibleState(bool visible)
         {
             if (mainToolStrip.InvokeRequired)
-                mainToolStrip.Invoke(new Action<bool>(setShowAllToolStripMenuItemVisibleState), enabled);
+                mainToolStrip.Invoke(new Action<bool>(setShowAllToolStripMenuItemVisibleState), visible);
             else
-                showAllToolStripMenuItem.Visible = enabled;
+                showAllToolStripMenuItem.Visible = visible;
         }
     }
 }

@@ -693,14 +693,14 @@ namespace Gateway
             snapshotBtn.Enabled = enabled;
         }
 
-        private void setSnapshotButtonVisibleState(bool enabled)
+        private void setSnapshotButtonVisibleState(bool visible)
         {
             if (snapshotBtn.InvokeRequired)
             {
-                snapshotBtn.Invoke(new Action<bool>(setSnapshotButtonVisibleState), new object[] { enabled });
+                snapshotBtn.Invoke(new Action<bool>(setSnapshotButtonVisibleState), new object[] { visible });
                 return;
             }
-            snapshotBtn.Visible = enabled;
+            snapshotBtn.Visible = visible;
         }
         #endregion
 

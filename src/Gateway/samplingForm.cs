@@ -903,12 +903,12 @@ namespace Gateway
             else
                 this.rawPressureLbl.Enabled = enabled;
         }
-        private void setRawPressureLabelVisibleState(bool enabled)
+        private void setRawPressureLabelVisibleState(bool visible)
         {
             if (this.rawPressureLbl.InvokeRequired)
-                this.rawPressureLbl.Invoke(new Action<bool>(this.setRawPressureLabelVisibleState), enabled);
+                this.rawPressureLbl.Invoke(new Action<bool>(this.setRawPressureLabelVisibleState), visible);
             else
-                this.rawPressureLbl.Visible = enabled;
+                this.rawPressureLbl.Visible = visible;
         }
 
         private void setRawTemperatureLabelEnabledState(bool enabled)
@@ -918,12 +918,12 @@ namespace Gateway
             else
                 this.rawTemperatureLbl.Enabled = enabled;
         }
-        private void setRawTemperatureLabelVisibleState(bool enabled)
+        private void setRawTemperatureLabelVisibleState(bool visible)
         {
             if (this.rawTemperatureLbl.InvokeRequired)
-                this.rawTemperatureLbl.Invoke(new Action<bool>(this.setRawTemperatureLabelVisibleState), enabled);
+                this.rawTemperatureLbl.Invoke(new Action<bool>(this.setRawTemperatureLabelVisibleState), visible);
             else
-                this.rawTemperatureLbl.Visible = enabled;
+                this.rawTemperatureLbl.Visible = visible;
         }
         private void setPressureRawTextBoxEnabledState(bool enabled)
         {
@@ -933,12 +933,12 @@ namespace Gateway
                 this.pressureRawTextBox.Enabled = enabled;
         }
 
-        private void setPressureRawTextBoxVisibleState(bool enabled)
+        private void setPressureRawTextBoxVisibleState(bool visible)
         {
             if (this.pressureRawTextBox.InvokeRequired)
-                this.pressureRawTextBox.Invoke(new Action<bool>(this.setPressureRawTextBoxVisibleState), enabled);
+                this.pressureRawTextBox.Invoke(new Action<bool>(this.setPressureRawTextBoxVisibleState), visible);
             else
-                this.pressureRawTextBox.Visible = enabled;
+                this.pressureRawTextBox.Visible = visible;
         }
         private void setTemperatureRawTextBoxEnabledState(bool enabled)
         {
@@ -948,12 +948,12 @@ namespace Gateway
                 this.temperatureRawTextBox.Enabled = enabled;
         }
 
-        private void setTemperatureRawTextBoxVisibleState(bool enabled)
+        private void setTemperatureRawTextBoxVisibleState(bool visible)
         {
             if (this.temperatureRawTextBox.InvokeRequired)
-                this.temperatureRawTextBox.Invoke(new Action<bool>(this.setTemperatureRawTextBoxVisibleState), enabled);
+                this.temperatureRawTextBox.Invoke(new Action<bool>(this.setTemperatureRawTextBoxVisibleState), visible);
             else
-                this.temperatureRawTextBox.Visible = enabled;
+                this.temperatureRawTextBox.Visible = visible;
         }
 
         private void setPressureVarianceLabelEnabledState(bool enabled)
@@ -963,12 +963,12 @@ namespace Gateway
             else
                 this.pressureVarianceLbl.Enabled = enabled;
         }
-        private void setPressureVarianceLabelVisibleState(bool enabled)
+        private void setPressureVarianceLabelVisibleState(bool visible)
         {
             if (this.pressureVarianceLbl.InvokeRequired)
-                this.pressureVarianceLbl.Invoke(new Action<bool>(this.setPressureVarianceLabelVisibleState), enabled);
+                this.pressureVarianceLbl.Invoke(new Action<bool>(this.setPressureVarianceLabelVisibleState), visible);
             else
-                this.pressureVarianceLbl.Visible = enabled;
+                this.pressureVarianceLbl.Visible = visible;
         }
 
         private void setTemperatureVarianceLabelEnabledState(bool enabled)
@@ -978,12 +978,12 @@ namespace Gateway
             else
                 this.temperatureVarianceLbl.Enabled = enabled;
         }
-        private void setTemperatureVarianceLabelVisibleState(bool enabled)
+        private void setTemperatureVarianceLabelVisibleState(bool visible)
         {
             if (this.temperatureVarianceLbl.InvokeRequired)
-                this.temperatureVarianceLbl.Invoke(new Action<bool>(this.setTemperatureVarianceLabelVisibleState), enabled);
+                this.temperatureVarianceLbl.Invoke(new Action<bool>(this.setTemperatureVarianceLabelVisibleState), visible);
             else
-                this.temperatureVarianceLbl.Visible = enabled;
+                this.temperatureVarianceLbl.Visible = visible;
         }
 
         private void setPressureVarianceTextBoxEnabledState(bool enabled)
@@ -994,12 +994,12 @@ namespace Gateway
                 this.pressureVarianceTextBox.Enabled = enabled;
         }
 
-        private void setPressureVarianceTextBoxVisibleState(bool enabled)
+        private void setPressureVarianceTextBoxVisibleState(bool visible)
         {
             if (this.pressureVarianceTextBox.InvokeRequired)
-                this.pressureVarianceTextBox.Invoke(new Action<bool>(this.setPressureVarianceTextBoxVisibleState), enabled);
+                this.pressureVarianceTextBox.Invoke(new Action<bool>(this.setPressureVarianceTextBoxVisibleState), visible);
             else
-                this.pressureVarianceTextBox.Visible = enabled;
+                this.pressureVarianceTextBox.Visible = visible;
         }
 
         private void setTemperatureVarianceTextBoxEnabledState(bool enabled)
@@ -1010,12 +1010,12 @@ namespace Gateway
                 this.temperatureVarianceTextBox.Enabled = enabled;
         }
 
-        private void setTemperatureVarianceTextBoxVisibleState(bool enabled)
+        private void setTemperatureVarianceTextBoxVisibleState(bool visible)
         {
             if (this.temperatureVarianceTextBox.InvokeRequired)
-                this.temperatureVarianceTextBox.Invoke(new Action<bool>(this.setTemperatureVarianceTextBoxVisibleState), enabled);
+                this.temperatureVarianceTextBox.Invoke(new Action<bool>(this.setTemperatureVarianceTextBoxVisibleState), visible);
             else
-                this.temperatureVarianceTextBox.Visible = enabled;
+                this.temperatureVarianceTextBox.Visible = visible;
         }
 
         private void setPressureDifferenceLabelEnabledState(bool enabled)
@@ -1025,12 +1025,12 @@ namespace Gateway
             else
                 this.pressureDifferenceLbl.Enabled = enabled;
         }
-        private void setPressureDifferenceLabelVisibleState(bool enabled)
+        private void setPressureDifferenceLabelVisibleState(bool visible)
         {
             if (this.pressureDifferenceLbl.InvokeRequired)
-                this.pressureDifferenceLbl.Invoke(new Action<bool>(this.setPressureDifferenceLabelVisibleState), enabled);
+                this.pressureDifferenceLbl.Invoke(new Action<bool>(this.setPressureDifferenceLabelVisibleState), visible);
             else
-                this.pressureDifferenceLbl.Visible = enabled;
+                this.pressureDifferenceLbl.Visible = visible;
         }
 
         private void setTemperatureDifferenceLabelEnabledState(bool enabled)
@@ -1040,12 +1040,12 @@ namespace Gateway
             else
                 this.temperatureDifferenceLbl.Enabled = enabled;
         }
-        private void setTemperatureDifferenceLabelVisibleState(bool enabled)
+        private void setTemperatureDifferenceLabelVisibleState(bool visible)
         {
             if (this.temperatureDifferenceLbl.InvokeRequired)
-                this.temperatureDifferenceLbl.Invoke(new Action<bool>(this.setTemperatureDifferenceLabelVisibleState), enabled);
+                this.temperatureDifferenceLbl.Invoke(new Action<bool>(this.setTemperatureDifferenceLabelVisibleState), visible);
             else
-                this.temperatureDifferenceLbl.Visible = enabled;
+                this.temperatureDifferenceLbl.Visible = visible;
         }
 
         private void setPressureDifferenceTextBoxEnabledState(bool enabled)
@@ -1056,12 +1056,12 @@ namespace Gateway
                 this.pressureDifferenceTextBox.Enabled = enabled;
         }
 
-        private void setPressureDifferenceTextBoxVisibleState(bool enabled)
+        private void setPressureDifferenceTextBoxVisibleState(bool visible)
         {
             if (this.pressureDifferenceTextBox.InvokeRequired)
-                this.pressureDifferenceTextBox.Invoke(new Action<bool>(this.setPressureDifferenceTextBoxVisibleState), enabled);
+                this.pressureDifferenceTextBox.Invoke(new Action<bool>(this.setPressureDifferenceTextBoxVisibleState), visible);
             else
-                this.pressureDifferenceTextBox.Visible = enabled;
+                this.pressureDifferenceTextBox.Visible = visible;
         }
 
         private void setTemperatureDifferenceTextBoxEnabledState(bool enabled)
@@ -1072,12 +1072,12 @@ namespace Gateway
                 this.temperatureDifferenceTextBox.Enabled = enabled;
         }
 
-        private void setTemperatureDifferenceTextBoxVisibleState(bool enabled)
+        private void setTemperatureDifferenceTextBoxVisibleState(bool visible)
         {
             if (this.temperatureDifferenceTextBox.InvokeRequired)
-                this.temperatureDifferenceTextBox.Invoke(new Action<bool>(this.setTemperatureDifferenceTextBoxVisibleState), enabled);
+                this.temperatureDifferenceTextBox.Invoke(new Action<bool>(this.setTemperatureDifferenceTextBoxVisibleState), visible);
             else
-                this.temperatureDifferenceTextBox.Visible = enabled;
+                this.temperatureDifferenceTextBox.Visible = visible;
         }
 
 
@@ -1090,12 +1090,12 @@ namespace Gateway
                 return this.dataSmoothingCheckBox.Checked;
         }
 
-        private void setDataSmoothingCheckBoxCheckedState(bool enabled)
+        private void setDataSmoothingCheckBoxCheckedState(bool isChecked)
         {
             if (this.dataSmoothingCheckBox.InvokeRequired)
-                this.dataSmoothingCheckBox.Invoke(new Action<bool>(this.setDataSmoothingCheckBoxCheckedState), enabled);
+                this.dataSmoothingCheckBox.Invoke(new Action<bool>(this.setDataSmoothingCheckBoxCheckedState), isChecked);
             else
-                this.dataSmoothingCheckBox.Checked = enabled;
+                this.dataSmoothingCheckBox.Checked = isChecked;
         }
 
         private bool getEnableSoundCheckBoxCheckedState()
@@ -1106,12 +1106,12 @@ namespace Gateway
                 return this.enableSoundCheckBox.Checked;
         }
 
-        private void setEnableSoundCheckBoxCheckedState(bool enabled)
+        private void setEnableSoundCheckBoxCheckedState(bool isChecked)
         {
             if (this.enableSoundCheckBox.InvokeRequired)
-                this.enableSoundCheckBox.Invoke(new Action<bool>(this.setEnableSoundCheckBoxCheckedState), enabled);
+                this.enableSoundCheckBox.Invoke(new Action<bool>(this.setEnableSoundCheckBoxCheckedState), isChecked);
             else
-                this.enableSoundCheckBox.Checked = enabled;
+                this.enableSoundCheckBox.Checked = isChecked;
         }
 
         private bool getSaveSamplesCheckBoxCheckedState()
@@ -1122,12 +1122,12 @@ namespace Gateway
                 return this.saveSamplesCheckBox.Checked;
         }
 
-        private void setSaveSamplesCheckBoxCheckedState(bool enabled)
+        private void setSaveSamplesCheckBoxCheckedState(bool isChecked)
         {
             if (this.saveSamplesCheckBox.InvokeRequired)
-                this.saveSamplesCheckBox.Invoke(new Action<bool>(this.setSaveSamplesCheckBoxCheckedState), enabled);
+                this.saveSamplesCheckBox.Invoke(new Action<bool>(this.setSaveSamplesCheckBoxCheckedState), isChecked);
             else
-                this.saveSamplesCheckBox.Checked = enabled;
+                this.saveSamplesCheckBox.Checked = isChecked;
         }
 
         #endregion

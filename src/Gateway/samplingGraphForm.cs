@@ -1319,15 +1319,15 @@ namespace Gateway
             }
         }
 
-        private void setGraphDataComboBoxVisibleState(bool enabled)
+        private void setGraphDataComboBoxVisibleState(bool visible)
         {
             if (graphDataComboBox.InvokeRequired)
             {
-                graphDataComboBox.Invoke(new Action<bool>(setGraphDataComboBoxVisibleState), enabled);
+                graphDataComboBox.Invoke(new Action<bool>(setGraphDataComboBoxVisibleState), visible);
             }
             else
             {
-                graphDataComboBox.Visible = enabled;
+                graphDataComboBox.Visible = visible;
             }
         }
 

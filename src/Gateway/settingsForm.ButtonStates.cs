@@ -8,10 +8,10 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the diagnosticsStartupCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setDiagnosticsStartupCheckBoxVisibleState(bool enabled)
+        private void setDiagnosticsStartupCheckBoxVisibleState(bool visible)
         {
             // InvokeRequired is true only when the caller is not on the thread that owns the
             // control's handle. Before any handle exists it reports false, so the property is then
@@ -22,13 +22,13 @@ namespace Gateway
                 // same method again, where InvokeRequired is false and the assignment happens. A
                 // caller must not hold anything the UI thread is waiting for, or both threads
                 // stop.
-                diagnosticsStartupCheckBox.Invoke(new Action<bool>(this.setDiagnosticsStartupCheckBoxVisibleState), new object[] { enabled });
+                diagnosticsStartupCheckBox.Invoke(new Action<bool>(this.setDiagnosticsStartupCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                // Here the enabled argument means visible. Hiding the box leaves its Checked and
+                // Here the visible argument sets Visible. Hiding the box leaves its Checked and
                 // Enabled values untouched.
-                diagnosticsStartupCheckBox.Visible = enabled;
+                diagnosticsStartupCheckBox.Visible = visible;
             }
         }
 
@@ -59,19 +59,19 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the downloadStartupCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setDownloadStartupCheckBoxVisibleState(bool enabled)
+        private void setDownloadStartupCheckBoxVisibleState(bool visible)
         {
             // Same marshalling as the enabled setter; the flag here controls visibility only.
             if (downloadStartupCheckBox.InvokeRequired)
             {
-                downloadStartupCheckBox.Invoke(new Action<bool>(this.setDownloadStartupCheckBoxVisibleState), new object[] { enabled });
+                downloadStartupCheckBox.Invoke(new Action<bool>(this.setDownloadStartupCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                downloadStartupCheckBox.Visible = enabled;
+                downloadStartupCheckBox.Visible = visible;
             }
         }
 
@@ -99,20 +99,20 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the toolHistoryStartupCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setToolHistoryStartupCheckBoxVisibleState(bool enabled)
+        private void setToolHistoryStartupCheckBoxVisibleState(bool visible)
         {
             // Visibility and enabled state are set by separate methods, and neither one changes
             // the other.
             if (toolHistoryStartupCheckBox.InvokeRequired)
             {
-                toolHistoryStartupCheckBox.Invoke(new Action<bool>(this.setToolHistoryStartupCheckBoxVisibleState), new object[] { enabled });
+                toolHistoryStartupCheckBox.Invoke(new Action<bool>(this.setToolHistoryStartupCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                toolHistoryStartupCheckBox.Visible = enabled;
+                toolHistoryStartupCheckBox.Visible = visible;
             }
         }
 
@@ -138,19 +138,19 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the programStartupCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setProgramStartupCheckBoxVisibleState(bool enabled)
+        private void setProgramStartupCheckBoxVisibleState(bool visible)
         {
             // Hidden controls take no focus or clicks, but their values remain readable.
             if (programStartupCheckBox.InvokeRequired)
             {
-                programStartupCheckBox.Invoke(new Action<bool>(this.setProgramStartupCheckBoxVisibleState), new object[] { enabled });
+                programStartupCheckBox.Invoke(new Action<bool>(this.setProgramStartupCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                programStartupCheckBox.Visible = enabled;
+                programStartupCheckBox.Visible = visible;
             }
         }
 
@@ -177,19 +177,19 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the debugStartupCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setDebugStartupCheckBoxVisibleState(bool enabled)
+        private void setDebugStartupCheckBoxVisibleState(bool visible)
         {
             // Only Visible changes here. Enabled is set by setDebugStartupCheckBoxEnabledState.
             if (debugStartupCheckBox.InvokeRequired)
             {
-                debugStartupCheckBox.Invoke(new Action<bool>(this.setDebugStartupCheckBoxVisibleState), new object[] { enabled });
+                debugStartupCheckBox.Invoke(new Action<bool>(this.setDebugStartupCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                debugStartupCheckBox.Visible = enabled;
+                debugStartupCheckBox.Visible = visible;
             }
         }
 
@@ -215,20 +215,20 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the advancedCommunicationsCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setAdvancedCommunicationsCheckBoxVisibleState(bool enabled)
+        private void setAdvancedCommunicationsCheckBoxVisibleState(bool visible)
         {
             // Same pattern as the other visibility setters: forward when off the UI thread, assign
             // when on it.
             if (advancedCommunicationsCheckBox.InvokeRequired)
             {
-                advancedCommunicationsCheckBox.Invoke(new Action<bool>(this.setAdvancedCommunicationsCheckBoxVisibleState), new object[] { enabled });
+                advancedCommunicationsCheckBox.Invoke(new Action<bool>(this.setAdvancedCommunicationsCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                advancedCommunicationsCheckBox.Visible = enabled;
+                advancedCommunicationsCheckBox.Visible = visible;
             }
         }
 
@@ -254,19 +254,19 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the displaySecondaryBarCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setDisplaySecondaryBarCheckBoxVisibleState(bool enabled)
+        private void setDisplaySecondaryBarCheckBoxVisibleState(bool visible)
         {
             // Hiding the box does not clear its Checked value.
             if (displaySecondaryBarCheckBox.InvokeRequired)
             {
-                displaySecondaryBarCheckBox.Invoke(new Action<bool>(this.setDisplaySecondaryBarCheckBoxVisibleState), new object[] { enabled });
+                displaySecondaryBarCheckBox.Invoke(new Action<bool>(this.setDisplaySecondaryBarCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                displaySecondaryBarCheckBox.Visible = enabled;
+                displaySecondaryBarCheckBox.Visible = visible;
             }
         }
 
@@ -293,19 +293,19 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the communicationWindowCheckBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make checkbox visible, false to make it not visible
         /// </param>
-        private void setCommunicationWindowCheckBoxVisibleState(bool enabled)
+        private void setCommunicationWindowCheckBoxVisibleState(bool visible)
         {
             // Marshalled like the enabled setter for the same checkbox.
             if (communicationWindowCheckBox.InvokeRequired)
             {
-                communicationWindowCheckBox.Invoke(new Action<bool>(this.setCommunicationWindowCheckBoxVisibleState), new object[] { enabled });
+                communicationWindowCheckBox.Invoke(new Action<bool>(this.setCommunicationWindowCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                communicationWindowCheckBox.Visible = enabled;
+                communicationWindowCheckBox.Visible = visible;
             }
         }
 
@@ -332,19 +332,19 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the themeComboBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make combobox visible, false to make it not visible
         /// </param>
-        private void setThemeComboBoxVisibleState(bool enabled)
+        private void setThemeComboBoxVisibleState(bool visible)
         {
             // A hidden combo box still holds its selected item.
             if (themeComboBox.InvokeRequired)
             {
-                themeComboBox.Invoke(new Action<bool>(this.setThemeComboBoxVisibleState), new object[] { enabled });
+                themeComboBox.Invoke(new Action<bool>(this.setThemeComboBoxVisibleState), new object[] { visible });
             }
             else
             {
-                themeComboBox.Visible = enabled;
+                themeComboBox.Visible = visible;
             }
         }
 
@@ -370,19 +370,19 @@ namespace Gateway
         /// <summary>
         /// sets the visible state of the languageComboBox
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// true to make combobox visible, false to make it not visible
         /// </param>
-        private void setLanguageComboBoxVisibleState(bool enabled)
+        private void setLanguageComboBoxVisibleState(bool visible)
         {
             // Changes visibility only. The list and its selection stay as they are.
             if (languageComboBox.InvokeRequired)
             {
-                languageComboBox.Invoke(new Action<bool>(this.setLanguageComboBoxVisibleState), new object[] { enabled });
+                languageComboBox.Invoke(new Action<bool>(this.setLanguageComboBoxVisibleState), new object[] { visible });
             }
             else
             {
-                languageComboBox.Visible = enabled;
+                languageComboBox.Visible = visible;
             }
         }
 
@@ -443,21 +443,21 @@ namespace Gateway
         /// <summary>
         /// set the "Visible" state of the "Defaults" button
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// "true" to set button to "Visible", "false" to set it to NOT visible
         /// </param>
-        private void setDefaultsButtonVisibleState(bool enabled)
+        private void setDefaultsButtonVisibleState(bool visible)
         {
             // Visibility alone does not touch the background image. A hidden button keeps
             // whichever picture its last enabled change set.
             if (defaultsBtn.InvokeRequired)
             {
-                defaultsBtn.Invoke(new Action<bool>(this.setDefaultsButtonVisibleState), new object[] { enabled });
+                defaultsBtn.Invoke(new Action<bool>(this.setDefaultsButtonVisibleState), new object[] { visible });
             }
             else
             {
                 //set value
-                defaultsBtn.Visible = enabled;
+                defaultsBtn.Visible = visible;
             }
         }
 
@@ -512,20 +512,20 @@ namespace Gateway
         /// <summary>
         /// set the "Visible" state of the "import Settings" button
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// "true" to set button to "Visible", "false" to set it to NOT visible
         /// </param>
-        private void setImportSettingsButtonVisibleState(bool enabled)
+        private void setImportSettingsButtonVisibleState(bool visible)
         {
             // Hiding the button leaves its Enabled flag and picture as they were.
             if (importSettingsBtn.InvokeRequired)
             {
-                importSettingsBtn.Invoke(new Action<bool>(this.setImportSettingsButtonVisibleState), new object[] { enabled });
+                importSettingsBtn.Invoke(new Action<bool>(this.setImportSettingsButtonVisibleState), new object[] { visible });
             }
             else
             {
                 //set value
-                importSettingsBtn.Visible = enabled;
+                importSettingsBtn.Visible = visible;
             }
         }
 
@@ -579,20 +579,20 @@ namespace Gateway
         /// <summary>
         /// set the "Visible" state of the "export Settings" button
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// "true" to set button to "Visible", "false" to set it to NOT visible
         /// </param>
-        private void setExportSettingsButtonVisibleState(bool enabled)
+        private void setExportSettingsButtonVisibleState(bool visible)
         {
             // Only visibility changes; the picture tracks Enabled, not Visible.
             if (exportSettingsBtn.InvokeRequired)
             {
-                exportSettingsBtn.Invoke(new Action<bool>(this.setExportSettingsButtonVisibleState), new object[] { enabled });
+                exportSettingsBtn.Invoke(new Action<bool>(this.setExportSettingsButtonVisibleState), new object[] { visible });
             }
             else
             {
                 //set value
-                exportSettingsBtn.Visible = enabled;
+                exportSettingsBtn.Visible = visible;
             }
         }
 
@@ -648,20 +648,20 @@ namespace Gateway
         /// <summary>
         /// set the "Visible" state of the "browse" button
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// "true" to set button to "Visible", "false" to set it to NOT visible
         /// </param>
-        private void setBrowseButtonVisibleState(bool enabled)
+        private void setBrowseButtonVisibleState(bool visible)
         {
             // A hidden button keeps its enabled state and picture.
             if (browseBtn.InvokeRequired)
             {
-                browseBtn.Invoke(new Action<bool>(this.setBrowseButtonVisibleState), new object[] { enabled });
+                browseBtn.Invoke(new Action<bool>(this.setBrowseButtonVisibleState), new object[] { visible });
             }
             else
             {
                 //set value
-                browseBtn.Visible = enabled;
+                browseBtn.Visible = visible;
             }
         }
 
@@ -716,20 +716,20 @@ namespace Gateway
         /// <summary>
         /// set the "Visible" state of the "Format" button
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// "true" to set button to "Visible", "false" to set it to NOT visible
         /// </param>
-        private void setFormatButtonVisibleState(bool enabled)
+        private void setFormatButtonVisibleState(bool visible)
         {
             // Visibility only; Enabled and the background image are left alone.
             if (formatBtn.InvokeRequired)
             {
-                formatBtn.Invoke(new Action<bool>(this.setFormatButtonVisibleState), new object[] { enabled });
+                formatBtn.Invoke(new Action<bool>(this.setFormatButtonVisibleState), new object[] { visible });
             }
             else
             {
                 //set value
-                formatBtn.Visible = enabled;
+                formatBtn.Visible = visible;
             }
         }
 
@@ -783,20 +783,20 @@ namespace Gateway
         /// <summary>
         /// set the "Visible" state of the "backup/import" button
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// "true" to set button to "Visible", "false" to set it to NOT visible
         /// </param>
-        private void setBackupButtonVisibleState(bool enabled)
+        private void setBackupButtonVisibleState(bool visible)
         {
             // Hiding backupBtn does not change its Enabled flag.
             if (backupBtn.InvokeRequired)
             {
-                backupBtn.Invoke(new Action<bool>(this.setBackupButtonVisibleState), new object[] { enabled });
+                backupBtn.Invoke(new Action<bool>(this.setBackupButtonVisibleState), new object[] { visible });
             }
             else
             {
                 //set value
-                backupBtn.Visible = enabled;
+                backupBtn.Visible = visible;
             }
         }
 
@@ -851,20 +851,20 @@ namespace Gateway
         /// <summary>
         /// set the "Visible" state of the "OK" button
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="visible">
         /// "true" to set okBtn to "Visible", "false" to set it to NOT visible
         /// </param>
-        private void setOKButtonVisibleState(bool enabled)
+        private void setOKButtonVisibleState(bool visible)
         {
             // Only Visible changes; a hidden OK button keeps its enabled picture.
             if (okBtn.InvokeRequired)
             {
-                okBtn.Invoke(new Action<bool>(this.setOKButtonVisibleState), new object[] { enabled });
+                okBtn.Invoke(new Action<bool>(this.setOKButtonVisibleState), new object[] { visible });
             }
             else
             {
                 //set value
-                okBtn.Visible = enabled;
+                okBtn.Visible = visible;
             }
         }
 
@@ -872,21 +872,21 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "dataSmoothingCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setDataSmoothingCheckBoxCheckedState(bool enabled)
+        private void setDataSmoothingCheckBoxCheckedState(bool isChecked)
         {
             // Assigning Checked raises CheckedChanged only when the value really changes. Any
             // handler runs on the UI thread before Invoke lets a waiting caller continue.
             if (dataSmoothingCheckBox.InvokeRequired)
             {
-                dataSmoothingCheckBox.Invoke(new Action<bool>(this.setDataSmoothingCheckBoxCheckedState), new object[] { enabled });
+                dataSmoothingCheckBox.Invoke(new Action<bool>(this.setDataSmoothingCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                dataSmoothingCheckBox.Checked = enabled;
+                dataSmoothingCheckBox.Checked = isChecked;
             }
         }
 
@@ -914,21 +914,21 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "encodeDataFilesCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setEncodeDataFileCheckBoxCheckedState(bool enabled)
+        private void setEncodeDataFileCheckBoxCheckedState(bool isChecked)
         {
             // Setting Checked to true also sets CheckState to Checked, replacing any Indeterminate
             // state.
             if (encodeDataFilesCheckBox.InvokeRequired)
             {
-                encodeDataFilesCheckBox.Invoke(new Action<bool>(this.setEncodeDataFileCheckBoxCheckedState), new object[] { enabled });
+                encodeDataFilesCheckBox.Invoke(new Action<bool>(this.setEncodeDataFileCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                encodeDataFilesCheckBox.Checked = enabled;
+                encodeDataFilesCheckBox.Checked = isChecked;
             }
         }
 
@@ -954,22 +954,22 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "elapsedTimeRadioButton" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set the radiobutton to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setElapsedTimeRadioButtonCheckedState(bool enabled)
+        private void setElapsedTimeRadioButtonCheckedState(bool isChecked)
         {
             // With AutoCheck on, checking this radio button clears the other radio buttons in the
             // same container. Passing false only clears this one and selects nothing else, so the
             // group can end up with no choice made.
             if (elapsedTimeRadioButton.InvokeRequired)
             {
-                elapsedTimeRadioButton.Invoke(new Action<bool>(this.setElapsedTimeRadioButtonCheckedState), new object[] { enabled });
+                elapsedTimeRadioButton.Invoke(new Action<bool>(this.setElapsedTimeRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                elapsedTimeRadioButton.Checked = enabled;
+                elapsedTimeRadioButton.Checked = isChecked;
             }
         }
 
@@ -994,21 +994,21 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "realTimeRadioButton" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set the radiobutton to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setRealTimeRadioButtonCheckedState(bool enabled)
+        private void setRealTimeRadioButtonCheckedState(bool isChecked)
         {
             // Setting one time-format radio button to true is enough to switch the choice;
             // clearing the previous one by hand is not needed when AutoCheck is on.
             if (realTimeRadioButton.InvokeRequired)
             {
-                realTimeRadioButton.Invoke(new Action<bool>(this.setRealTimeRadioButtonCheckedState), new object[] { enabled });
+                realTimeRadioButton.Invoke(new Action<bool>(this.setRealTimeRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                realTimeRadioButton.Checked = enabled;
+                realTimeRadioButton.Checked = isChecked;
             }
         }
 
@@ -1034,21 +1034,21 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "realAndElapsedTimeRadioButton" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set the radiobutton to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setRealAndElapsedTimeRadioButtonCheckedState(bool enabled)
+        private void setRealAndElapsedTimeRadioButtonCheckedState(bool isChecked)
         {
             // Checking this option through code clears its siblings in the same container when
             // AutoCheck is on.
             if (realAndElapsedTimeRadioButton.InvokeRequired)
             {
-                realAndElapsedTimeRadioButton.Invoke(new Action<bool>(this.setRealAndElapsedTimeRadioButtonCheckedState), new object[] { enabled });
+                realAndElapsedTimeRadioButton.Invoke(new Action<bool>(this.setRealAndElapsedTimeRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                realAndElapsedTimeRadioButton.Checked = enabled;
+                realAndElapsedTimeRadioButton.Checked = isChecked;
             }
         }
 
@@ -1074,21 +1074,21 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "recRadioButton" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set the radiobutton to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setRecRadioButtonCheckedState(bool enabled)
+        private void setRecRadioButtonCheckedState(bool isChecked)
         {
             // Setting false here does not pick another file format, so set the wanted radio button
             // to true rather than clearing the current one.
             if (recRadioButton.InvokeRequired)
             {
-                recRadioButton.Invoke(new Action<bool>(this.setRecRadioButtonCheckedState), new object[] { enabled });
+                recRadioButton.Invoke(new Action<bool>(this.setRecRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                recRadioButton.Checked = enabled;
+                recRadioButton.Checked = isChecked;
             }
         }
 
@@ -1115,21 +1115,21 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "txtRadioButton" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set the radiobutton to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setTxtRadioButtonCheckedState(bool enabled)
+        private void setTxtRadioButtonCheckedState(bool isChecked)
         {
             // Passing true selects this format and, with AutoCheck, deselects the others in the
             // same container.
             if (txtRadioButton.InvokeRequired)
             {
-                txtRadioButton.Invoke(new Action<bool>(this.setTxtRadioButtonCheckedState), new object[] { enabled });
+                txtRadioButton.Invoke(new Action<bool>(this.setTxtRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                txtRadioButton.Checked = enabled;
+                txtRadioButton.Checked = isChecked;
             }
         }
 
@@ -1155,20 +1155,20 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "csvRadioButton" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set the radiobutton to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setCsvRadioButtonCheckedState(bool enabled)
+        private void setCsvRadioButtonCheckedState(bool isChecked)
         {
             // CheckedChanged fires on both the button being set and any sibling it clears.
             if (csvRadioButton.InvokeRequired)
             {
-                csvRadioButton.Invoke(new Action<bool>(this.setCsvRadioButtonCheckedState), new object[] { enabled });
+                csvRadioButton.Invoke(new Action<bool>(this.setCsvRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                csvRadioButton.Checked = enabled;
+                csvRadioButton.Checked = isChecked;
             }
         }
 
@@ -1194,20 +1194,20 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "recOldRadioButton" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set the radiobutton to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setRecOldRadioButtonCheckedState(bool enabled)
+        private void setRecOldRadioButtonCheckedState(bool isChecked)
         {
             // Setting false only clears this option and selects nothing in its place.
             if (recOldRadioButton.InvokeRequired)
             {
-                recOldRadioButton.Invoke(new Action<bool>(this.setRecOldRadioButtonCheckedState), new object[] { enabled });
+                recOldRadioButton.Invoke(new Action<bool>(this.setRecOldRadioButtonCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                recOldRadioButton.Checked = enabled;
+                recOldRadioButton.Checked = isChecked;
             }
         }
 
@@ -1233,20 +1233,20 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "showJobLocationCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setShowJobLocationCheckBoxCheckedState(bool enabled)
+        private void setShowJobLocationCheckBoxCheckedState(bool isChecked)
         {
             // CheckedChanged handlers run before a background caller continues.
             if (showJobLocationCheckBox.InvokeRequired)
             {
-                showJobLocationCheckBox.Invoke(new Action<bool>(this.setShowJobLocationCheckBoxCheckedState), new object[] { enabled });
+                showJobLocationCheckBox.Invoke(new Action<bool>(this.setShowJobLocationCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                showJobLocationCheckBox.Checked = enabled;
+                showJobLocationCheckBox.Checked = isChecked;
             }
         }
 
@@ -1272,21 +1272,21 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "communicationWindowCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setCommunicationWindowCheckBoxCheckedState(bool enabled)
+        private void setCommunicationWindowCheckBoxCheckedState(bool isChecked)
         {
             // Changing Checked works even while this box is disabled or hidden by the other two
             // setters.
             if (communicationWindowCheckBox.InvokeRequired)
             {
-                communicationWindowCheckBox.Invoke(new Action<bool>(this.setCommunicationWindowCheckBoxCheckedState), new object[] { enabled });
+                communicationWindowCheckBox.Invoke(new Action<bool>(this.setCommunicationWindowCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                communicationWindowCheckBox.Checked = enabled;
+                communicationWindowCheckBox.Checked = isChecked;
             }
         }
 
@@ -1312,20 +1312,20 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "writeToolHistoryCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setWriteToolHistoryCheckBoxCheckedState(bool enabled)
+        private void setWriteToolHistoryCheckBoxCheckedState(bool isChecked)
         {
             // No event is raised if the box already has the requested value.
             if (writeToolHistoryCheckBox.InvokeRequired)
             {
-                writeToolHistoryCheckBox.Invoke(new Action<bool>(this.setWriteToolHistoryCheckBoxCheckedState), new object[] { enabled });
+                writeToolHistoryCheckBox.Invoke(new Action<bool>(this.setWriteToolHistoryCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                writeToolHistoryCheckBox.Checked = enabled;
+                writeToolHistoryCheckBox.Checked = isChecked;
             }
         }
 
@@ -1351,20 +1351,20 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "deviceVerificationCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setDeviceVerificationCheckBoxCheckedState(bool enabled)
+        private void setDeviceVerificationCheckBoxCheckedState(bool isChecked)
         {
             // Setting true also sets CheckState to Checked.
             if (deviceVerificationCheckBox.InvokeRequired)
             {
-                deviceVerificationCheckBox.Invoke(new Action<bool>(this.setDeviceVerificationCheckBoxCheckedState), new object[] { enabled });
+                deviceVerificationCheckBox.Invoke(new Action<bool>(this.setDeviceVerificationCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                deviceVerificationCheckBox.Checked = enabled;
+                deviceVerificationCheckBox.Checked = isChecked;
             }
         }
 
@@ -1390,20 +1390,20 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "deviceInfomationQuickPanelCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setDeviceInfomationQuickPanelCheckBoxCheckedState(bool enabled)
+        private void setDeviceInfomationQuickPanelCheckBoxCheckedState(bool isChecked)
         {
             // Forwarded to the UI thread; any CheckedChanged handler runs there.
             if (deviceInfomationQuickPanelCheckBox.InvokeRequired)
             {
-                deviceInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setDeviceInfomationQuickPanelCheckBoxCheckedState), new object[] { enabled });
+                deviceInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setDeviceInfomationQuickPanelCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                deviceInfomationQuickPanelCheckBox.Checked = enabled;
+                deviceInfomationQuickPanelCheckBox.Checked = isChecked;
             }
         }
 
@@ -1429,20 +1429,20 @@ namespace Gateway
         /// <summary>
         /// set the "Checked" state of the "memoryInfomationQuickPanelCheckBox" object.
         /// </summary>
-        /// <param name="enabled">
+        /// <param name="isChecked">
         /// "true" to set checkbox to "Checked", "false" to set it to "NOT Checked."
         /// </param>
-        private void setMemoryInfomationQuickPanelCheckBoxCheckedState(bool enabled)
+        private void setMemoryInfomationQuickPanelCheckBoxCheckedState(bool isChecked)
         {
             // Assigning the current value again raises no CheckedChanged.
             if (memoryInfomationQuickPanelCheckBox.InvokeRequired)
             {
-                memoryInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setMemoryInfomationQuickPanelCheckBoxCheckedState), new object[] { enabled });
+                memoryInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setMemoryInfomationQuickPanelCheckBoxCheckedState), new object[] { isChecked });
             }
             else
             {
                 //set value
-                memoryInfomationQuickPanelCheckBox.Checked = enabled;
+                memoryInfomationQuickPanelCheckBox.Checked = isChecked;
             }
         }
 

@@ -4,12 +4,12 @@ namespace Gateway
 {
     partial class settingsForm
     {
-        private void setDataSamplingQuickPanelCheckBoxCheckedState(bool enabled) {
+        private void setDataSamplingQuickPanelCheckBoxCheckedState(bool isChecked) {
             if (this.dataSamplingQuickPanelCheckBox.InvokeRequired) {
-                this.dataSamplingQuickPanelCheckBox.Invoke(new Action<bool>(setDataSamplingQuickPanelCheckBoxCheckedState), new object[] { enabled });
+                this.dataSamplingQuickPanelCheckBox.Invoke(new Action<bool>(setDataSamplingQuickPanelCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            this.dataSamplingQuickPanelCheckBox.Checked = enabled;
+            this.dataSamplingQuickPanelCheckBox.Checked = isChecked;
         }
 
         private bool getDataSamplingQuickPanelCheckBoxCheckedState()
@@ -21,12 +21,12 @@ namespace Gateway
             return this.dataSamplingQuickPanelCheckBox.Checked;
         }
 
-        private void setCalibrationsQuickPanelCheckBoxCheckedState(bool enabled) {
+        private void setCalibrationsQuickPanelCheckBoxCheckedState(bool isChecked) {
             if (this.calibrationsQuickPanelCheckBox.InvokeRequired) {
-                this.calibrationsQuickPanelCheckBox.Invoke(new Action<bool>(setCalibrationsQuickPanelCheckBoxCheckedState), new object[] { enabled });
+                this.calibrationsQuickPanelCheckBox.Invoke(new Action<bool>(setCalibrationsQuickPanelCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            this.calibrationsQuickPanelCheckBox.Checked = enabled;
+            this.calibrationsQuickPanelCheckBox.Checked = isChecked;
         }
 
         private bool getCalibrationsQuickPanelCheckBoxCheckedState()
@@ -38,14 +38,14 @@ namespace Gateway
             return this.calibrationsQuickPanelCheckBox.Checked;
         }
 
-        private void setAdvancedCommunicationsCheckBoxCheckedState(bool enabled)
+        private void setAdvancedCommunicationsCheckBoxCheckedState(bool isChecked)
         {
             if (this.advancedCommunicationsCheckBox.InvokeRequired)
             {
-                this.advancedCommunicationsCheckBox.Invoke(new Action<bool>(setAdvancedCommunicationsCheckBoxCheckedState), new object[] { enabled });
+                this.advancedCommunicationsCheckBox.Invoke(new Action<bool>(setAdvancedCommunicationsCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            this.advancedCommunicationsCheckBox.Checked = enabled;
+            this.advancedCommunicationsCheckBox.Checked = isChecked;
         }
 
         private bool getAdvancedCommunicationsCheckBoxCheckedState()
@@ -57,14 +57,14 @@ namespace Gateway
             return this.advancedCommunicationsCheckBox.Checked;
         }
 
-        private void setSerialNumberCheckBoxCheckedState(bool enabled)
+        private void setSerialNumberCheckBoxCheckedState(bool isChecked)
         {
             if (serialNumberCheckBox.InvokeRequired)
             {
-                serialNumberCheckBox.Invoke(new Action<bool>(setSerialNumberCheckBoxCheckedState), new object[] { enabled });
+                serialNumberCheckBox.Invoke(new Action<bool>(setSerialNumberCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            serialNumberCheckBox.Checked = enabled;
+            serialNumberCheckBox.Checked = isChecked;
         }
 
         private bool getSerialNumberCheckBoxCheckedState() {
@@ -74,12 +74,12 @@ namespace Gateway
             return serialNumberCheckBox.Checked;
         }
 
-        private void setToolTypeCheckBoxCheckedState(bool enabled) {
+        private void setToolTypeCheckBoxCheckedState(bool isChecked) {
             if (toolTypeCheckBox.InvokeRequired) {
-                toolTypeCheckBox.Invoke(new Action<bool>(setToolTypeCheckBoxCheckedState), new object[] { enabled });
+                toolTypeCheckBox.Invoke(new Action<bool>(setToolTypeCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            toolTypeCheckBox.Checked = enabled;
+            toolTypeCheckBox.Checked = isChecked;
         }
 
         private bool getToolTypeCheckBoxCheckedState() {
@@ -89,12 +89,12 @@ namespace Gateway
             return toolTypeCheckBox.Checked;
         }
 
-        private void setBoardTypeCheckBoxCheckedState(bool enabled) {
+        private void setBoardTypeCheckBoxCheckedState(bool isChecked) {
             if (boardTypeCheckBox.InvokeRequired) {
-                boardTypeCheckBox.Invoke(new Action<bool>(setBoardTypeCheckBoxCheckedState), new object[] { enabled });
+                boardTypeCheckBox.Invoke(new Action<bool>(setBoardTypeCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            boardTypeCheckBox.Checked = enabled;
+            boardTypeCheckBox.Checked = isChecked;
         }
 
         private bool getBoardTypeCheckBoxCheckedState() {
@@ -104,12 +104,12 @@ namespace Gateway
             return boardTypeCheckBox.Checked;
         }
 
-        private void setCalibrationDateCheckBoxCheckedState(bool enabled) {
+        private void setCalibrationDateCheckBoxCheckedState(bool isChecked) {
             if (calibrationDateCheckBox.InvokeRequired) {
-                calibrationDateCheckBox.Invoke(new Action<bool>(setCalibrationDateCheckBoxCheckedState), new object[] { enabled });
+                calibrationDateCheckBox.Invoke(new Action<bool>(setCalibrationDateCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            calibrationDateCheckBox.Checked = enabled;
+            calibrationDateCheckBox.Checked = isChecked;
         }
 
         private bool getCalibrationDateCheckBoxCheckedState() {
@@ -119,12 +119,12 @@ namespace Gateway
             return calibrationDateCheckBox.Checked;
         }
 
-        private void setPressureRatingCheckBoxCheckedState(bool enabled) {
+        private void setPressureRatingCheckBoxCheckedState(bool isChecked) {
             if (pressureRatingCheckBox.InvokeRequired) {
-                pressureRatingCheckBox.Invoke(new Action<bool>(setPressureRatingCheckBoxCheckedState), new object[] { enabled });
+                pressureRatingCheckBox.Invoke(new Action<bool>(setPressureRatingCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            pressureRatingCheckBox.Checked = enabled;
+            pressureRatingCheckBox.Checked = isChecked;
         }
 
         private bool getPressureRatingCheckBoxCheckedState() {
@@ -134,12 +134,12 @@ namespace Gateway
             return pressureRatingCheckBox.Checked;
         }
 
-        private void setTemperatureRatingCheckBoxCheckedState(bool enabled) {
+        private void setTemperatureRatingCheckBoxCheckedState(bool isChecked) {
             if (temperatureRatingCheckBox.InvokeRequired) {
-                temperatureRatingCheckBox.Invoke(new Action<bool>(setTemperatureRatingCheckBoxCheckedState), new object[] { enabled });
+                temperatureRatingCheckBox.Invoke(new Action<bool>(setTemperatureRatingCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            temperatureRatingCheckBox.Checked = enabled;
+            temperatureRatingCheckBox.Checked = isChecked;
         }
 
         private bool getTemperatureRatingCheckBoxCheckedState() {
@@ -149,12 +149,12 @@ namespace Gateway
             return temperatureRatingCheckBox.Checked;
         }
 
-        private void setHousingMaterialCheckBoxCheckedState(bool enabled) {
+        private void setHousingMaterialCheckBoxCheckedState(bool isChecked) {
             if (housingMaterialCheckBox.InvokeRequired) {
-                housingMaterialCheckBox.Invoke(new Action<bool>(setHousingMaterialCheckBoxCheckedState), new object[] { enabled });
+                housingMaterialCheckBox.Invoke(new Action<bool>(setHousingMaterialCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            housingMaterialCheckBox.Checked = enabled;
+            housingMaterialCheckBox.Checked = isChecked;
         }
 
         private bool getHousingMaterialCheckBoxCheckedState() {
@@ -164,12 +164,12 @@ namespace Gateway
             return housingMaterialCheckBox.Checked;
         }
 
-        private void setTransducerMaterialCheckBoxCheckedState(bool enabled) {
+        private void setTransducerMaterialCheckBoxCheckedState(bool isChecked) {
             if (transducerMaterialCheckBox.InvokeRequired) {
-                transducerMaterialCheckBox.Invoke(new Action<bool>(setTransducerMaterialCheckBoxCheckedState), new object[] { enabled });
+                transducerMaterialCheckBox.Invoke(new Action<bool>(setTransducerMaterialCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            transducerMaterialCheckBox.Checked = enabled;
+            transducerMaterialCheckBox.Checked = isChecked;
         }
 
         private bool getTransducerMaterialCheckBoxCheckedState() {
@@ -179,12 +179,12 @@ namespace Gateway
             return transducerMaterialCheckBox.Checked;
         }
 
-        private void setFirmwareDateCheckBoxCheckedState(bool enabled) {
+        private void setFirmwareDateCheckBoxCheckedState(bool isChecked) {
             if (firmwareDateCheckBox.InvokeRequired) {
-                firmwareDateCheckBox.Invoke(new Action<bool>(setFirmwareDateCheckBoxCheckedState), new object[] { enabled });
+                firmwareDateCheckBox.Invoke(new Action<bool>(setFirmwareDateCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            firmwareDateCheckBox.Checked = enabled;
+            firmwareDateCheckBox.Checked = isChecked;
         }
 
         private bool getFirmwareDateCheckBoxCheckedState() {
@@ -194,12 +194,12 @@ namespace Gateway
             return firmwareDateCheckBox.Checked;
         }
 
-        private void setMemoryModeCheckBoxCheckedState(bool enabled) {
+        private void setMemoryModeCheckBoxCheckedState(bool isChecked) {
             if (memoryModeCheckBox.InvokeRequired) {
-                memoryModeCheckBox.Invoke(new Action<bool>(setMemoryModeCheckBoxCheckedState), new object[] { enabled });
+                memoryModeCheckBox.Invoke(new Action<bool>(setMemoryModeCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            memoryModeCheckBox.Checked = enabled;
+            memoryModeCheckBox.Checked = isChecked;
         }
 
         private bool getMemoryModeCheckBoxCheckedState() {
@@ -209,12 +209,12 @@ namespace Gateway
             return memoryModeCheckBox.Checked;
         }
 
-        private void setElapsedTimeCheckBoxCheckedState(bool enabled) {
+        private void setElapsedTimeCheckBoxCheckedState(bool isChecked) {
             if (elapsedTimeCheckBox.InvokeRequired) {
-                elapsedTimeCheckBox.Invoke(new Action<bool>(setElapsedTimeCheckBoxCheckedState), new object[] { enabled });
+                elapsedTimeCheckBox.Invoke(new Action<bool>(setElapsedTimeCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            elapsedTimeCheckBox.Checked = enabled;
+            elapsedTimeCheckBox.Checked = isChecked;
         }
 
         private bool getElapsedTimeCheckBoxCheckedState() {
@@ -224,12 +224,12 @@ namespace Gateway
             return elapsedTimeCheckBox.Checked;
         }
 
-        private void setDeviceRunTimeCheckBoxCheckedState(bool enabled) {
+        private void setDeviceRunTimeCheckBoxCheckedState(bool isChecked) {
             if (deviceRunTimeCheckBox.InvokeRequired) {
-                deviceRunTimeCheckBox.Invoke(new Action<bool>(setDeviceRunTimeCheckBoxCheckedState), new object[] { enabled });
+                deviceRunTimeCheckBox.Invoke(new Action<bool>(setDeviceRunTimeCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            deviceRunTimeCheckBox.Checked = enabled;
+            deviceRunTimeCheckBox.Checked = isChecked;
         }
 
         private bool getDeviceRunTimeCheckBoxCheckedState() {
@@ -239,12 +239,12 @@ namespace Gateway
             return deviceRunTimeCheckBox.Checked;
         }
 
-        private void setRawPressureCheckBoxCheckedState(bool enabled) {
+        private void setRawPressureCheckBoxCheckedState(bool isChecked) {
             if (rawPressureCheckBox.InvokeRequired) {
-                rawPressureCheckBox.Invoke(new Action<bool>(setRawPressureCheckBoxCheckedState), new object[] { enabled });
+                rawPressureCheckBox.Invoke(new Action<bool>(setRawPressureCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            rawPressureCheckBox.Checked = enabled;
+            rawPressureCheckBox.Checked = isChecked;
         }
 
         private bool getRawPressureCheckBoxCheckedState() {
@@ -254,12 +254,12 @@ namespace Gateway
             return rawPressureCheckBox.Checked;
         }
 
-        private void setRawTemperatureCheckBoxCheckedState(bool enabled) {
+        private void setRawTemperatureCheckBoxCheckedState(bool isChecked) {
             if (rawTemperatureCheckBox.InvokeRequired) {
-                rawTemperatureCheckBox.Invoke(new Action<bool>(setRawTemperatureCheckBoxCheckedState), new object[] { enabled });
+                rawTemperatureCheckBox.Invoke(new Action<bool>(setRawTemperatureCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            rawTemperatureCheckBox.Checked = enabled;
+            rawTemperatureCheckBox.Checked = isChecked;
         }
 
         private bool getRawTemperatureCheckBoxCheckedState() {
@@ -269,12 +269,12 @@ namespace Gateway
             return rawTemperatureCheckBox.Checked;
         }
 
-        private void setRealPressureCheckBoxCheckedState(bool enabled) {
+        private void setRealPressureCheckBoxCheckedState(bool isChecked) {
             if (realPressureCheckBox.InvokeRequired) {
-                realPressureCheckBox.Invoke(new Action<bool>(setRealPressureCheckBoxCheckedState), new object[] { enabled });
+                realPressureCheckBox.Invoke(new Action<bool>(setRealPressureCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            realPressureCheckBox.Checked = enabled;
+            realPressureCheckBox.Checked = isChecked;
         }
 
         private bool getRealPressureCheckBoxCheckedState() {
@@ -284,12 +284,12 @@ namespace Gateway
             return (realPressureCheckBox.Checked);
         }
 
-        private void setRealTemperatureCheckBoxCheckedState(bool enabled) {
+        private void setRealTemperatureCheckBoxCheckedState(bool isChecked) {
             if (realTemperatureCheckBox.InvokeRequired) {
-                realTemperatureCheckBox.Invoke(new Action<bool>(setRealTemperatureCheckBoxCheckedState), new object[] { enabled });
+                realTemperatureCheckBox.Invoke(new Action<bool>(setRealTemperatureCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            realTemperatureCheckBox.Checked = enabled;
+            realTemperatureCheckBox.Checked = isChecked;
         }
 
         private bool getRealTemperatureCheckBoxCheckedState() {
@@ -299,12 +299,12 @@ namespace Gateway
             return realTemperatureCheckBox.Checked;
         }
 
-        private void setDeviceInformationStartupCheckBoxCheckedState(bool enabled) {
+        private void setDeviceInformationStartupCheckBoxCheckedState(bool isChecked) {
             if (deviceInformationStartupCheckBox.InvokeRequired) {
-                deviceInformationStartupCheckBox.Invoke(new Action<bool>(setDeviceInformationStartupCheckBoxCheckedState), new object[] { enabled });
+                deviceInformationStartupCheckBox.Invoke(new Action<bool>(setDeviceInformationStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            deviceInformationStartupCheckBox.Checked = enabled;
+            deviceInformationStartupCheckBox.Checked = isChecked;
         }
 
         private bool getDeviceInformationStartupCheckBoxCheckedState() {
@@ -314,12 +314,12 @@ namespace Gateway
             return deviceInformationStartupCheckBox.Checked;
         }
 
-        private void setDownloadStartupCheckBoxCheckedState(bool enabled) {
+        private void setDownloadStartupCheckBoxCheckedState(bool isChecked) {
             if (downloadStartupCheckBox.InvokeRequired) {
-                downloadStartupCheckBox.Invoke(new Action<bool>(setDownloadStartupCheckBoxCheckedState), new object[] { enabled });
+                downloadStartupCheckBox.Invoke(new Action<bool>(setDownloadStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            downloadStartupCheckBox.Checked = enabled;
+            downloadStartupCheckBox.Checked = isChecked;
         }
 
         private bool getDownloadStartupCheckBoxCheckedState() {
@@ -329,12 +329,12 @@ namespace Gateway
             return downloadStartupCheckBox.Checked;
         }
 
-        private void setProgramStartupCheckBoxCheckedState(bool enabled) {
+        private void setProgramStartupCheckBoxCheckedState(bool isChecked) {
             if (programStartupCheckBox.InvokeRequired) {
-                programStartupCheckBox.Invoke(new Action<bool>(setProgramStartupCheckBoxCheckedState), new object[] { enabled });
+                programStartupCheckBox.Invoke(new Action<bool>(setProgramStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            programStartupCheckBox.Checked = enabled;
+            programStartupCheckBox.Checked = isChecked;
         }
 
         private bool getProgramStartupCheckBoxCheckedState() {
@@ -344,12 +344,12 @@ namespace Gateway
             return programStartupCheckBox.Checked;
         }
 
-        private void setCalibrationsStartupCheckBoxCheckedState(bool enabled) {
+        private void setCalibrationsStartupCheckBoxCheckedState(bool isChecked) {
             if (calibrationsStartupCheckBox.InvokeRequired) {
-                calibrationsStartupCheckBox.Invoke(new Action<bool>(setCalibrationsStartupCheckBoxCheckedState), new object[] { enabled });
+                calibrationsStartupCheckBox.Invoke(new Action<bool>(setCalibrationsStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            calibrationsStartupCheckBox.Checked = enabled;
+            calibrationsStartupCheckBox.Checked = isChecked;
         }
 
         private bool getCalibrationsStartupCheckBoxCheckedState() {
@@ -359,12 +359,12 @@ namespace Gateway
             return calibrationsStartupCheckBox.Checked;
         }
 
-        private void setSamplingStartupCheckBoxCheckedState(bool enabled) {
+        private void setSamplingStartupCheckBoxCheckedState(bool isChecked) {
             if (samplingStartupCheckBox.InvokeRequired) {
-                samplingStartupCheckBox.Invoke(new Action<bool>(setSamplingStartupCheckBoxCheckedState), new object[] { enabled });
+                samplingStartupCheckBox.Invoke(new Action<bool>(setSamplingStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            samplingStartupCheckBox.Checked = enabled;
+            samplingStartupCheckBox.Checked = isChecked;
         }
 
         private bool getSamplingStartupCheckBoxCheckedState() {
@@ -374,12 +374,12 @@ namespace Gateway
             return samplingStartupCheckBox.Checked;
         }
 
-        private void setGraphStartupCheckBoxCheckedState(bool enabled) {
+        private void setGraphStartupCheckBoxCheckedState(bool isChecked) {
             if (graphStartupCheckBox.InvokeRequired) {
-                graphStartupCheckBox.Invoke(new Action<bool>(setGraphStartupCheckBoxCheckedState), new object[] { enabled });
+                graphStartupCheckBox.Invoke(new Action<bool>(setGraphStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            graphStartupCheckBox.Checked = enabled;
+            graphStartupCheckBox.Checked = isChecked;
         }
 
         private bool getGraphStartupCheckBoxCheckedState() {
@@ -389,12 +389,12 @@ namespace Gateway
             return graphStartupCheckBox.Checked;
         }
 
-        private void setDiagnosticsStartupCheckBoxCheckedState(bool enabled) {
+        private void setDiagnosticsStartupCheckBoxCheckedState(bool isChecked) {
             if (diagnosticsStartupCheckBox.InvokeRequired) {
-                diagnosticsStartupCheckBox.Invoke(new Action<bool>(setDiagnosticsStartupCheckBoxCheckedState), new object[] { enabled });
+                diagnosticsStartupCheckBox.Invoke(new Action<bool>(setDiagnosticsStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            diagnosticsStartupCheckBox.Checked = enabled;
+            diagnosticsStartupCheckBox.Checked = isChecked;
         }
 
         private bool getDiagnosticsStartupCheckBoxCheckedState() {
@@ -404,12 +404,12 @@ namespace Gateway
             return diagnosticsStartupCheckBox.Checked;
         }
 
-        private void setToolHistoryStartupCheckBoxCheckedState(bool enabled) {
+        private void setToolHistoryStartupCheckBoxCheckedState(bool isChecked) {
             if (toolHistoryStartupCheckBox.InvokeRequired) {
-                toolHistoryStartupCheckBox.Invoke(new Action<bool>(setToolHistoryStartupCheckBoxCheckedState), new object[] { enabled });
+                toolHistoryStartupCheckBox.Invoke(new Action<bool>(setToolHistoryStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            toolHistoryStartupCheckBox.Checked = enabled;
+            toolHistoryStartupCheckBox.Checked = isChecked;
         }
 
         private bool getToolHistoryStartupCheckBoxCheckedState() {
@@ -419,12 +419,12 @@ namespace Gateway
             return toolHistoryStartupCheckBox.Checked;
         }
 
-        private void setDebugStartupCheckBoxCheckedState(bool enabled) {
+        private void setDebugStartupCheckBoxCheckedState(bool isChecked) {
             if (debugStartupCheckBox.InvokeRequired) {
-                debugStartupCheckBox.Invoke(new Action<bool>(setDebugStartupCheckBoxCheckedState), new object[] { enabled });
+                debugStartupCheckBox.Invoke(new Action<bool>(setDebugStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            debugStartupCheckBox.Checked = enabled;
+            debugStartupCheckBox.Checked = isChecked;
         }
 
         private bool getDebugStartupCheckBoxCheckedState() {
@@ -434,12 +434,12 @@ namespace Gateway
             return debugStartupCheckBox.Checked;
         }
 
-        private void setBatteryCalculatorStartupCheckBoxCheckedState(bool enabled) {
+        private void setBatteryCalculatorStartupCheckBoxCheckedState(bool isChecked) {
             if (batteryCalculatorStartupCheckBox.InvokeRequired) {
-                batteryCalculatorStartupCheckBox.Invoke(new Action<bool>(setBatteryCalculatorStartupCheckBoxCheckedState), new object[] { enabled });
+                batteryCalculatorStartupCheckBox.Invoke(new Action<bool>(setBatteryCalculatorStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            batteryCalculatorStartupCheckBox.Checked = enabled;
+            batteryCalculatorStartupCheckBox.Checked = isChecked;
         }
 
         private bool getBatteryCalculatorStartupCheckBoxCheckedState() {
@@ -449,12 +449,12 @@ namespace Gateway
             return batteryCalculatorStartupCheckBox.Checked;
         }
 
-        private void setUnitConverterStartupCheckBoxCheckedState(bool enabled) {
+        private void setUnitConverterStartupCheckBoxCheckedState(bool isChecked) {
             if (unitConverterStartupCheckBox.InvokeRequired) {
-                unitConverterStartupCheckBox.Invoke(new Action<bool>(setUnitConverterStartupCheckBoxCheckedState), new object[] { enabled });
+                unitConverterStartupCheckBox.Invoke(new Action<bool>(setUnitConverterStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            unitConverterStartupCheckBox.Checked = enabled;
+            unitConverterStartupCheckBox.Checked = isChecked;
         }
 
         private bool getUnitConverterStartupCheckBoxCheckedState() {
@@ -464,12 +464,12 @@ namespace Gateway
             return unitConverterStartupCheckBox.Checked;
         }
 
-        private void setSettingsStartupCheckBoxCheckedState(bool enabled) {
+        private void setSettingsStartupCheckBoxCheckedState(bool isChecked) {
             if (settingsStartupCheckBox.InvokeRequired) {
-                settingsStartupCheckBox.Invoke(new Action<bool>(setSettingsStartupCheckBoxCheckedState), new object[] { enabled });
+                settingsStartupCheckBox.Invoke(new Action<bool>(setSettingsStartupCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            settingsStartupCheckBox.Checked = enabled;
+            settingsStartupCheckBox.Checked = isChecked;
         }
 
         private bool getSettingsStartupCheckBoxCheckedState() {
@@ -479,12 +479,12 @@ namespace Gateway
             return settingsStartupCheckBox.Checked;
         }
 
-        private void setBoldFontCheckBoxCheckedState(bool enabled) {
+        private void setBoldFontCheckBoxCheckedState(bool isChecked) {
             if (boldFontCheckBox.InvokeRequired) {
-                boldFontCheckBox.Invoke(new Action<bool>(setBoldFontCheckBoxCheckedState), new object[] { enabled });
+                boldFontCheckBox.Invoke(new Action<bool>(setBoldFontCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            boldFontCheckBox.Checked = enabled;
+            boldFontCheckBox.Checked = isChecked;
         }
 
         private bool getBoldFontCheckBoxCheckedState() {
@@ -494,12 +494,12 @@ namespace Gateway
             return boldFontCheckBox.Checked;
         }
 
-        private void setUseCustomLogoCheckBoxCheckedState(bool enabled) {
+        private void setUseCustomLogoCheckBoxCheckedState(bool isChecked) {
             if (useCustomLogoCheckBox.InvokeRequired) {
-                useCustomLogoCheckBox.Invoke(new Action<bool>(setUseCustomLogoCheckBoxCheckedState), new object[] { enabled });
+                useCustomLogoCheckBox.Invoke(new Action<bool>(setUseCustomLogoCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            useCustomLogoCheckBox.Checked = enabled;
+            useCustomLogoCheckBox.Checked = isChecked;
         }
 
         private bool getUseCustomLogoCheckBoxCheckedState() {
@@ -509,12 +509,12 @@ namespace Gateway
             return useCustomLogoCheckBox.Checked;
         }
 
-        private void setDisplaySecondaryBarCheckBoxCheckedState(bool enabled) {
+        private void setDisplaySecondaryBarCheckBoxCheckedState(bool isChecked) {
             if (displaySecondaryBarCheckBox.InvokeRequired) {
-                displaySecondaryBarCheckBox.Invoke(new Action<bool>(setDisplaySecondaryBarCheckBoxCheckedState), new object[] { enabled });
+                displaySecondaryBarCheckBox.Invoke(new Action<bool>(setDisplaySecondaryBarCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            displaySecondaryBarCheckBox.Checked = enabled;
+            displaySecondaryBarCheckBox.Checked = isChecked;
         }
 
         private bool getDisplaySecondaryBarCheckBoxCheckedState() {
@@ -524,12 +524,12 @@ namespace Gateway
             return displaySecondaryBarCheckBox.Checked;
         }
 
-        private void setExpandToolbarCheckBoxCheckedState(bool enabled) {
+        private void setExpandToolbarCheckBoxCheckedState(bool isChecked) {
             if (expandToolbarCheckBox.InvokeRequired) {
-                expandToolbarCheckBox.Invoke(new Action<bool>(setExpandToolbarCheckBoxCheckedState), new object[] { enabled });
+                expandToolbarCheckBox.Invoke(new Action<bool>(setExpandToolbarCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            expandToolbarCheckBox.Checked = enabled;
+            expandToolbarCheckBox.Checked = isChecked;
         }
 
         private bool getExpandToolbarCheckBoxCheckedState() {
@@ -539,12 +539,12 @@ namespace Gateway
             return expandToolbarCheckBox.Checked;
         }
 
-        private void setViewSelectCheckBoxCheckedState(bool enabled) {
+        private void setViewSelectCheckBoxCheckedState(bool isChecked) {
             if (viewSelectCheckBox.InvokeRequired) {
-                viewSelectCheckBox.Invoke(new Action<bool>(setViewSelectCheckBoxCheckedState), new object[] { enabled });
+                viewSelectCheckBox.Invoke(new Action<bool>(setViewSelectCheckBoxCheckedState), new object[] { isChecked });
                 return;
             }
-            viewSelectCheckBox.Checked = enabled;
+            viewSelectCheckBox.Checked = isChecked;
         }
 
         private bool getViewSelectCheckBoxCheckedState() {
@@ -554,12 +554,12 @@ namespace Gateway
             return viewSelectCheckBox.Checked;
         }
 
-        private void setPressureFullScalePercentRadioButtonCheckedState(bool enabled) {
+        private void setPressureFullScalePercentRadioButtonCheckedState(bool isChecked) {
             if (pressureFullScalePercentRadioButton.InvokeRequired) {
-                pressureFullScalePercentRadioButton.Invoke(new Action<bool>(setPressureFullScalePercentRadioButtonCheckedState), new object[] { enabled });
+                pressureFullScalePercentRadioButton.Invoke(new Action<bool>(setPressureFullScalePercentRadioButtonCheckedState), new object[] { isChecked });
                 return;
             }
-            pressureFullScalePercentRadioButton.Checked = enabled;
+            pressureFullScalePercentRadioButton.Checked = isChecked;
         }
     }
 }

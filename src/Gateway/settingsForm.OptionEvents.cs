@@ -28,15 +28,15 @@ namespace Gateway
             }
         }
 
-        private void setPressureAbsoluteValueRadioButtonCheckedState(bool enabled)
+        private void setPressureAbsoluteValueRadioButtonCheckedState(bool isChecked)
         {
             if (pressureAbsoluteValueRadioButton.InvokeRequired)
             {
-                pressureAbsoluteValueRadioButton.Invoke(new Action<bool>(setPressureAbsoluteValueRadioButtonCheckedState), enabled);
+                pressureAbsoluteValueRadioButton.Invoke(new Action<bool>(setPressureAbsoluteValueRadioButtonCheckedState), isChecked);
             }
             else
             {
-                pressureAbsoluteValueRadioButton.Checked = enabled;
+                pressureAbsoluteValueRadioButton.Checked = isChecked;
             }
         }
 
@@ -52,15 +52,15 @@ namespace Gateway
             }
         }
 
-        private void setTemperatureFullScalePercentRadioButtonCheckedState(bool enabled)
+        private void setTemperatureFullScalePercentRadioButtonCheckedState(bool isChecked)
         {
             if (temperatureFullScalePercentRadioButton.InvokeRequired)
             {
-                temperatureFullScalePercentRadioButton.Invoke(new Action<bool>(setTemperatureFullScalePercentRadioButtonCheckedState), enabled);
+                temperatureFullScalePercentRadioButton.Invoke(new Action<bool>(setTemperatureFullScalePercentRadioButtonCheckedState), isChecked);
             }
             else
             {
-                temperatureFullScalePercentRadioButton.Checked = enabled;
+                temperatureFullScalePercentRadioButton.Checked = isChecked;
             }
         }
 
@@ -76,15 +76,15 @@ namespace Gateway
             }
         }
 
-        private void setTemperatureAbsoluteValueRadioButtonCheckedState(bool enabled)
+        private void setTemperatureAbsoluteValueRadioButtonCheckedState(bool isChecked)
         {
             if (temperatureAbsoluteValueRadioButton.InvokeRequired)
             {
-                temperatureAbsoluteValueRadioButton.Invoke(new Action<bool>(setTemperatureAbsoluteValueRadioButtonCheckedState), enabled);
+                temperatureAbsoluteValueRadioButton.Invoke(new Action<bool>(setTemperatureAbsoluteValueRadioButtonCheckedState), isChecked);
             }
             else
             {
-                temperatureAbsoluteValueRadioButton.Checked = enabled;
+                temperatureAbsoluteValueRadioButton.Checked = isChecked;
             }
         }
 

@@ -11,7 +11,7 @@ namespace Gateway
         /// class uses the same check, marshal and assign pattern, so each is safe to call from a
         /// worker thread.
         /// </summary>
-        private void setRealTemperatureCheckBoxVisibleState(bool enabled)
+        private void setRealTemperatureCheckBoxVisibleState(bool visible)
         {
             // InvokeRequired is false on the UI thread. It is also false while neither the control
             // nor any parent has a window handle yet, and then the property is set directly on the
@@ -21,13 +21,13 @@ namespace Gateway
                 // Invoke blocks the calling thread until the UI thread has run this same method
                 // again. There InvokeRequired is false, so the call recurses only once. If the UI
                 // thread is itself waiting on the caller, both threads stall.
-                this.realTemperatureCheckBox.Invoke(new Action<bool>(this.setRealTemperatureCheckBoxVisibleState), new object[] { enabled });
+                this.realTemperatureCheckBox.Invoke(new Action<bool>(this.setRealTemperatureCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
                 // Setting Visible to true does not show the control while a parent is hidden.
                 // Reading Visible in that state still returns false.
-                this.realTemperatureCheckBox.Visible = enabled;
+                this.realTemperatureCheckBox.Visible = visible;
             }
         }
 
@@ -50,18 +50,18 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes the Visible value of the logo path box. Hiding the box
+        /// The visible argument becomes the Visible value of the logo path box. Hiding the box
         /// leaves its Text untouched.
         /// </summary>
-        private void setCustomLogoPathTextBoxVisibleState(bool enabled)
+        private void setCustomLogoPathTextBoxVisibleState(bool visible)
         {
             if (this.customLogoPathTextBox.InvokeRequired)
             {
-                this.customLogoPathTextBox.Invoke(new Action<bool>(this.setCustomLogoPathTextBoxVisibleState), new object[] { enabled });
+                this.customLogoPathTextBox.Invoke(new Action<bool>(this.setCustomLogoPathTextBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.customLogoPathTextBox.Visible = enabled;
+                this.customLogoPathTextBox.Visible = visible;
             }
         }
 
@@ -82,17 +82,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the atmosphere edit.
+        /// The visible argument becomes Visible for the atmosphere edit.
         /// </summary>
-        private void setAtmosphereEditVisibleState(bool enabled)
+        private void setAtmosphereEditVisibleState(bool visible)
         {
             if (this.atmosphereEdit.InvokeRequired)
             {
-                this.atmosphereEdit.Invoke(new Action<bool>(this.setAtmosphereEditVisibleState), new object[] { enabled });
+                this.atmosphereEdit.Invoke(new Action<bool>(this.setAtmosphereEditVisibleState), new object[] { visible });
             }
             else
             {
-                this.atmosphereEdit.Visible = enabled;
+                this.atmosphereEdit.Visible = visible;
             }
         }
 
@@ -113,17 +113,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible. Hidden items keep their checked state.
+        /// The visible argument becomes Visible. Hidden items keep their checked state.
         /// </summary>
-        private void setUserAccessFunctionsCheckedListBoxVisibleState(bool enabled)
+        private void setUserAccessFunctionsCheckedListBoxVisibleState(bool visible)
         {
             if (this.userAccessFunctionsCheckedListBox.InvokeRequired)
             {
-                this.userAccessFunctionsCheckedListBox.Invoke(new Action<bool>(this.setUserAccessFunctionsCheckedListBoxVisibleState), new object[] { enabled });
+                this.userAccessFunctionsCheckedListBox.Invoke(new Action<bool>(this.setUserAccessFunctionsCheckedListBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.userAccessFunctionsCheckedListBox.Visible = enabled;
+                this.userAccessFunctionsCheckedListBox.Visible = visible;
             }
         }
 
@@ -144,17 +144,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the calibration expiry edit.
+        /// The visible argument becomes Visible for the calibration expiry edit.
         /// </summary>
-        private void setCalibrationExpiryEditVisibleState(bool enabled)
+        private void setCalibrationExpiryEditVisibleState(bool visible)
         {
             if (this.calibrationExpiryEdit.InvokeRequired)
             {
-                this.calibrationExpiryEdit.Invoke(new Action<bool>(this.setCalibrationExpiryEditVisibleState), new object[] { enabled });
+                this.calibrationExpiryEdit.Invoke(new Action<bool>(this.setCalibrationExpiryEditVisibleState), new object[] { visible });
             }
             else
             {
-                this.calibrationExpiryEdit.Visible = enabled;
+                this.calibrationExpiryEdit.Visible = visible;
             }
         }
 
@@ -175,17 +175,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the device verification check box.
+        /// The visible argument becomes Visible for the device verification check box.
         /// </summary>
-        private void setDeviceVerificationCheckBoxVisibleState(bool enabled)
+        private void setDeviceVerificationCheckBoxVisibleState(bool visible)
         {
             if (this.deviceVerificationCheckBox.InvokeRequired)
             {
-                this.deviceVerificationCheckBox.Invoke(new Action<bool>(this.setDeviceVerificationCheckBoxVisibleState), new object[] { enabled });
+                this.deviceVerificationCheckBox.Invoke(new Action<bool>(this.setDeviceVerificationCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.deviceVerificationCheckBox.Visible = enabled;
+                this.deviceVerificationCheckBox.Visible = visible;
             }
         }
 
@@ -205,17 +205,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the tool history check box.
+        /// The visible argument becomes Visible for the tool history check box.
         /// </summary>
-        private void setWriteToolHistoryCheckBoxVisibleState(bool enabled)
+        private void setWriteToolHistoryCheckBoxVisibleState(bool visible)
         {
             if (this.writeToolHistoryCheckBox.InvokeRequired)
             {
-                this.writeToolHistoryCheckBox.Invoke(new Action<bool>(this.setWriteToolHistoryCheckBoxVisibleState), new object[] { enabled });
+                this.writeToolHistoryCheckBox.Invoke(new Action<bool>(this.setWriteToolHistoryCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.writeToolHistoryCheckBox.Visible = enabled;
+                this.writeToolHistoryCheckBox.Visible = visible;
             }
         }
 
@@ -235,17 +235,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the job location check box.
+        /// The visible argument becomes Visible for the job location check box.
         /// </summary>
-        private void setShowJobLocationCheckBoxVisibleState(bool enabled)
+        private void setShowJobLocationCheckBoxVisibleState(bool visible)
         {
             if (this.showJobLocationCheckBox.InvokeRequired)
             {
-                this.showJobLocationCheckBox.Invoke(new Action<bool>(this.setShowJobLocationCheckBoxVisibleState), new object[] { enabled });
+                this.showJobLocationCheckBox.Invoke(new Action<bool>(this.setShowJobLocationCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.showJobLocationCheckBox.Visible = enabled;
+                this.showJobLocationCheckBox.Visible = visible;
             }
         }
 
@@ -299,15 +299,15 @@ namespace Gateway
         /// Hiding a checked radio button leaves it checked, so the group keeps a selection the user
         /// cannot see.
         /// </summary>
-        private void setPressureFullScalePercentRadioButtonVisibleState(bool enabled)
+        private void setPressureFullScalePercentRadioButtonVisibleState(bool visible)
         {
             if (this.pressureFullScalePercentRadioButton.InvokeRequired)
             {
-                this.pressureFullScalePercentRadioButton.Invoke(new Action<bool>(this.setPressureFullScalePercentRadioButtonVisibleState), new object[] { enabled });
+                this.pressureFullScalePercentRadioButton.Invoke(new Action<bool>(this.setPressureFullScalePercentRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.pressureFullScalePercentRadioButton.Visible = enabled;
+                this.pressureFullScalePercentRadioButton.Visible = visible;
             }
         }
 
@@ -328,17 +328,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible. Checked is not cleared when the button is hidden.
+        /// The visible argument becomes Visible. Checked is not cleared when the button is hidden.
         /// </summary>
-        private void setPressureAbsoluteValueRadioButtonVisibleState(bool enabled)
+        private void setPressureAbsoluteValueRadioButtonVisibleState(bool visible)
         {
             if (this.pressureAbsoluteValueRadioButton.InvokeRequired)
             {
-                this.pressureAbsoluteValueRadioButton.Invoke(new Action<bool>(this.setPressureAbsoluteValueRadioButtonVisibleState), new object[] { enabled });
+                this.pressureAbsoluteValueRadioButton.Invoke(new Action<bool>(this.setPressureAbsoluteValueRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.pressureAbsoluteValueRadioButton.Visible = enabled;
+                this.pressureAbsoluteValueRadioButton.Visible = visible;
             }
         }
 
@@ -360,15 +360,15 @@ namespace Gateway
         /// <summary>
         /// Hiding the temperature full scale button leaves Checked as it was.
         /// </summary>
-        private void setTemperatureFullScalePercentRadioButtonVisibleState(bool enabled)
+        private void setTemperatureFullScalePercentRadioButtonVisibleState(bool visible)
         {
             if (this.temperatureFullScalePercentRadioButton.InvokeRequired)
             {
-                this.temperatureFullScalePercentRadioButton.Invoke(new Action<bool>(this.setTemperatureFullScalePercentRadioButtonVisibleState), new object[] { enabled });
+                this.temperatureFullScalePercentRadioButton.Invoke(new Action<bool>(this.setTemperatureFullScalePercentRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.temperatureFullScalePercentRadioButton.Visible = enabled;
+                this.temperatureFullScalePercentRadioButton.Visible = visible;
             }
         }
 
@@ -390,15 +390,15 @@ namespace Gateway
         /// <summary>
         /// Hiding the temperature absolute value button leaves Checked as it was.
         /// </summary>
-        private void setTemperatureAbsoluteValueRadioButtonVisibleState(bool enabled)
+        private void setTemperatureAbsoluteValueRadioButtonVisibleState(bool visible)
         {
             if (this.temperatureAbsoluteValueRadioButton.InvokeRequired)
             {
-                this.temperatureAbsoluteValueRadioButton.Invoke(new Action<bool>(this.setTemperatureAbsoluteValueRadioButtonVisibleState), new object[] { enabled });
+                this.temperatureAbsoluteValueRadioButton.Invoke(new Action<bool>(this.setTemperatureAbsoluteValueRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.temperatureAbsoluteValueRadioButton.Visible = enabled;
+                this.temperatureAbsoluteValueRadioButton.Visible = visible;
             }
         }
 
@@ -418,17 +418,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the pressure tolerance edit.
+        /// The visible argument becomes Visible for the pressure tolerance edit.
         /// </summary>
-        private void setPressureErrorTolleranceEditVisibleState(bool enabled)
+        private void setPressureErrorTolleranceEditVisibleState(bool visible)
         {
             if (this.pressureErrorTolleranceEdit.InvokeRequired)
             {
-                this.pressureErrorTolleranceEdit.Invoke(new Action<bool>(this.setPressureErrorTolleranceEditVisibleState), new object[] { enabled });
+                this.pressureErrorTolleranceEdit.Invoke(new Action<bool>(this.setPressureErrorTolleranceEditVisibleState), new object[] { visible });
             }
             else
             {
-                this.pressureErrorTolleranceEdit.Visible = enabled;
+                this.pressureErrorTolleranceEdit.Visible = visible;
             }
         }
 
@@ -448,17 +448,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the temperature tolerance edit.
+        /// The visible argument becomes Visible for the temperature tolerance edit.
         /// </summary>
-        private void setTemperatureErrorTolleranceEditVisibleState(bool enabled)
+        private void setTemperatureErrorTolleranceEditVisibleState(bool visible)
         {
             if (this.temperatureErrorTolleranceEdit.InvokeRequired)
             {
-                this.temperatureErrorTolleranceEdit.Invoke(new Action<bool>(this.setTemperatureErrorTolleranceEditVisibleState), new object[] { enabled });
+                this.temperatureErrorTolleranceEdit.Invoke(new Action<bool>(this.setTemperatureErrorTolleranceEditVisibleState), new object[] { visible });
             }
             else
             {
-                this.temperatureErrorTolleranceEdit.Visible = enabled;
+                this.temperatureErrorTolleranceEdit.Visible = visible;
             }
         }
 
@@ -479,17 +479,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the elapsed time button.
+        /// The visible argument becomes Visible for the elapsed time button.
         /// </summary>
-        private void setElapsedTimeRadioButtonVisibleState(bool enabled)
+        private void setElapsedTimeRadioButtonVisibleState(bool visible)
         {
             if (this.elapsedTimeRadioButton.InvokeRequired)
             {
-                this.elapsedTimeRadioButton.Invoke(new Action<bool>(this.setElapsedTimeRadioButtonVisibleState), new object[] { enabled });
+                this.elapsedTimeRadioButton.Invoke(new Action<bool>(this.setElapsedTimeRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.elapsedTimeRadioButton.Visible = enabled;
+                this.elapsedTimeRadioButton.Visible = visible;
             }
         }
 
@@ -509,17 +509,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the real time button.
+        /// The visible argument becomes Visible for the real time button.
         /// </summary>
-        private void setRealTimeRadioButtonVisibleState(bool enabled)
+        private void setRealTimeRadioButtonVisibleState(bool visible)
         {
             if (this.realTimeRadioButton.InvokeRequired)
             {
-                this.realTimeRadioButton.Invoke(new Action<bool>(this.setRealTimeRadioButtonVisibleState), new object[] { enabled });
+                this.realTimeRadioButton.Invoke(new Action<bool>(this.setRealTimeRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.realTimeRadioButton.Visible = enabled;
+                this.realTimeRadioButton.Visible = visible;
             }
         }
 
@@ -539,17 +539,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the combined time button.
+        /// The visible argument becomes Visible for the combined time button.
         /// </summary>
-        private void setRealAndElapsedTimeRadioButtonVisibleState(bool enabled)
+        private void setRealAndElapsedTimeRadioButtonVisibleState(bool visible)
         {
             if (this.realAndElapsedTimeRadioButton.InvokeRequired)
             {
-                this.realAndElapsedTimeRadioButton.Invoke(new Action<bool>(this.setRealAndElapsedTimeRadioButtonVisibleState), new object[] { enabled });
+                this.realAndElapsedTimeRadioButton.Invoke(new Action<bool>(this.setRealAndElapsedTimeRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.realAndElapsedTimeRadioButton.Visible = enabled;
+                this.realAndElapsedTimeRadioButton.Visible = visible;
             }
         }
 
@@ -584,17 +584,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the data smoothing check box.
+        /// The visible argument becomes Visible for the data smoothing check box.
         /// </summary>
-        private void setDataSmoothingCheckBoxVisibleState(bool enabled)
+        private void setDataSmoothingCheckBoxVisibleState(bool visible)
         {
             if (this.dataSmoothingCheckBox.InvokeRequired)
             {
-                this.dataSmoothingCheckBox.Invoke(new Action<bool>(this.setDataSmoothingCheckBoxVisibleState), new object[] { enabled });
+                this.dataSmoothingCheckBox.Invoke(new Action<bool>(this.setDataSmoothingCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.dataSmoothingCheckBox.Visible = enabled;
+                this.dataSmoothingCheckBox.Visible = visible;
             }
         }
 
@@ -614,17 +614,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for encodeDataFilesCheckBox.
+        /// The visible argument becomes Visible for encodeDataFilesCheckBox.
         /// </summary>
-        private void setEncodeDataFileCheckBoxVisibleState(bool enabled)
+        private void setEncodeDataFileCheckBoxVisibleState(bool visible)
         {
             if (this.encodeDataFilesCheckBox.InvokeRequired)
             {
-                this.encodeDataFilesCheckBox.Invoke(new Action<bool>(this.setEncodeDataFileCheckBoxVisibleState), new object[] { enabled });
+                this.encodeDataFilesCheckBox.Invoke(new Action<bool>(this.setEncodeDataFileCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.encodeDataFilesCheckBox.Visible = enabled;
+                this.encodeDataFilesCheckBox.Visible = visible;
             }
         }
 
@@ -647,15 +647,15 @@ namespace Gateway
         /// <summary>
         /// Hiding the rec button does not uncheck it.
         /// </summary>
-        private void setRecRadioButtonVisibleState(bool enabled)
+        private void setRecRadioButtonVisibleState(bool visible)
         {
             if (this.recRadioButton.InvokeRequired)
             {
-                this.recRadioButton.Invoke(new Action<bool>(this.setRecRadioButtonVisibleState), new object[] { enabled });
+                this.recRadioButton.Invoke(new Action<bool>(this.setRecRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.recRadioButton.Visible = enabled;
+                this.recRadioButton.Visible = visible;
             }
         }
 
@@ -677,15 +677,15 @@ namespace Gateway
         /// <summary>
         /// Hiding the recOld button does not uncheck it.
         /// </summary>
-        private void setRecOldRadioButtonVisibleState(bool enabled)
+        private void setRecOldRadioButtonVisibleState(bool visible)
         {
             if (this.recOldRadioButton.InvokeRequired)
             {
-                this.recOldRadioButton.Invoke(new Action<bool>(this.setRecOldRadioButtonVisibleState), new object[] { enabled });
+                this.recOldRadioButton.Invoke(new Action<bool>(this.setRecOldRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.recOldRadioButton.Visible = enabled;
+                this.recOldRadioButton.Visible = visible;
             }
         }
 
@@ -707,15 +707,15 @@ namespace Gateway
         /// <summary>
         /// Hiding the txt button does not uncheck it.
         /// </summary>
-        private void setTxtRadioButtonVisibleState(bool enabled)
+        private void setTxtRadioButtonVisibleState(bool visible)
         {
             if (this.txtRadioButton.InvokeRequired)
             {
-                this.txtRadioButton.Invoke(new Action<bool>(this.setTxtRadioButtonVisibleState), new object[] { enabled });
+                this.txtRadioButton.Invoke(new Action<bool>(this.setTxtRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.txtRadioButton.Visible = enabled;
+                this.txtRadioButton.Visible = visible;
             }
         }
 
@@ -737,15 +737,15 @@ namespace Gateway
         /// <summary>
         /// Hiding the csv button does not uncheck it.
         /// </summary>
-        private void setCsvRadioButtonVisibleState(bool enabled)
+        private void setCsvRadioButtonVisibleState(bool visible)
         {
             if (this.csvRadioButton.InvokeRequired)
             {
-                this.csvRadioButton.Invoke(new Action<bool>(this.setCsvRadioButtonVisibleState), new object[] { enabled });
+                this.csvRadioButton.Invoke(new Action<bool>(this.setCsvRadioButtonVisibleState), new object[] { visible });
             }
             else
             {
-                this.csvRadioButton.Visible = enabled;
+                this.csvRadioButton.Visible = visible;
             }
         }
 
@@ -766,17 +766,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the pressure units combo box.
+        /// The visible argument becomes Visible for the pressure units combo box.
         /// </summary>
-        private void setPressureUnitsComboBoxVisibleState(bool enabled)
+        private void setPressureUnitsComboBoxVisibleState(bool visible)
         {
             if (this.pressureUnitsComboBox.InvokeRequired)
             {
-                this.pressureUnitsComboBox.Invoke(new Action<bool>(this.setPressureUnitsComboBoxVisibleState), new object[] { enabled });
+                this.pressureUnitsComboBox.Invoke(new Action<bool>(this.setPressureUnitsComboBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.pressureUnitsComboBox.Visible = enabled;
+                this.pressureUnitsComboBox.Visible = visible;
             }
         }
 
@@ -796,17 +796,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the temperature units combo box.
+        /// The visible argument becomes Visible for the temperature units combo box.
         /// </summary>
-        private void setTemperatureUnitsComboBoxVisibleState(bool enabled)
+        private void setTemperatureUnitsComboBoxVisibleState(bool visible)
         {
             if (this.temperatureUnitsComboBox.InvokeRequired)
             {
-                this.temperatureUnitsComboBox.Invoke(new Action<bool>(this.setTemperatureUnitsComboBoxVisibleState), new object[] { enabled });
+                this.temperatureUnitsComboBox.Invoke(new Action<bool>(this.setTemperatureUnitsComboBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.temperatureUnitsComboBox.Visible = enabled;
+                this.temperatureUnitsComboBox.Visible = visible;
             }
         }
 
@@ -826,17 +826,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the user level combo box.
+        /// The visible argument becomes Visible for the user level combo box.
         /// </summary>
-        private void setUserLevelComboBoxVisibleState(bool enabled)
+        private void setUserLevelComboBoxVisibleState(bool visible)
         {
             if (this.userLevelComboBox.InvokeRequired)
             {
-                this.userLevelComboBox.Invoke(new Action<bool>(this.setUserLevelComboBoxVisibleState), new object[] { enabled });
+                this.userLevelComboBox.Invoke(new Action<bool>(this.setUserLevelComboBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.userLevelComboBox.Visible = enabled;
+                this.userLevelComboBox.Visible = visible;
             }
         }
 
@@ -856,17 +856,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the device information quick panel check box.
+        /// The visible argument becomes Visible for the device information quick panel check box.
         /// </summary>
-        private void setDeviceInfomationQuickPanelCheckBoxVisibleState(bool enabled)
+        private void setDeviceInfomationQuickPanelCheckBoxVisibleState(bool visible)
         {
             if (this.deviceInfomationQuickPanelCheckBox.InvokeRequired)
             {
-                this.deviceInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setDeviceInfomationQuickPanelCheckBoxVisibleState), new object[] { enabled });
+                this.deviceInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setDeviceInfomationQuickPanelCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.deviceInfomationQuickPanelCheckBox.Visible = enabled;
+                this.deviceInfomationQuickPanelCheckBox.Visible = visible;
             }
         }
 
@@ -886,17 +886,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the memory information quick panel check box.
+        /// The visible argument becomes Visible for the memory information quick panel check box.
         /// </summary>
-        private void setMemoryInfomationQuickPanelCheckBoxVisibleState(bool enabled)
+        private void setMemoryInfomationQuickPanelCheckBoxVisibleState(bool visible)
         {
             if (this.memoryInfomationQuickPanelCheckBox.InvokeRequired)
             {
-                this.memoryInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setMemoryInfomationQuickPanelCheckBoxVisibleState), new object[] { enabled });
+                this.memoryInfomationQuickPanelCheckBox.Invoke(new Action<bool>(this.setMemoryInfomationQuickPanelCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.memoryInfomationQuickPanelCheckBox.Visible = enabled;
+                this.memoryInfomationQuickPanelCheckBox.Visible = visible;
             }
         }
 
@@ -916,17 +916,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The enabled argument becomes Visible for the device information startup check box.
+        /// The visible argument becomes Visible for the device information startup check box.
         /// </summary>
-        private void setDeviceInformationStartupCheckBoxVisibleState(bool enabled)
+        private void setDeviceInformationStartupCheckBoxVisibleState(bool visible)
         {
             if (this.deviceInformationStartupCheckBox.InvokeRequired)
             {
-                this.deviceInformationStartupCheckBox.Invoke(new Action<bool>(this.setDeviceInformationStartupCheckBoxVisibleState), new object[] { enabled });
+                this.deviceInformationStartupCheckBox.Invoke(new Action<bool>(this.setDeviceInformationStartupCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.deviceInformationStartupCheckBox.Visible = enabled;
+                this.deviceInformationStartupCheckBox.Visible = visible;
             }
         }
 

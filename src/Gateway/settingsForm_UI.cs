@@ -254,100 +254,100 @@ namespace Gateway
         /// blocks the caller until that call finishes, so the caller must not hold anything the UI
         /// thread is waiting for. All the set…State helpers below follow this same pattern.
         /// </summary>
-        private void setQuickPanelsPanelVisibleState(bool enabled)
+        private void setQuickPanelsPanelVisibleState(bool visible)
         {
             if (this.quickPanelsPanel.InvokeRequired)
             {
-                this.quickPanelsPanel.Invoke(new Action<bool>(this.setQuickPanelsPanelVisibleState), new object[] { enabled });
+                this.quickPanelsPanel.Invoke(new Action<bool>(this.setQuickPanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
                 // On this path no cross-thread call is needed, so the property is set directly.
-                this.quickPanelsPanel.Visible = enabled;
+                this.quickPanelsPanel.Visible = visible;
             }
         }
 
-        private void setAppearancePanelsPanelVisibleState(bool enabled)
+        private void setAppearancePanelsPanelVisibleState(bool visible)
         {
             if (this.appearancePanel.InvokeRequired)
             {
-                this.appearancePanel.Invoke(new Action<bool>(this.setAppearancePanelsPanelVisibleState), new object[] { enabled });
+                this.appearancePanel.Invoke(new Action<bool>(this.setAppearancePanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.appearancePanel.Visible = enabled;
+                this.appearancePanel.Visible = visible;
             }
         }
 
-        private void setFilePanelsPanelVisibleState(bool enabled)
+        private void setFilePanelsPanelVisibleState(bool visible)
         {
             if (this.filePanel.InvokeRequired)
             {
-                this.filePanel.Invoke(new Action<bool>(this.setFilePanelsPanelVisibleState), new object[] { enabled });
+                this.filePanel.Invoke(new Action<bool>(this.setFilePanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.filePanel.Visible = enabled;
+                this.filePanel.Visible = visible;
             }
         }
 
-        private void setUnitsPanelsPanelVisibleState(bool enabled)
+        private void setUnitsPanelsPanelVisibleState(bool visible)
         {
             if (this.unitsPanel.InvokeRequired)
             {
-                this.unitsPanel.Invoke(new Action<bool>(this.setUnitsPanelsPanelVisibleState), new object[] { enabled });
+                this.unitsPanel.Invoke(new Action<bool>(this.setUnitsPanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.unitsPanel.Visible = enabled;
+                this.unitsPanel.Visible = visible;
             }
         }
 
-        private void setAdvancedPanelsPanelVisibleState(bool enabled)
+        private void setAdvancedPanelsPanelVisibleState(bool visible)
         {
             if (this.advancedPanel.InvokeRequired)
             {
-                this.advancedPanel.Invoke(new Action<bool>(this.setAdvancedPanelsPanelVisibleState), new object[] { enabled });
+                this.advancedPanel.Invoke(new Action<bool>(this.setAdvancedPanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.advancedPanel.Visible = enabled;
+                this.advancedPanel.Visible = visible;
             }
         }
 
-        private void setDebugPanelsPanelVisibleState(bool enabled)
+        private void setDebugPanelsPanelVisibleState(bool visible)
         {
             if (this.debugPanel.InvokeRequired)
             {
-                this.debugPanel.Invoke(new Action<bool>(this.setDebugPanelsPanelVisibleState), new object[] { enabled });
+                this.debugPanel.Invoke(new Action<bool>(this.setDebugPanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.debugPanel.Visible = enabled;
+                this.debugPanel.Visible = visible;
             }
         }
 
-        private void setStartUpWindowsPanelsPanelVisibleState(bool enabled)
+        private void setStartUpWindowsPanelsPanelVisibleState(bool visible)
         {
             if (this.startUpWindowsPanel.InvokeRequired)
             {
-                this.startUpWindowsPanel.Invoke(new Action<bool>(this.setStartUpWindowsPanelsPanelVisibleState), new object[] { enabled });
+                this.startUpWindowsPanel.Invoke(new Action<bool>(this.setStartUpWindowsPanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.startUpWindowsPanel.Visible = enabled;
+                this.startUpWindowsPanel.Visible = visible;
             }
         }
 
-        private void setUserAccessPanelsPanelVisibleState(bool enabled)
+        private void setUserAccessPanelsPanelVisibleState(bool visible)
         {
             if (this.userAccessPanel.InvokeRequired)
             {
-                this.userAccessPanel.Invoke(new Action<bool>(this.setUserAccessPanelsPanelVisibleState), new object[] { enabled });
+                this.userAccessPanel.Invoke(new Action<bool>(this.setUserAccessPanelsPanelVisibleState), new object[] { visible });
             }
             else
             {
-                this.userAccessPanel.Visible = enabled;
+                this.userAccessPanel.Visible = visible;
             }
         }
 
@@ -370,15 +370,15 @@ namespace Gateway
         /// Despite its name, the parameter sets Visible in this and every other …VisibleState
         /// helper.
         /// </summary>
-        private void setSecondsTimeFilterToleranceEditVisibleState(bool enabled)
+        private void setSecondsTimeFilterToleranceEditVisibleState(bool visible)
         {
             if (this.secondsTimeFilterToleranceEdit.InvokeRequired)
             {
-                this.secondsTimeFilterToleranceEdit.Invoke(new Action<bool>(this.setSecondsTimeFilterToleranceEditVisibleState), new object[] { enabled });
+                this.secondsTimeFilterToleranceEdit.Invoke(new Action<bool>(this.setSecondsTimeFilterToleranceEditVisibleState), new object[] { visible });
             }
             else
             {
-                this.secondsTimeFilterToleranceEdit.Visible = enabled;
+                this.secondsTimeFilterToleranceEdit.Visible = visible;
             }
         }
 
@@ -394,15 +394,15 @@ namespace Gateway
             }
         }
 
-        private void setSecondsTimeFilterEditVisibleState(bool enabled)
+        private void setSecondsTimeFilterEditVisibleState(bool visible)
         {
             if (this.secondsTimeFilterEdit.InvokeRequired)
             {
-                this.secondsTimeFilterEdit.Invoke(new Action<bool>(this.setSecondsTimeFilterEditVisibleState), new object[] { enabled });
+                this.secondsTimeFilterEdit.Invoke(new Action<bool>(this.setSecondsTimeFilterEditVisibleState), new object[] { visible });
             }
             else
             {
-                this.secondsTimeFilterEdit.Visible = enabled;
+                this.secondsTimeFilterEdit.Visible = visible;
             }
         }
 
@@ -423,15 +423,15 @@ namespace Gateway
             }
         }
 
-        private void setSerialNumberCheckBoxVisibleState(bool enabled)
+        private void setSerialNumberCheckBoxVisibleState(bool visible)
         {
             if (this.serialNumberCheckBox.InvokeRequired)
             {
-                this.serialNumberCheckBox.Invoke(new Action<bool>(this.setSerialNumberCheckBoxVisibleState), new object[] { enabled });
+                this.serialNumberCheckBox.Invoke(new Action<bool>(this.setSerialNumberCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.serialNumberCheckBox.Visible = enabled;
+                this.serialNumberCheckBox.Visible = visible;
             }
         }
 
@@ -447,15 +447,15 @@ namespace Gateway
             }
         }
 
-        private void setToolTypeCheckBoxVisibleState(bool enabled)
+        private void setToolTypeCheckBoxVisibleState(bool visible)
         {
             if (this.toolTypeCheckBox.InvokeRequired)
             {
-                this.toolTypeCheckBox.Invoke(new Action<bool>(this.setToolTypeCheckBoxVisibleState), new object[] { enabled });
+                this.toolTypeCheckBox.Invoke(new Action<bool>(this.setToolTypeCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.toolTypeCheckBox.Visible = enabled;
+                this.toolTypeCheckBox.Visible = visible;
             }
         }
 
@@ -471,15 +471,15 @@ namespace Gateway
             }
         }
 
-        private void setBoardTypeCheckBoxVisibleState(bool enabled)
+        private void setBoardTypeCheckBoxVisibleState(bool visible)
         {
             if (this.boardTypeCheckBox.InvokeRequired)
             {
-                this.boardTypeCheckBox.Invoke(new Action<bool>(this.setBoardTypeCheckBoxVisibleState), new object[] { enabled });
+                this.boardTypeCheckBox.Invoke(new Action<bool>(this.setBoardTypeCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.boardTypeCheckBox.Visible = enabled;
+                this.boardTypeCheckBox.Visible = visible;
             }
         }
 
@@ -495,15 +495,15 @@ namespace Gateway
             }
         }
 
-        private void setCalibrationDateCheckBoxVisibleState(bool enabled)
+        private void setCalibrationDateCheckBoxVisibleState(bool visible)
         {
             if (this.calibrationDateCheckBox.InvokeRequired)
             {
-                this.calibrationDateCheckBox.Invoke(new Action<bool>(this.setCalibrationDateCheckBoxVisibleState), new object[] { enabled });
+                this.calibrationDateCheckBox.Invoke(new Action<bool>(this.setCalibrationDateCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.calibrationDateCheckBox.Visible = enabled;
+                this.calibrationDateCheckBox.Visible = visible;
             }
         }
 
@@ -519,15 +519,15 @@ namespace Gateway
             }
         }
 
-        private void setPressureRatingCheckBoxVisibleState(bool enabled)
+        private void setPressureRatingCheckBoxVisibleState(bool visible)
         {
             if (this.pressureRatingCheckBox.InvokeRequired)
             {
-                this.pressureRatingCheckBox.Invoke(new Action<bool>(this.setPressureRatingCheckBoxVisibleState), new object[] { enabled });
+                this.pressureRatingCheckBox.Invoke(new Action<bool>(this.setPressureRatingCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.pressureRatingCheckBox.Visible = enabled;
+                this.pressureRatingCheckBox.Visible = visible;
             }
         }
 
@@ -543,15 +543,15 @@ namespace Gateway
             }
         }
 
-        private void setTemperatureRatingCheckBoxVisibleState(bool enabled)
+        private void setTemperatureRatingCheckBoxVisibleState(bool visible)
         {
             if (this.temperatureRatingCheckBox.InvokeRequired)
             {
-                this.temperatureRatingCheckBox.Invoke(new Action<bool>(this.setTemperatureRatingCheckBoxVisibleState), new object[] { enabled });
+                this.temperatureRatingCheckBox.Invoke(new Action<bool>(this.setTemperatureRatingCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.temperatureRatingCheckBox.Visible = enabled;
+                this.temperatureRatingCheckBox.Visible = visible;
             }
         }
 
@@ -567,15 +567,15 @@ namespace Gateway
             }
         }
 
-        private void setHousingMaterialCheckBoxVisibleState(bool enabled)
+        private void setHousingMaterialCheckBoxVisibleState(bool visible)
         {
             if (this.housingMaterialCheckBox.InvokeRequired)
             {
-                this.housingMaterialCheckBox.Invoke(new Action<bool>(this.setHousingMaterialCheckBoxVisibleState), new object[] { enabled });
+                this.housingMaterialCheckBox.Invoke(new Action<bool>(this.setHousingMaterialCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.housingMaterialCheckBox.Visible = enabled;
+                this.housingMaterialCheckBox.Visible = visible;
             }
         }
 
@@ -591,15 +591,15 @@ namespace Gateway
             }
         }
 
-        private void setTransducerMaterialCheckBoxVisibleState(bool enabled)
+        private void setTransducerMaterialCheckBoxVisibleState(bool visible)
         {
             if (this.transducerMaterialCheckBox.InvokeRequired)
             {
-                this.transducerMaterialCheckBox.Invoke(new Action<bool>(this.setTransducerMaterialCheckBoxVisibleState), new object[] { enabled });
+                this.transducerMaterialCheckBox.Invoke(new Action<bool>(this.setTransducerMaterialCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.transducerMaterialCheckBox.Visible = enabled;
+                this.transducerMaterialCheckBox.Visible = visible;
             }
         }
 
@@ -615,15 +615,15 @@ namespace Gateway
             }
         }
 
-        private void setFirmwareDateCheckBoxVisibleState(bool enabled)
+        private void setFirmwareDateCheckBoxVisibleState(bool visible)
         {
             if (this.firmwareDateCheckBox.InvokeRequired)
             {
-                this.firmwareDateCheckBox.Invoke(new Action<bool>(this.setFirmwareDateCheckBoxVisibleState), new object[] { enabled });
+                this.firmwareDateCheckBox.Invoke(new Action<bool>(this.setFirmwareDateCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.firmwareDateCheckBox.Visible = enabled;
+                this.firmwareDateCheckBox.Visible = visible;
             }
         }
 
@@ -639,15 +639,15 @@ namespace Gateway
             }
         }
 
-        private void setMemoryModeCheckBoxVisibleState(bool enabled)
+        private void setMemoryModeCheckBoxVisibleState(bool visible)
         {
             if (this.memoryModeCheckBox.InvokeRequired)
             {
-                this.memoryModeCheckBox.Invoke(new Action<bool>(this.setMemoryModeCheckBoxVisibleState), new object[] { enabled });
+                this.memoryModeCheckBox.Invoke(new Action<bool>(this.setMemoryModeCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.memoryModeCheckBox.Visible = enabled;
+                this.memoryModeCheckBox.Visible = visible;
             }
         }
 
@@ -663,15 +663,15 @@ namespace Gateway
             }
         }
 
-        private void setElapsedTimeCheckBoxVisibleState(bool enabled)
+        private void setElapsedTimeCheckBoxVisibleState(bool visible)
         {
             if (this.elapsedTimeCheckBox.InvokeRequired)
             {
-                this.elapsedTimeCheckBox.Invoke(new Action<bool>(this.setElapsedTimeCheckBoxVisibleState), new object[] { enabled });
+                this.elapsedTimeCheckBox.Invoke(new Action<bool>(this.setElapsedTimeCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.elapsedTimeCheckBox.Visible = enabled;
+                this.elapsedTimeCheckBox.Visible = visible;
             }
         }
 
@@ -687,15 +687,15 @@ namespace Gateway
             }
         }
 
-        private void setDeviceRunTimeCheckBoxVisibleState(bool enabled)
+        private void setDeviceRunTimeCheckBoxVisibleState(bool visible)
         {
             if (this.deviceRunTimeCheckBox.InvokeRequired)
             {
-                this.deviceRunTimeCheckBox.Invoke(new Action<bool>(this.setDeviceRunTimeCheckBoxVisibleState), new object[] { enabled });
+                this.deviceRunTimeCheckBox.Invoke(new Action<bool>(this.setDeviceRunTimeCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.deviceRunTimeCheckBox.Visible = enabled;
+                this.deviceRunTimeCheckBox.Visible = visible;
             }
         }
 
@@ -711,15 +711,15 @@ namespace Gateway
             }
         }
 
-        private void setRawPressureCheckBoxVisibleState(bool enabled)
+        private void setRawPressureCheckBoxVisibleState(bool visible)
         {
             if (this.rawPressureCheckBox.InvokeRequired)
             {
-                this.rawPressureCheckBox.Invoke(new Action<bool>(this.setRawPressureCheckBoxVisibleState), new object[] { enabled });
+                this.rawPressureCheckBox.Invoke(new Action<bool>(this.setRawPressureCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.rawPressureCheckBox.Visible = enabled;
+                this.rawPressureCheckBox.Visible = visible;
             }
         }
 
@@ -735,15 +735,15 @@ namespace Gateway
             }
         }
 
-        private void setRawTemperatureCheckBoxVisibleState(bool enabled)
+        private void setRawTemperatureCheckBoxVisibleState(bool visible)
         {
             if (this.rawTemperatureCheckBox.InvokeRequired)
             {
-                this.rawTemperatureCheckBox.Invoke(new Action<bool>(this.setRawTemperatureCheckBoxVisibleState), new object[] { enabled });
+                this.rawTemperatureCheckBox.Invoke(new Action<bool>(this.setRawTemperatureCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.rawTemperatureCheckBox.Visible = enabled;
+                this.rawTemperatureCheckBox.Visible = visible;
             }
         }
 
@@ -759,15 +759,15 @@ namespace Gateway
             }
         }
 
-        private void setRealPressureCheckBoxVisibleState(bool enabled)
+        private void setRealPressureCheckBoxVisibleState(bool visible)
         {
             if (this.realPressureCheckBox.InvokeRequired)
             {
-                this.realPressureCheckBox.Invoke(new Action<bool>(this.setRealPressureCheckBoxVisibleState), new object[] { enabled });
+                this.realPressureCheckBox.Invoke(new Action<bool>(this.setRealPressureCheckBoxVisibleState), new object[] { visible });
             }
             else
             {
-                this.realPressureCheckBox.Visible = enabled;
+                this.realPressureCheckBox.Visible = visible;
             }
         }
 

@@ -1043,30 +1043,30 @@ namespace Gateway
         /// <summary>
         /// The argument sets Visible, not Enabled.
         /// </summary>
-        private void setSummaryNumberPanelVisibleState(bool enabled)
+        private void setSummaryNumberPanelVisibleState(bool visible)
         {
             if (summaryNumberPanel.InvokeRequired)
             {
-                summaryNumberPanel.Invoke(new Action<bool>(setSummaryNumberPanelVisibleState), enabled);
+                summaryNumberPanel.Invoke(new Action<bool>(setSummaryNumberPanelVisibleState), visible);
             }
             else
             {
-                summaryNumberPanel.Visible = enabled;
+                summaryNumberPanel.Visible = visible;
             }
         }
         /// <summary>
         /// Passing true makes the grid read-only. disableControls passes true and enableControls
         /// passes false.
         /// </summary>
-        private void setProgramStepsDataGridReadOnlyState(bool enabled)
+        private void setProgramStepsDataGridReadOnlyState(bool readOnly)
         {
             if (programStepsDataGrid.InvokeRequired)
             {
-                programStepsDataGrid.Invoke(new Action<bool>(setProgramStepsDataGridReadOnlyState), enabled);
+                programStepsDataGrid.Invoke(new Action<bool>(setProgramStepsDataGridReadOnlyState), readOnly);
             }
             else
             {
-                programStepsDataGrid.ReadOnly = enabled;
+                programStepsDataGrid.ReadOnly = readOnly;
             }
         }
     }

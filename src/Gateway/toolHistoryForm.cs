@@ -1956,15 +1956,15 @@ namespace Gateway
             }
         }
 
-        private void setShowDuplicateEntriesCheckBoxVisibleState(bool enabled)
+        private void setShowDuplicateEntriesCheckBoxVisibleState(bool visible)
         {
             if (showDuplicateEntriesCheckBox.InvokeRequired)
             {
-                showDuplicateEntriesCheckBox.Invoke(new Action<bool>(setShowDuplicateEntriesCheckBoxVisibleState), enabled);
+                showDuplicateEntriesCheckBox.Invoke(new Action<bool>(setShowDuplicateEntriesCheckBoxVisibleState), visible);
             }
             else
             {
-                showDuplicateEntriesCheckBox.Visible = enabled;
+                showDuplicateEntriesCheckBox.Visible = visible;
             }
         }
 
@@ -2003,15 +2003,15 @@ namespace Gateway
             }
         }
 
-        private void setDeleteToolHistoryButtonVisibleState(bool enabled)
+        private void setDeleteToolHistoryButtonVisibleState(bool visible)
         {
             if (deleteToolHistoryBtn.InvokeRequired)
             {
-                deleteToolHistoryBtn.Invoke(new Action<bool>(setDeleteToolHistoryButtonVisibleState), enabled);
+                deleteToolHistoryBtn.Invoke(new Action<bool>(setDeleteToolHistoryButtonVisibleState), visible);
             }
             else
             {
-                deleteToolHistoryBtn.Visible = enabled;
+                deleteToolHistoryBtn.Visible = visible;
             }
         }
 
@@ -2048,27 +2048,27 @@ namespace Gateway
             }
         }
 
-        private void setExportHistoryButtonVisibleState(bool enabled)
+        private void setExportHistoryButtonVisibleState(bool visible)
         {
             if (exportHistoryBtn.InvokeRequired)
             {
-                exportHistoryBtn.Invoke(new Action<bool>(setExportHistoryButtonVisibleState), enabled);
+                exportHistoryBtn.Invoke(new Action<bool>(setExportHistoryButtonVisibleState), visible);
             }
             else
             {
-                exportHistoryBtn.Visible = enabled;
+                exportHistoryBtn.Visible = visible;
             }
         }
 
-        private void setShowDuplicateEntriesCheckBoxCheckedState(bool enabled)
+        private void setShowDuplicateEntriesCheckBoxCheckedState(bool isChecked)
         {
             if (showDuplicateEntriesCheckBox.InvokeRequired)
             {
-                showDuplicateEntriesCheckBox.Invoke(new Action<bool>(setShowDuplicateEntriesCheckBoxCheckedState), enabled);
+                showDuplicateEntriesCheckBox.Invoke(new Action<bool>(setShowDuplicateEntriesCheckBoxCheckedState), isChecked);
             }
             else
             {
-                showDuplicateEntriesCheckBox.Checked = enabled;
+                showDuplicateEntriesCheckBox.Checked = isChecked;
             }
         }
 

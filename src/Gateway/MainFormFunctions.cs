@@ -31,9 +31,9 @@ namespace Gateway
             Boolean result = false;
             string reason;
             Boolean success = true;
-            String pathWithFileNameAndExtension = "";
-            String basePath = "";
-            String lastFolderString = "";
+            String downloadFolder = "";
+            String parentFolderName = "";
+            String chosenName = "";
             String currentFolderString = "";
             Boolean okToDownload = true;
             System.DateTime jobStartTimestamp = System.DateTime.FromOADate(0);
@@ -76,32 +76,32 @@ namespace Gateway
                         {
                             if (saveFileDialog.FileName != "")
                             {
-                                pathWithFileNameAndExtension = saveFileDialog.FileName;
+                                downloadFolder = saveFileDialog.FileName;
                                 currentFolderString = Path.GetDirectoryName(saveFileDialog.FileName);
-                                // lastFolderString is the last segment of the full path. basePath
+                                // chosenName is the last segment of the full path. parentFolderName
                                 // is the last segment of its parent folder.
-                                lastFolderString = new DirectoryInfo(pathWithFileNameAndExtension).Name;
-                                basePath = new DirectoryInfo(currentFolderString).Name;
+                                chosenName = new DirectoryInfo(downloadFolder).Name;
+                                parentFolderName = new DirectoryInfo(currentFolderString).Name;
 
                                 // If the typed name equals its containing folder's name, the user
                                 // has already navigated into that folder, e.g.
                                 // C:\Data\SN1_DataFiles\SN1_DataFiles. In that case the parent
                                 // folder is used instead of creating a nested copy.
-                                if (lastFolderString == basePath)
+                                if (chosenName == parentFolderName)
                                 {
-                                    pathWithFileNameAndExtension = Path.GetDirectoryName(saveFileDialog.FileName);
+                                    downloadFolder = Path.GetDirectoryName(saveFileDialog.FileName);
                                 }
                                 
-                                if (!Directory.Exists(pathWithFileNameAndExtension))
+                                if (!Directory.Exists(downloadFolder))
                                 {
                                     try
                                     {
-                                        Directory.CreateDirectory(pathWithFileNameAndExtension);
-                                        DirectoryInfo parentDirectoryInfo = Directory.GetParent(pathWithFileNameAndExtension);
+                                        Directory.CreateDirectory(downloadFolder);
+                                        DirectoryInfo parentDirectoryInfo = Directory.GetParent(downloadFolder);
                                         // The remembered directory is updated only when a new
                                         // folder is created here. Picking an existing folder
                                         // leaves the setting unchanged.
-                                        Properties.Settings.Default.settings_currentDirectory = pathWithFileNameAndExtension;
+                                        Properties.Settings.Default.settings_currentDirectory = downloadFolder;
                                         Properties.Settings.Default.Save();
                                     }
                                     catch
@@ -297,7 +297,7 @@ namespace Gateway
                                 doNotDownloadToolHistoryInformation = true;
                             }
 
-                            if (connectedMemoryTool.downloadAllJobs(globalComPortNumber, pathWithFileNameAndExtension, jobStartTimestamp, deviceCalibrationInfo, myDataFileSettings, doNotDownloadToolHistoryInformation))
+                            if (connectedMemoryTool.downloadAllJobs(globalComPortNumber, downloadFolder, jobStartTimestamp, deviceCalibrationInfo, myDataFileSettings, doNotDownloadToolHistoryInformation))
                             {
                                 // Tool history is updated only after a successful download, never
                                 // after a failed one.
@@ -467,9 +467,9 @@ namespace Gateway
             string reason;
 
             Boolean okToDownload = true;
-            String pathWithFileNameAndExtension = "";
-            String basePath = "";
-            String lastFolderString = "";
+            String backupFolder = "";
+            String chosenName = "";
+            String parentFolderName = "";
             String currentFolderString = "";
             String serialNumberString = "";
 
@@ -505,25 +505,25 @@ namespace Gateway
                     {
                         if (saveFileDialog.FileName != "")
                         {
-                            pathWithFileNameAndExtension = saveFileDialog.FileName;
+                            backupFolder = saveFileDialog.FileName;
                             
                             currentFolderString = Path.GetDirectoryName(saveFileDialog.FileName);
-                            // The roles are the reverse of downloadAllJobs: lastFolderString is
-                            // the parent folder's name and basePath is the chosen name. The
-                            // equality test has the same effect.
-                            lastFolderString = new DirectoryInfo(currentFolderString).Name;
-                            basePath = new DirectoryInfo(pathWithFileNameAndExtension).Name;
+                            // As in downloadAllJobs, parentFolderName is the parent folder's
+                            // name and chosenName is the chosen name, set here in the reverse
+                            // order. The equality test has the same effect.
+                            parentFolderName = new DirectoryInfo(currentFolderString).Name;
+                            chosenName = new DirectoryInfo(backupFolder).Name;
 
-                            if (lastFolderString == basePath)
+                            if (parentFolderName == chosenName)
                             {
-                                pathWithFileNameAndExtension = Path.GetDirectoryName(saveFileDialog.FileName);
+                                backupFolder = Path.GetDirectoryName(saveFileDialog.FileName);
                             }
 
-                            if (!Directory.Exists(pathWithFileNameAndExtension))
+                            if (!Directory.Exists(backupFolder))
                             {
                                 try
                                 {
-                                    Directory.CreateDirectory(pathWithFileNameAndExtension);
+                                    Directory.CreateDirectory(backupFolder);
                                 }
                                 catch
                                 {
@@ -549,7 +549,7 @@ namespace Gateway
                         {
                             // A failure to save the setting is ignored, so it never blocks the
                             // backup.
-                            Properties.Settings.Default.settings_currentDirectory = lastFolderString;
+                            Properties.Settings.Default.settings_currentDirectory = parentFolderName;
                             Properties.Settings.Default.Save();
                         }
                         catch
@@ -557,7 +557,7 @@ namespace Gateway
 
                         }
 
-                        connectedMemoryTool.backupDeviceInformation(pathWithFileNameAndExtension);
+                        connectedMemoryTool.backupDeviceInformation(backupFolder);
 
                     }
                 }
@@ -767,11 +767,11 @@ namespace Gateway
 
         // Close Progress Bar Form
 
-        private void closeProressBarForm()
+        private void closeProgressBarWindow()
         {
             if (myProgressBarForm.InvokeRequired)
             {//object accessing this control in invoked from another thread,
-                serialNumberLbl2.Invoke(new Action(closeProressBarForm));
+                serialNumberLbl2.Invoke(new Action(closeProgressBarWindow));
             }
             else
             {//object accessing this control in from the same thread

@@ -86,10 +86,10 @@ namespace Gateway
             this.getSettings();
 
             // Get the number of points for the reduction.
-            Double test = (Double)myJob.samples.Count / (Double)maximumNumberOfDataPoints;
+            Double reductionFactor = (Double)myJob.samples.Count / (Double)maximumNumberOfDataPoints;
             // Count / (Count / 1000) rounds back to 1000 for any non-empty job: 25,000 samples
-            // give test = 25 and a limit of 1000.
-            this.dataPointLimit = (myJob.samples.Count == 0) ? maximumNumberOfDataPoints : Convert.ToInt16(Math.Round((Double)myJob.samples.Count / test));
+            // give reductionFactor = 25 and a limit of 1000.
+            this.dataPointLimit = (myJob.samples.Count == 0) ? maximumNumberOfDataPoints : Convert.ToInt16(Math.Round(myJob.samples.Count / reductionFactor));
         }
 
         #endregion Constructors
@@ -1232,7 +1232,7 @@ namespace Gateway
         {
             sample tmpSample;
             // Stays -1 if the time format has no selection, and then no marker is drawn.
-            double temp = -1;
+            double cursorX = -1;
             if (this.averagedJobData.Count > 0)
             {
                 try
@@ -1244,11 +1244,11 @@ namespace Gateway
                         {
                             // Must use the same X units as drawGraph: hours in mode 0, OLE
                             // Automation date in mode 1.
-                            temp = tmpSample.timeStamp_Seconds / 3600;
+                            cursorX = tmpSample.timeStamp_Seconds / 3600;
                         }
                         else if (this.getTimeFormatComboBoxSelectedIndex() == 1) // Date Time
                         {
-                            temp = this.myJob.jobStartTime.AddSeconds(tmpSample.timeStamp_Seconds).ToOADate();
+                            cursorX = this.myJob.jobStartTime.AddSeconds(tmpSample.timeStamp_Seconds).ToOADate();
                         }
 
                         // update the cursor.
@@ -1258,14 +1258,14 @@ namespace Gateway
                             {
                                 this.dataChart.ChartAreas[0].AxisX.StripLines.RemoveAt(0);
                             }
-                            if (temp >= 0)
+                            if (cursorX >= 0)
                             {
                                 // With no Interval set, the strip line is drawn once at
                                 // IntervalOffset, giving a single vertical line.
                                 StripLine stripline = new StripLine();
                                 stripline.BorderColor = Color.Black;
                                 stripline.BorderDashStyle = ChartDashStyle.Dash;
-                                stripline.IntervalOffset = temp;
+                                stripline.IntervalOffset = cursorX;
                                 this.dataChart.ChartAreas[0].AxisX.StripLines.Add(stripline);
                             }
                         }

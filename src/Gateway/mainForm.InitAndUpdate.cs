@@ -637,34 +637,34 @@ namespace Gateway
                 //*****************************//
 
                 // To match old ICS code which does not include bad block sample count
-                double s;
-                Int32 x;
-                bool y;
+                double totalHours;
+                Int32 totalSamples;
+                bool noneDownloaded;
 
-                s = 0.0;
-                x = 0;
-                y = true;
+                totalHours = 0.0;
+                totalSamples = 0;
+                noneDownloaded = true;
 
                 foreach (job j in connectedMemoryTool.JobList)
                 {
-                    // Only downloaded jobs add to the hours, and y stays true until one is found.
+                    // Only downloaded jobs add to the hours, and noneDownloaded stays true until one is found.
                     // A tool whose jobs are all undownloaded therefore shows "Unknown" hours but
                     // still shows a sample total.
                     if (j.jobDownloaded)
                     {
                         // SampleCounter is dynamic - updates on the fly
                         // Totalblocks is static - only up to the caluclation point
-                        x = x + j.sampleCounter;
+                        totalSamples = totalSamples + j.sampleCounter;
                         // For example, a job of 5400 seconds adds 1.5 hours.
-                        s = s + (j.jobDuration_Seconds / 3600.0);     // conversion to hours
-                        y = false;
+                        totalHours = totalHours + (j.jobDuration_Seconds / 3600.0);     // conversion to hours
+                        noneDownloaded = false;
                     }
                     else
                     {
                         // Jobs not yet downloaded are counted at full block capacity rather than
                         // at the actual samples taken. For example, 3 blocks at 256 samples per
                         // block add 768.
-                        x = x + j.totalBlocks * connectedMemoryTool.TotalSamplesPerBlock;
+                        totalSamples = totalSamples + j.totalBlocks * connectedMemoryTool.TotalSamplesPerBlock;
                     }
                 }
 
@@ -678,22 +678,22 @@ namespace Gateway
                 }
                 else
                 {
-                    setTotalSamplesLabelText(Convert.ToString(x));
+                    setTotalSamplesLabelText(Convert.ToString(totalSamples));
 
                     if (connectedMemoryTool.JobList.Count > 0)
                     {
                         setTotalJobsLabel2Text(Convert.ToString(connectedMemoryTool.JobList.Count));
 
-                        if (y)
+                        if (noneDownloaded)
                         {
                             setTotalHoursLabelText(languageResource.str_Unknown);
                         }
                         else
                         {
                             // decimalPlaces sets both the rounding and the F format width; with 2,
-                            // an s of 1.456 shows "1.46". Math.Round throws
+                            // a totalHours of 1.456 shows "1.46". Math.Round throws
                             // ArgumentOutOfRangeException for digit counts outside 0 to 15.
-                            setTotalHoursLabelText(String.Format("{0:F" + decimalPlaces + "}", Math.Round(s, Convert.ToInt32(decimalPlaces))));
+                            setTotalHoursLabelText(String.Format("{0:F" + decimalPlaces + "}", Math.Round(totalHours, Convert.ToInt32(decimalPlaces))));
                         }
                     }
                     else

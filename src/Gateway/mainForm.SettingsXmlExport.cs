@@ -482,7 +482,7 @@ namespace Gateway
                     writer.WriteElementString(xmlSettings_TemperatureFullScalePercentage, Convert.ToString(Properties.Settings.Default.settings_temperatureFullScalePercentage));
                     writer.WriteElementString(xmlSettings_TemperatureAbsoluteValue, Convert.ToString(Properties.Settings.Default.settings_temperatureAbsoluteValue));
                     writer.WriteElementString(xmlSettings_pressureErrorTollerance, Convert.ToString(Properties.Settings.Default.settings_pressureErrorTollerance));
-                    writer.WriteElementString(xmlSettingsxml_temperatureErrorTollerance, Convert.ToString(Properties.Settings.Default.settings_temperatureErrorTollerance));
+                    writer.WriteElementString(xmlSettings_temperatureErrorTollerance, Convert.ToString(Properties.Settings.Default.settings_temperatureErrorTollerance));
                     writer.WriteElementString(xmlSettings_CalibrationExpirationDays, Convert.ToString(Properties.Settings.Default.settings_calibrationExpirationDays));
                     writer.WriteElementString(xmlSettings_AutoThreshold, Convert.ToString(Properties.Settings.Default.settings_autoThreshold));
                 writer.WriteEndElement();

@@ -910,7 +910,7 @@ namespace Gateway
                                         }
                                         break;
 
-                                    case xmlSettingsxml_temperatureErrorTollerance: {
+                                    case xmlSettings_temperatureErrorTollerance: {
                                             reader.Read();
                                             if(reader.NodeType == XmlNodeType.Text) {
                                                 Properties.Settings.Default.settings_temperatureErrorTollerance = Convert.ToDecimal(reader.Value);

@@ -445,7 +445,7 @@ public partial class mainForm : Form
     private const string xmlSettings_TemperatureAbsoluteValue = "TemperatureAbsoluteValue";
     private const string xmlSettings_CalibrationExpirationDays = "CalibrationExpirationDays";
     private const string xmlSettings_pressureErrorTollerance = "PressureErrorTollerance";
-    private const string xmlSettingsxml_temperatureErrorTollerance = "TemperatureErrorTollerance";
+    private const string xmlSettings_temperatureErrorTollerance = "TemperatureErrorTollerance";
 
     private const string xmlSettings_AutoThreshold = "AutoThreshold";
     private const string xmlSettings_UserLevelSelectIndex = "UserLevelSelectIndex";

@@ -448,7 +448,7 @@ namespace Gateway
             {
                 try
                 {
-                    closeProressBarForm();
+                    closeProgressBarWindow();
                 }
                 catch
                 {

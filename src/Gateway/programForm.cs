@@ -2683,9 +2683,9 @@ namespace Gateway
             {
                 // Samples for a time step are hours divided by (rate / 3600), rounded to the
                 // nearest whole sample. 2 h at 10 s gives 720; 1 h at 13 s gives 276.92, so 277.
-                double temp = (exitThreshold) / ((sampleRate) / 3600);
-                temp = Math.Round(temp);
-                programStepsDataGrid.Rows[rowIndex].Cells[totalSamplesColumnIndex].Value = temp.ToString();
+                double totalSamples = (exitThreshold) / ((sampleRate) / 3600);
+                totalSamples = Math.Round(totalSamples);
+                programStepsDataGrid.Rows[rowIndex].Cells[totalSamplesColumnIndex].Value = totalSamples.ToString();
             }
             else
             {
@@ -2806,7 +2806,7 @@ namespace Gateway
 
             string programLine = "";
             string[] items;
-            string[] parmitems;
+            string[] fieldParts;
             string numberFormatInfo = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             string delimiter;
 
@@ -3181,14 +3181,14 @@ namespace Gateway
                                             {
                                                 if (columnIndex <= mainFormInstance.connectedMemoryTool.MaximumTriggersPerStep)
                                                 {
-                                                    parmitems = items[columnIndex].Split(new string[] { delimiter }, StringSplitOptions.RemoveEmptyEntries);
-                                                    if (parmitems.Length > 0)
+                                                    fieldParts = items[columnIndex].Split(new string[] { delimiter }, StringSplitOptions.RemoveEmptyEntries);
+                                                    if (fieldParts.Length > 0)
                                                     {
                                                         try
                                                         {
                                                         // An unparsable type becomes 0, the time exit. A
                                                         // number outside the combo list skips that group.
-                                                        exitTypeColumn = Convert.ToInt16(parmitems[0]);
+                                                        exitTypeColumn = Convert.ToInt16(fieldParts[0]);
                                                         }
                                                         catch (FormatException ex)
                                                         {
@@ -3205,15 +3205,15 @@ namespace Gateway
                                                         }
                                                     }
 
-                                                    if (parmitems.Length > 1)
+                                                    if (fieldParts.Length > 1)
                                                     {
-                                                        exitValue = parmitems[1];
+                                                        exitValue = fieldParts[1];
                                                         programStepsDataGrid.Rows[dataGridRowIndex].Cells[exitThresholdColumnIndex].Value = exitValue;
                                                     }
                                                     programStepsDataGrid.Rows[dataGridRowIndex].Cells[exitTypeUnitsColumnIndex].Value = mainFormInstance.connectedMemoryTool.getTriggerTypeUnits(triggerTypeColumn.Items.IndexOf(programStepsDataGrid.Rows[dataGridRowIndex].Cells[exitTypeColumnIndex].Value));
-                                                    if (parmitems.Length > 2)
+                                                    if (fieldParts.Length > 2)
                                                     {
-                                                        exitType = parmitems[2];
+                                                        exitType = fieldParts[2];
                                                     }
                                                 }
                                                 else

@@ -122,7 +122,7 @@ namespace Gateway
 									// For example, 4000 s gives 1.1111 h, which shows as 1.11.
 									// Steps whose first trigger is not a duration leave this cell
 									// empty, and the empty cell adds 0 to the total below.
-									programStepsDataGrid.Rows[rowNumber].Cells[2].Value = Math.Truncate((double)((myStep.triggerList[0].exitThreshold / 3600.0) * 100.0)) / 100.0;
+									programStepsDataGrid.Rows[rowNumber].Cells[2].Value = Math.Truncate((myStep.triggerList[0].exitThreshold / 3600.0) * 100.0) / 100.0;
 									break;
 							}
 							
@@ -264,7 +264,7 @@ namespace Gateway
 						{
 							jobListDataGrid.Rows[i].Cells[1].Value = myJob.sampleCounter;
 							totalSamples = totalSamples + myJob.sampleCounter;
-							totalJobDuration_Hours += (double)(myJob.jobDuration_Seconds / 3600.0);
+							totalJobDuration_Hours += myJob.jobDuration_Seconds / 3600.0;
 						}
 						else
 						{
@@ -289,7 +289,7 @@ namespace Gateway
 								// Builds a format such as "{0:F2}" from DecimalPlaces. For
 								// example, 5400 s shows as "1.50" hours. If formatting fails, the
 								// cell is left blank.
-								jobListDataGrid.Rows[myJob.jobIndex].Cells[4].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", (double)(myJob.jobDuration_Seconds / 3600.0));
+								jobListDataGrid.Rows[myJob.jobIndex].Cells[4].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", myJob.jobDuration_Seconds / 3600.0);
 							}
 							catch
 							{
@@ -393,14 +393,14 @@ namespace Gateway
 			// the calibration call does not write is shown as a blank cell.
 			double minPressure = double.MinValue;
 			double minTemperature = double.MinValue;
-			double miPressure = double.MinValue;
-			double miTemperature = 0;
+			double displayMinPressure = double.MinValue;
+			double displayMinTemperature = 0;
 			double maxPressure = double.MaxValue;
 			double maxTemperature = double.MaxValue;
-			double maPressure = double.MaxValue;
-			double maTemperature = double.MaxValue;
-			double n = 0;
-			double m = 0;
+			double displayMaxPressure = double.MaxValue;
+			double displayMaxTemperature = double.MaxValue;
+			double unusedPressure = 0;
+			double swap = 0;
 
 			jobListDataGrid.Rows[myJob.jobIndex].Selected = true;
 			jobListDataGrid.Rows[myJob.jobIndex].Cells[1].Value = myJob.sampleCounter;
@@ -427,7 +427,7 @@ namespace Gateway
 			
 			try
 			{
-				jobListDataGrid.Rows[myJob.jobIndex].Cells[4].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", (double)(myJob.jobDuration_Seconds / 3600.0));
+				jobListDataGrid.Rows[myJob.jobIndex].Cells[4].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", myJob.jobDuration_Seconds / 3600.0);
 			}
 			catch
 			{
@@ -438,25 +438,25 @@ namespace Gateway
 			{
 				case 0:	// Polynomial
 			    	// Each call fills only the calibrated quantity that matters. The other output
-			    	// goes into miTemperature or n and is thrown away.
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumPressure_PressureCount, myJob.minimumPressure_TemperatureCount, ref minPressure, ref miTemperature);
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumPressure_PressureCount, myJob.maximumPressure_TemperatureCount, ref maxPressure, ref miTemperature);
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumTemperature_PressureCount, myJob.minimumTemperature_TemperatureCount, ref n, ref minTemperature);
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumTemperature_PressureCount, myJob.maximumTemperature_TemperatureCount, ref n, ref maxTemperature);
+			    	// goes into displayMinTemperature or unusedPressure and is thrown away.
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumPressure_PressureCount, myJob.minimumPressure_TemperatureCount, ref minPressure, ref displayMinTemperature);
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumPressure_PressureCount, myJob.maximumPressure_TemperatureCount, ref maxPressure, ref displayMinTemperature);
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumTemperature_PressureCount, myJob.minimumTemperature_TemperatureCount, ref unusedPressure, ref minTemperature);
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumTemperature_PressureCount, myJob.maximumTemperature_TemperatureCount, ref unusedPressure, ref maxTemperature);
 				break;
 				
 				case 1:	// Wavelet
-			    	deviceCalibrationInfo.calculate_WaveCal(myJob.minimumPressure_PressureCount, myJob.minimumPressure_TemperatureCount, ref minPressure, ref miTemperature);
-			    	deviceCalibrationInfo.calculate_WaveCal(myJob.maximumPressure_PressureCount, myJob.maximumPressure_TemperatureCount, ref maxPressure, ref miTemperature);
-			    	deviceCalibrationInfo.calculate_WaveCal(myJob.minimumTemperature_PressureCount, myJob.minimumTemperature_TemperatureCount, ref n, ref minTemperature);
-			    	deviceCalibrationInfo.calculate_WaveCal(myJob.maximumTemperature_PressureCount, myJob.maximumTemperature_TemperatureCount, ref n, ref maxTemperature);
+			    	deviceCalibrationInfo.calculate_WaveCal(myJob.minimumPressure_PressureCount, myJob.minimumPressure_TemperatureCount, ref minPressure, ref displayMinTemperature);
+			    	deviceCalibrationInfo.calculate_WaveCal(myJob.maximumPressure_PressureCount, myJob.maximumPressure_TemperatureCount, ref maxPressure, ref displayMinTemperature);
+			    	deviceCalibrationInfo.calculate_WaveCal(myJob.minimumTemperature_PressureCount, myJob.minimumTemperature_TemperatureCount, ref unusedPressure, ref minTemperature);
+			    	deviceCalibrationInfo.calculate_WaveCal(myJob.maximumTemperature_PressureCount, myJob.maximumTemperature_TemperatureCount, ref unusedPressure, ref maxTemperature);
 				break;
 				
 			   	default:	// Polynomial
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumPressure_PressureCount, myJob.minimumPressure_TemperatureCount, ref minPressure, ref miTemperature);
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumPressure_PressureCount, myJob.maximumPressure_TemperatureCount, ref maxPressure, ref miTemperature);
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumTemperature_PressureCount, myJob.minimumTemperature_TemperatureCount, ref n, ref minTemperature);
-			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumTemperature_PressureCount, myJob.maximumTemperature_TemperatureCount, ref n, ref maxTemperature);
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumPressure_PressureCount, myJob.minimumPressure_TemperatureCount, ref minPressure, ref displayMinTemperature);
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumPressure_PressureCount, myJob.maximumPressure_TemperatureCount, ref maxPressure, ref displayMinTemperature);
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.minimumTemperature_PressureCount, myJob.minimumTemperature_TemperatureCount, ref unusedPressure, ref minTemperature);
+			    	deviceCalibrationInfo.calculate_PolyCal(myJob.maximumTemperature_PressureCount, myJob.maximumTemperature_TemperatureCount, ref unusedPressure, ref maxTemperature);
 			    break;
 			}			
 
@@ -466,16 +466,16 @@ namespace Gateway
 			// too, where the calibrated pressures and temperatures are determined in real time.
 			if (maxPressure < minPressure)
 			{
-				m = minPressure;
+				swap = minPressure;
 				minPressure = maxPressure;
-				maxPressure = m;
+				maxPressure = swap;
 			}
 
 			if (maxTemperature < minTemperature)
 			{
-				m = minTemperature;
+				swap = minTemperature;
 				minTemperature = maxTemperature;
-				maxTemperature = m;
+				maxTemperature = swap;
 			}
 
 			minPressure = Math.Round(minPressure, roundValue);
@@ -488,72 +488,72 @@ namespace Gateway
 			{
 				// Index 1 shows Fahrenheit, index 2 shows Kelvin, and any other index shows the
 				// calibrated Celsius value.
-				miTemperature = myUnitConversion.CelsiusToFahrenheit(minTemperature);
-				maTemperature = myUnitConversion.CelsiusToFahrenheit(maxTemperature);
+				displayMinTemperature = myUnitConversion.CelsiusToFahrenheit(minTemperature);
+				displayMaxTemperature = myUnitConversion.CelsiusToFahrenheit(maxTemperature);
 			}
 			else if (mainFormInstance.TemperatureUnitsSelectionIndex == 2)
 			{
-				miTemperature = myUnitConversion.CelsiusToKelvin(minTemperature);
-				maTemperature = myUnitConversion.CelsiusToKelvin(maxTemperature);
+				displayMinTemperature = myUnitConversion.CelsiusToKelvin(minTemperature);
+				displayMaxTemperature = myUnitConversion.CelsiusToKelvin(maxTemperature);
 			}
 			else
 			{
-				miTemperature = minTemperature;
-				maTemperature = maxTemperature;
+				displayMinTemperature = minTemperature;
+				displayMaxTemperature = maxTemperature;
 			}
 			
 			if (mainFormInstance.PressureUnitsSelectionIndex == 1)
 			{
 				// The odd indices 1, 3, 5, 7 and 9 are the gauge variants. AtmosphericValue is
 				// subtracted after conversion, so it must already be in the selected unit.
-				miPressure = (minPressure - mainFormInstance.AtmosphericValue);
-				maPressure = (maxPressure - mainFormInstance.AtmosphericValue);
+				displayMinPressure = (minPressure - mainFormInstance.AtmosphericValue);
+				displayMaxPressure = (maxPressure - mainFormInstance.AtmosphericValue);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 2)
 			{
-				miPressure = myUnitConversion.psiToKpa(minPressure);
-				maPressure = myUnitConversion.psiToKpa(maxPressure);
+				displayMinPressure = myUnitConversion.psiToKpa(minPressure);
+				displayMaxPressure = myUnitConversion.psiToKpa(maxPressure);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 3)
 			{
-				miPressure = (myUnitConversion.psiToKpa(minPressure) - mainFormInstance.AtmosphericValue);
-				maPressure = (myUnitConversion.psiToKpa(maxPressure) - mainFormInstance.AtmosphericValue);
+				displayMinPressure = (myUnitConversion.psiToKpa(minPressure) - mainFormInstance.AtmosphericValue);
+				displayMaxPressure = (myUnitConversion.psiToKpa(maxPressure) - mainFormInstance.AtmosphericValue);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 4)
 			{
-				miPressure = myUnitConversion.psiToBar(minPressure);
-				maPressure = myUnitConversion.psiToBar(maxPressure);
+				displayMinPressure = myUnitConversion.psiToBar(minPressure);
+				displayMaxPressure = myUnitConversion.psiToBar(maxPressure);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 5)
 			{
-				miPressure = (myUnitConversion.psiToBar(minPressure) - mainFormInstance.AtmosphericValue);
-				maPressure = (myUnitConversion.psiToBar(maxPressure) - mainFormInstance.AtmosphericValue);
+				displayMinPressure = (myUnitConversion.psiToBar(minPressure) - mainFormInstance.AtmosphericValue);
+				displayMaxPressure = (myUnitConversion.psiToBar(maxPressure) - mainFormInstance.AtmosphericValue);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 6)
 			{
-				miPressure = myUnitConversion.psiToMpa(minPressure);
-				maPressure = myUnitConversion.psiToMpa(maxPressure);
+				displayMinPressure = myUnitConversion.psiToMpa(minPressure);
+				displayMaxPressure = myUnitConversion.psiToMpa(maxPressure);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 7)
 			{
-				miPressure = (myUnitConversion.psiToMpa(minPressure) - mainFormInstance.AtmosphericValue);
-				maPressure = (myUnitConversion.psiToMpa(maxPressure) - mainFormInstance.AtmosphericValue);
+				displayMinPressure = (myUnitConversion.psiToMpa(minPressure) - mainFormInstance.AtmosphericValue);
+				displayMaxPressure = (myUnitConversion.psiToMpa(maxPressure) - mainFormInstance.AtmosphericValue);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 8)
 			{
-				miPressure = myUnitConversion.psiToKgCm2(minPressure);
-				maPressure = myUnitConversion.psiToKgCm2(maxPressure);
+				displayMinPressure = myUnitConversion.psiToKgCm2(minPressure);
+				displayMaxPressure = myUnitConversion.psiToKgCm2(maxPressure);
 			}
 			else if (mainFormInstance.PressureUnitsSelectionIndex == 9)
 			{
-				miPressure = (myUnitConversion.psiToKgCm2(minPressure) - mainFormInstance.AtmosphericValue);
-				maPressure = (myUnitConversion.psiToKgCm2(maxPressure) - mainFormInstance.AtmosphericValue);
+				displayMinPressure = (myUnitConversion.psiToKgCm2(minPressure) - mainFormInstance.AtmosphericValue);
+				displayMaxPressure = (myUnitConversion.psiToKgCm2(maxPressure) - mainFormInstance.AtmosphericValue);
 			}
 			else
 			{
 				// Any index not listed, including 0, shows the calibrated value unchanged.
-				miPressure = minPressure;
-				maPressure = maxPressure;
+				displayMinPressure = minPressure;
+				displayMaxPressure = maxPressure;
 			}
 			
 			try
@@ -563,7 +563,7 @@ namespace Gateway
 				// double.MaxValue.
 				if (minPressure != double.MinValue && minPressure != double.MaxValue)
 				{
-					jobListDataGrid.Rows[myJob.jobIndex].Cells[5].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", miPressure);
+					jobListDataGrid.Rows[myJob.jobIndex].Cells[5].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", displayMinPressure);
 				}
 				else
 				{
@@ -579,7 +579,7 @@ namespace Gateway
 			{
 				if (maxPressure != double.MinValue && maxPressure != double.MaxValue)
 				{
-					jobListDataGrid.Rows[myJob.jobIndex].Cells[6].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", maPressure);
+					jobListDataGrid.Rows[myJob.jobIndex].Cells[6].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", displayMaxPressure);
 				}
 				else
 				{
@@ -595,7 +595,7 @@ namespace Gateway
 			{
 				if (minTemperature != double.MinValue && minTemperature != double.MaxValue)
 				{
-					jobListDataGrid.Rows[myJob.jobIndex].Cells[7].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", miTemperature);
+					jobListDataGrid.Rows[myJob.jobIndex].Cells[7].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", displayMinTemperature);
 				}
 				else
 				{
@@ -611,7 +611,7 @@ namespace Gateway
 			{
 				if (maxTemperature != double.MinValue && maxTemperature != double.MaxValue)
 				{
-					jobListDataGrid.Rows[myJob.jobIndex].Cells[8].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", maTemperature);
+					jobListDataGrid.Rows[myJob.jobIndex].Cells[8].Value = String.Format("{0:F" + mainFormInstance.DecimalPlaces + "}", displayMaxTemperature);
 				}
 				else
 				{

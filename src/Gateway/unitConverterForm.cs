@@ -378,8 +378,8 @@ namespace Gateway
 
         void convertPressure()
         {
-            double tempPsi;
-            double temp = Convert.ToDouble(valueEdit.Value);
+            double convertedValue;
+            double inputValue = Convert.ToDouble(valueEdit.Value);
             double inputValInPsi = 0.0;
             conversionRichTextBox.Clear();
 
@@ -392,134 +392,134 @@ namespace Gateway
             {
                 case 0:  // psi
                 {
-                    inputValInPsi = temp;
+                    inputValInPsi = inputValue;
                     // Each source unit needs only one conversion into psi, and the other rows are
                     // psi-to-x conversions of that result. Math.Round rounds midpoints to even, so
                     // at two digits 0.125 becomes 0.12, not 0.13. The number is turned into text
                     // with the current culture's decimal separator.
                     conversionRichTextBox.AppendText(languageResource.str_psi + " ( " + Math.Round(inputValInPsi, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToBar(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToBar(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToMpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToMpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKgCm2(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKgCm2(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToTorr(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToTorr(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 1: // kPa
                 {
-                    inputValInPsi = myUnitConversion.kpaToPsi(temp);
+                    inputValInPsi = myUnitConversion.kpaToPsi(inputValue);
                     conversionRichTextBox.AppendText(languageResource.str_psi + " ( " + Math.Round(inputValInPsi, 4) + " )" + "\n");
 
                     // The chosen unit's own row shows the typed value, not a conversion back from
                     // psi, so it never carries a round-trip error.
-                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToBar(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToBar(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToMpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToMpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKgCm2(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKgCm2(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToTorr(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToTorr(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 2: // bar
                 {
-                    inputValInPsi = myUnitConversion.barToPsi(temp);
+                    inputValInPsi = myUnitConversion.barToPsi(inputValue);
                     conversionRichTextBox.AppendText(languageResource.str_psi + " ( " + Math.Round(inputValInPsi, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToMpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToMpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKgCm2(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKgCm2(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToTorr(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToTorr(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 3: // MPa
                 {
-                    inputValInPsi = myUnitConversion.mpaToPsi(temp);
+                    inputValInPsi = myUnitConversion.mpaToPsi(inputValue);
                     conversionRichTextBox.AppendText(languageResource.str_psi + " ( " + Math.Round(inputValInPsi, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToBar(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToBar(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKgCm2(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKgCm2(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToTorr(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToTorr(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 4: // kgcm2
                 {
-                    inputValInPsi = myUnitConversion.kgCm2ToPsi(temp);
+                    inputValInPsi = myUnitConversion.kgCm2ToPsi(inputValue);
                     conversionRichTextBox.AppendText(languageResource.str_psi + " ( " + Math.Round(inputValInPsi, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToBar(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToBar(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToMpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToMpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToTorr(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToTorr(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 5: // Torr
                 {
-                    inputValInPsi = myUnitConversion.torrToPsi(temp);
+                    inputValInPsi = myUnitConversion.torrToPsi(inputValue);
                     conversionRichTextBox.AppendText(languageResource.str_psi + " ( " + Math.Round(inputValInPsi, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToBar(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToBar(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_Bar + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToMpa(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToMpa(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_MPa + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempPsi = myUnitConversion.psiToKgCm2(inputValInPsi);
-                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(tempPsi, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.psiToKgCm2(inputValInPsi);
+                    conversionRichTextBox.AppendText(languageResource.str_kgcm + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Torr + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
                     break;
                 }
@@ -528,7 +528,7 @@ namespace Gateway
 
         void convertTemperature()
         {
-            double tempCelsius;
+            double convertedValue;
             double temperatureValue = Convert.ToDouble(valueEdit.Value);
             double convertValueToCelsius = 0.0;
             conversionRichTextBox.Clear();
@@ -542,14 +542,14 @@ namespace Gateway
                     convertValueToCelsius = temperatureValue;
                     conversionRichTextBox.AppendText(languageResource.str_Celsius + " ( " + Math.Round(convertValueToCelsius, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToFahrenheit(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Fahrenheit + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToFahrenheit(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Fahrenheit + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToKelvin(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Kelvin + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToKelvin(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Kelvin + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToRankine(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Rankine + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToRankine(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Rankine + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
                     break;
                 }
                 case 1: // Fahrenheit
@@ -559,11 +559,11 @@ namespace Gateway
 
                     conversionRichTextBox.AppendText(languageResource.str_Fahrenheit + " ( " + Math.Round(temperatureValue, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToKelvin(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Kelvin + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToKelvin(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Kelvin + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToRankine(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Rankine + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToRankine(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Rankine + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
                     break;
                 }
                 case 2: // Kelvin
@@ -571,13 +571,13 @@ namespace Gateway
                     convertValueToCelsius = myUnitConversion.KelvinToCelsius(temperatureValue);
                     conversionRichTextBox.AppendText(languageResource.str_Celsius + " ( " + Math.Round(convertValueToCelsius, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToFahrenheit(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Fahrenheit + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToFahrenheit(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Fahrenheit + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     conversionRichTextBox.AppendText(languageResource.str_Kelvin + " ( " + Math.Round(temperatureValue, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToRankine(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Rankine + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToRankine(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Rankine + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
                     break;
                 }
                 case 3: // Rankine
@@ -585,11 +585,11 @@ namespace Gateway
                     convertValueToCelsius = myUnitConversion.rankineToCelsius(temperatureValue);
                     conversionRichTextBox.AppendText(languageResource.str_Celsius + " ( " + Math.Round(convertValueToCelsius, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToFahrenheit(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Fahrenheit + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToFahrenheit(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Fahrenheit + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempCelsius = myUnitConversion.CelsiusToKelvin(convertValueToCelsius);
-                    conversionRichTextBox.AppendText(languageResource.str_Kelvin + " ( " + Math.Round(tempCelsius, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.CelsiusToKelvin(convertValueToCelsius);
+                    conversionRichTextBox.AppendText(languageResource.str_Kelvin + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     conversionRichTextBox.AppendText(languageResource.str_Rankine + " ( " + Math.Round(temperatureValue, 4) + " )" + "\n");
                     break;
@@ -599,8 +599,8 @@ namespace Gateway
 
         void convertLength()
         {
-            double tempKilometer;
-            double temp = Convert.ToDouble(valueEdit.Value);
+            double convertedValue;
+            double inputValue = Convert.ToDouble(valueEdit.Value);
             double inputValInKilometer = 0.0;
             conversionRichTextBox.Clear();
 
@@ -610,139 +610,139 @@ namespace Gateway
             {
                 case 0:  // kilo
                 {
-                    inputValInKilometer = temp;
-                    conversionRichTextBox.AppendText(languageResource.str_Kilometers + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    inputValInKilometer = inputValue;
+                    conversionRichTextBox.AppendText(languageResource.str_Kilometers + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMile(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMile(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToInch(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToInch(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToFeet(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToFeet(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 1: // meter
                 {
-                    inputValInKilometer = myUnitConversion.meterToKilometer(temp);
+                    inputValInKilometer = myUnitConversion.meterToKilometer(inputValue);
                     conversionRichTextBox.AppendText(languageResource.str_Kilometers + " ( " + Math.Round(inputValInKilometer, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMile(inputValInKilometer);
+                    convertedValue = myUnitConversion.kilometerToMile(inputValInKilometer);
                     // Miles get five digits here and seven in the centimeter, inch and feet cases.
                     // At four digits any result below 0.00005 rounds to 0, so a small typed value
                     // would otherwise show as 0.
-                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(tempKilometer, 5) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(convertedValue, 5) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToInch(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToInch(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToFeet(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToFeet(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 2: // cm
                 {
-                    inputValInKilometer = myUnitConversion.centimeterToKilometer(temp);
+                    inputValInKilometer = myUnitConversion.centimeterToKilometer(inputValue);
                     // This row is not rounded, so default double formatting applies. Values below
                     // 0.0001 come out in exponent form: 0.00001 shows as 1E-05.
                     conversionRichTextBox.AppendText(languageResource.str_Kilometers + " ( " + inputValInKilometer + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMile(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(tempKilometer, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMile(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToInch(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToInch(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToFeet(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToFeet(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 3: // miles
                 {
-                    inputValInKilometer = myUnitConversion.milesToKilometer(temp);
+                    inputValInKilometer = myUnitConversion.milesToKilometer(inputValue);
                     conversionRichTextBox.AppendText(languageResource.str_Kilometers + " ( " + Math.Round(inputValInKilometer, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToInch(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToInch(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToFeet(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToFeet(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 4: // inches
                 {
-                    inputValInKilometer = myUnitConversion.inchToKilometer(temp);
+                    inputValInKilometer = myUnitConversion.inchToKilometer(inputValue);
                     // Unrounded as in the centimeter case, so small results print in exponent
                     // form.
                     conversionRichTextBox.AppendText(languageResource.str_Kilometers + " ( " + inputValInKilometer + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
+                    convertedValue = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
                     // Rows within one case do not share a precision; centimeters from inches are
                     // rounded to three digits.
-                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(tempKilometer, 3) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(convertedValue, 3) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMile(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(tempKilometer, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMile(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToFeet(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToFeet(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     break;
                 }
                 case 5: // feet
                 {
-                    inputValInKilometer = myUnitConversion.feetToKilometer(temp);
+                    inputValInKilometer = myUnitConversion.feetToKilometer(inputValue);
                     // Kilometers from feet are rounded to five digits, so results below 0.000005
                     // show as 0.
                     conversionRichTextBox.AppendText(languageResource.str_Kilometers + " ( " + Math.Round(inputValInKilometer, 5) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Meters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToCentimeter(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Centimeters + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToMile(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(tempKilometer, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToMile(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Miles + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    tempKilometer = myUnitConversion.kilometerToInch(inputValInKilometer);
-                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(tempKilometer, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.kilometerToInch(inputValInKilometer);
+                    conversionRichTextBox.AppendText(languageResource.str_Inches + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Feet + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
                     break;
                 }
@@ -751,9 +751,9 @@ namespace Gateway
 
         void convertTime()
         {
-            double tempOne;
-            double temp = Convert.ToDouble(valueEdit.Value);
-            double valueToCheckAgainst = 0.0;
+            double convertedValue;
+            double inputValue = Convert.ToDouble(valueEdit.Value);
+            double valueInHours = 0.0;
             conversionRichTextBox.Clear();
 
             // Every time unit goes through hours: the source is converted to hours once, and
@@ -763,158 +763,158 @@ namespace Gateway
             {
                 case 0: // sec
                 {
-                    valueToCheckAgainst = myUnitConversion.secondsToHours(temp);
-                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    valueInHours = myUnitConversion.secondsToHours(inputValue);
+                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMinutes(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMinutes(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
                     // When the source is seconds, hours, days, weeks, months and years get seven
                     // digits. At four digits any value under 0.00005 would show as 0.
-                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueToCheckAgainst, 7) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueInHours, 7) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToDays(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToDays(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToWeeks(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToWeeks(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMonths(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMonths(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToYears(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToYears(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
                     break;
                 }
                 case 1: // min
                 {
-                    valueToCheckAgainst = myUnitConversion.minutesToHours(temp);
+                    valueInHours = myUnitConversion.minutesToHours(inputValue);
                     // Seconds come from the hour value, not straight from the typed minutes, so
                     // they carry whatever rounding the two conversions introduce.
-                    tempOne = myUnitConversion.hoursToSeconds(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToSeconds(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(temp, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueToCheckAgainst, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueInHours, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToDays(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(tempOne, 5) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToDays(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(convertedValue, 5) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToWeeks(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(tempOne, 5) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToWeeks(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(convertedValue, 5) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMonths(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMonths(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToYears(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToYears(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
                     break;
                 }
                 case 2: // hours
                 {
-                    valueToCheckAgainst = temp;
-                    tempOne = myUnitConversion.hoursToSeconds(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    valueInHours = inputValue;
+                    convertedValue = myUnitConversion.hoursToSeconds(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMinutes(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueToCheckAgainst, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMinutes(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueInHours, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToDays(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToDays(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToWeeks(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(tempOne, 5) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToWeeks(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(convertedValue, 5) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMonths(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMonths(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToYears(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToYears(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
                     break;
                 }
                 case 3: // days
                 {
-                    valueToCheckAgainst = myUnitConversion.daysToHours(temp);
-                    tempOne = myUnitConversion.hoursToSeconds(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    valueInHours = myUnitConversion.daysToHours(inputValue);
+                    convertedValue = myUnitConversion.hoursToSeconds(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMinutes(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueToCheckAgainst, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMinutes(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueInHours, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToWeeks(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToWeeks(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMonths(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(tempOne, 5) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMonths(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(convertedValue, 5) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToYears(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(tempOne, 7) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToYears(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(convertedValue, 7) + " )" + "\n");
                     break;
                 }
                 case 4: // weeks
                 {
-                    valueToCheckAgainst = myUnitConversion.weeksToHours(temp);
-                    tempOne = myUnitConversion.hoursToSeconds(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    valueInHours = myUnitConversion.weeksToHours(inputValue);
+                    convertedValue = myUnitConversion.hoursToSeconds(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMinutes(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueToCheckAgainst, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMinutes(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueInHours, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToDays(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToDays(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMonths(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMonths(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToYears(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(tempOne, 5) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToYears(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(convertedValue, 5) + " )" + "\n");
                     break;
                 }
                 case 5: // months
                 {
-                    valueToCheckAgainst = myUnitConversion.monthsToHours(temp);
-                    tempOne = myUnitConversion.hoursToSeconds(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    valueInHours = myUnitConversion.monthsToHours(inputValue);
+                    convertedValue = myUnitConversion.hoursToSeconds(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMinutes(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueToCheckAgainst, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMinutes(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueInHours, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToDays(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToDays(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToWeeks(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToWeeks(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToYears(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToYears(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
                     break;
                 }
                 case 6: // years
                 {
-                    valueToCheckAgainst = myUnitConversion.yearsToHours(temp);
-                    tempOne = myUnitConversion.hoursToSeconds(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    valueInHours = myUnitConversion.yearsToHours(inputValue);
+                    convertedValue = myUnitConversion.hoursToSeconds(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Seconds + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMinutes(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueToCheckAgainst, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMinutes(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Minutes + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Hours + " ( " + Math.Round(valueInHours, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToDays(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToDays(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Days + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToWeeks(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToWeeks(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Weeks + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
 
-                    tempOne = myUnitConversion.hoursToMonths(valueToCheckAgainst);
-                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(tempOne, 4) + " )" + "\n");
-                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(temp, 4) + " )" + "\n");
+                    convertedValue = myUnitConversion.hoursToMonths(valueInHours);
+                    conversionRichTextBox.AppendText(languageResource.str_Months + " ( " + Math.Round(convertedValue, 4) + " )" + "\n");
+                    conversionRichTextBox.AppendText(languageResource.str_Years + " ( " + Math.Round(inputValue, 4) + " )" + "\n");
                     break;
                 }
             }

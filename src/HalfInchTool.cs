@@ -337,9 +337,9 @@ class HalfInchTool : genericMemoryTool
                         // rate, 6-7 pressure filter, 8 pressure gain, 9-10 temperature filter and
                         // 11 temperature gain.
                         double programStepTime = myTypeConversion.assembleFourByteUInt(programBlockBytes[programBytesOffset], programBlockBytes[programBytesOffset + 1], programBlockBytes[programBytesOffset + 2], programBlockBytes[programBytesOffset + 3]);
-                        programStepTime = (double)programStepTime / (double)timeIncrement;
+                        programStepTime = programStepTime / timeIncrement;
                         currentStep.sampleRate = (programBlockBytes[programBytesOffset + 4] * 256) + programBlockBytes[programBytesOffset + 5];
-                        currentStep.sampleRate = (double)currentStep.sampleRate / (double)timeIncrement;
+                        currentStep.sampleRate = currentStep.sampleRate / timeIncrement;
                         currentStep.pressureFilter = (programBlockBytes[programBytesOffset + 6] * 256) + programBlockBytes[programBytesOffset + 7];
                         currentStep.pressureGain = programBlockBytes[programBytesOffset + 8];
                         currentStep.temperatureFilter = (programBlockBytes[programBytesOffset + 9] * 256) + programBlockBytes[programBytesOffset + 10];
@@ -565,7 +565,7 @@ class HalfInchTool : genericMemoryTool
                         if (currentStepCount > maximumIntervalDuration)
                         {
                             // clamp to the maximum interval duration
-                            currentStepCount = (ulong)maximumIntervalDuration;
+                            currentStepCount = maximumIntervalDuration;
                         }
                     }
                     else
@@ -716,7 +716,7 @@ class HalfInchTool : genericMemoryTool
 
                 //accumulate overage from possible buffer overruns, since we are dealing with a 2-byte time stamp and we can have more than 65535 samples            
                 //(convert currentSample.timeStampleBytes into signed formats for calculations) 
-                currentSample.timeStamp_Seconds = ((long)(overFlowCounter) * 65536 + (long)(UInt64)currentSample.timeStampleBytes) / (double)timeIncrement;
+                currentSample.timeStamp_Seconds = (overFlowCounter * 65536 + currentSample.timeStampleBytes) / timeIncrement;
                 // overFlowCounter restarts at 0 for each block. What raises it is the comparison
                 // with the job's last stored sample, from this block or an earlier one: each time
                 // the stamp would go backwards, another 65536 is added. A previous 65530 and a raw
@@ -726,7 +726,7 @@ class HalfInchTool : genericMemoryTool
                     while (currentSample.timeStamp_Seconds < myJob.samples[myJob.samples.Count - 1].timeStamp_Seconds)
                     {
                         overFlowCounter++;
-                        currentSample.timeStamp_Seconds = ((long)(overFlowCounter) * 65536 + (long)(UInt64)currentSample.timeStampleBytes) / (double)timeIncrement;
+                        currentSample.timeStamp_Seconds = (overFlowCounter * 65536 + currentSample.timeStampleBytes) / timeIncrement;
                     }
                 }
                 // 3 bytes for raw pressure

@@ -247,8 +247,7 @@ public class dataFileSettings
     {
         // Every field is a value type or a string, so this memberwise copy shares no mutable state
         // with the original. A mutable reference field added later would be shared between copies.
-        dataFileSettings newInst = (dataFileSettings)this.MemberwiseClone();
-        return newInst;
+        return (dataFileSettings)this.MemberwiseClone();
     }
 
 	/// <summary>

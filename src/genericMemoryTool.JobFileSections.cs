@@ -357,19 +357,19 @@ public partial class genericMemoryTool
                         switch(jobFileSettings.TimeUnitsEnumeration)
                         {
                             case ((int)JobFileMM_Job.TimeUnits_Enumeration.Hours):
-                                timeValue = ((double)((double)currentSample.timeStamp_Seconds / (double)3600));
+                                timeValue = (currentSample.timeStamp_Seconds / 3600.0);
                                 break;
                             case ((int)JobFileMM_Job.TimeUnits_Enumeration.Minutes):
-                                timeValue = ((double)((double)currentSample.timeStamp_Seconds / (double)60));
+                                timeValue = (currentSample.timeStamp_Seconds / 60.0);
                                 break;
                             case ((int)JobFileMM_Job.TimeUnits_Enumeration.Seconds):
                                 timeValue = currentSample.timeStamp_Seconds;
                                 break;
                             case ((int)JobFileMM_Job.TimeUnits_Enumeration.Days):
-                                timeValue = ((double)((double)currentSample.timeStamp_Seconds / (double)86400));
+                                timeValue = (currentSample.timeStamp_Seconds / 86400.0);
                                 break;
                             default:
-                                timeValue = ((double)((double)currentSample.timeStamp_Seconds / (double)3600));
+                                timeValue = (currentSample.timeStamp_Seconds / 3600.0);
                                 break;
                         }
                     }

@@ -606,10 +606,10 @@ public class polyCal
     {
         try
         {
-            double XP = pressureCoefficients.MP * (Convert.ToDouble(rawPressure) - pressureCoefficients.FPO);
+            double XP = pressureCoefficients.MP * (rawPressure - pressureCoefficients.FPO);
             // XP and XT use only the pressure object's scales and offsets, and serve both
             // evaluations below.
-            double XT = pressureCoefficients.MT * (Convert.ToDouble(rawTemperature) - pressureCoefficients.FTO);
+            double XT = pressureCoefficients.MT * (rawTemperature - pressureCoefficients.FTO);
             double pressureSum = 0;
             double temperatureSum = 0;
 

@@ -381,8 +381,8 @@ public class polyCal_Vibration
     {
         try
         {
-            double XV = vibrationCoefficients.MV * (Convert.ToDouble(rawVibration) - vibrationCoefficients.FVO);
-            double XT = vibrationCoefficients.MT * (Convert.ToDouble(rawTemperature) - vibrationCoefficients.FTO);
+            double XV = vibrationCoefficients.MV * (rawVibration - vibrationCoefficients.FVO);
+            double XT = vibrationCoefficients.MT * (rawTemperature - vibrationCoefficients.FTO);
             double vibrationSum = 0;
             double temperatureSum = 0;
 

@@ -82,9 +82,7 @@ public class sample
     /// </summary>
     public sample deepCopy()
     {
-        sample newSampleCopy = (sample)this.MemberwiseClone();
-
-        return newSampleCopy;
+        return (sample)this.MemberwiseClone();
 
     }
 

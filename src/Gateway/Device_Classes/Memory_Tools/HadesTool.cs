@@ -1624,8 +1624,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                 {
                     if (jobList.Count > 0)
                     {
-                        localChip = Convert.ToInt32(chip);
-                        localSector = Convert.ToInt32(sector);
+                        localChip = chip;
+                        localSector = sector;
                         localBlock = Convert.ToInt32(block);
                         // The previous job ends on the block before this header, found by
                         // getPreviousChipSectorBlock.
@@ -1646,12 +1646,12 @@ namespace Gateway.Device_Classes.Memory_Tools
                     job localJob = new job();
                     // jobIndex is the zero-based position the job takes in jobList.
                     localJob.jobIndex = Convert.ToInt16(jobList.Count);
-                    if (!localJob.chipSet.Contains(Convert.ToInt32(chip)))
+                    if (!localJob.chipSet.Contains(chip))
                     {
-                        localJob.chipSet.Add(Convert.ToInt32(chip));
+                        localJob.chipSet.Add(chip);
                     }
-                    localJob.startChip = Convert.ToInt32(chip);
-                    localJob.startSector = Convert.ToInt32(sector);
+                    localJob.startChip = chip;
+                    localJob.startSector = sector;
                     localJob.startBlock = Convert.ToInt32(block);
                     localJob.totalBlocks++; // always with new job, 1 block must exist
                     int localOffset = dataBlockHeaderLength;
@@ -1669,8 +1669,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                     keepLookingFlag = false;
                     if (jobList.Count > 0)
                     {
-                        localChip = Convert.ToInt32(chip);
-                        localSector = Convert.ToInt32(sector);
+                        localChip = chip;
+                        localSector = sector;
                         localBlock = Convert.ToInt32(block);
                         getPreviousChipSectorBlock(ref localChip, ref localSector, ref localBlock);
                         if (!jobList[jobList.Count - 1].chipSet.Contains(localChip))
@@ -1688,12 +1688,12 @@ namespace Gateway.Device_Classes.Memory_Tools
                     if (jobList.Count > 0)
                     {
                         jobList[jobList.Count - 1].totalBlocks++;
-                        if (!jobList[jobList.Count - 1].chipSet.Contains(Convert.ToInt32(chip)))
+                        if (!jobList[jobList.Count - 1].chipSet.Contains(chip))
                         {
-                            jobList[jobList.Count - 1].chipSet.Add(Convert.ToInt32(chip));
+                            jobList[jobList.Count - 1].chipSet.Add(chip);
                         }
-                        jobList[jobList.Count - 1].endChip = Convert.ToInt32(chip);
-                        jobList[jobList.Count - 1].endSector = Convert.ToInt32(sector);
+                        jobList[jobList.Count - 1].endChip = chip;
+                        jobList[jobList.Count - 1].endSector = sector;
                         jobList[jobList.Count - 1].endBlock = Convert.ToInt32(block);
                     }
                 }

@@ -334,7 +334,7 @@ internal class MegaQuartzTool : genericMemoryTool
     {
         bool retVal = false;
         bool openedComLocally = false;
-        byte[] a = null;
+        byte[] response = null;
 
         if (this.memoryModeFlag)
         {
@@ -357,9 +357,9 @@ internal class MegaQuartzTool : genericMemoryTool
                     if (this.chipSetList[i].Count > 0)
                     {
                         // Chip sets are tried in order, and the first successful read wins.
-                        if (this._readLine(comPortNumber, this.chipSetList[i][0], this.toolDataSector, this.memoryMode_BlockAddress, this.memoryMode_PageAddress, this.memoryMode_LineAddress, ref a, true))
+                        if (this._readLine(comPortNumber, this.chipSetList[i][0], this.toolDataSector, this.memoryMode_BlockAddress, this.memoryMode_PageAddress, this.memoryMode_LineAddress, ref response, true))
                         {
-                            this.setMemoryMode(a);
+                            this.setMemoryMode(response);
                             retVal = true;
                             break;
                         }
@@ -438,11 +438,11 @@ internal class MegaQuartzTool : genericMemoryTool
                         Application.DoEvents();
                         myCommonUtils.timeOutTicks(1000);
                         //NOTE: we need to update the countdown clock for user experience sake
-                        TimeSpan etc = new TimeSpan(0, this.formatTimeOut, 0);
+                        TimeSpan remainingTime = new TimeSpan(0, this.formatTimeOut, 0);
                         // The countdown is 60 minutes minus the elapsed time, shown as HH:MM:SS;
                         // at 900 s it reads 00:45:00.
-                        etc = etc.Subtract(this.elapsedTimeStopwatch.Elapsed);
-                        this.setToolStripStatus(Gateway.languageResource.str_FormattingMemory + ". " + Gateway.languageResource.str_EstimatedCompletionTime + ": " + string.Format("{0:00}", etc.Hours) + ":" + string.Format("{0:00}", etc.Minutes) + ":" + string.Format("{0:00}", etc.Seconds), 0);
+                        remainingTime = remainingTime.Subtract(this.elapsedTimeStopwatch.Elapsed);
+                        this.setToolStripStatus(Gateway.languageResource.str_FormattingMemory + ". " + Gateway.languageResource.str_EstimatedCompletionTime + ": " + string.Format("{0:00}", remainingTime.Hours) + ":" + string.Format("{0:00}", remainingTime.Minutes) + ":" + string.Format("{0:00}", remainingTime.Seconds), 0);
 
                         elapsedTime = this.elapsedTimeStopwatch.Elapsed;
                     }

@@ -2714,9 +2714,8 @@ public class SagaTool : genericMemoryTool
         int blockHeaderIndex = 0;
         int blockNumberStartValue;
 
-        // Line markers used to detect erased memory
-        byte[] dataBlockTester = new byte[4];
-        byte[] crcReader = new byte[12];
+        // Start of each line, used to detect erased memory
+        byte[] lineStartBytes = new byte[12];
         // The loop runs one index past the end, but that pass adds no byte. A trailing piece
         // shorter than 128 bytes is never parsed.
         for (int index = 0; index <= blockBytes.Length; index++)
@@ -2732,19 +2731,11 @@ public class SagaTool : genericMemoryTool
             if (lineIndex > 0 && lineIndex % 128 == 0)
             {
                 // Check the first 12 bytes of the line for erased memory
-                for (int index2 = 0; index2 < crcReader.Length; index2++) crcReader[index2] = line[index2];
+                for (int index2 = 0; index2 < lineStartBytes.Length; index2++) lineStartBytes[index2] = line[index2];
 
                 // Don't parse erased lines
-                if (!isEmptyBlock(crcReader))
+                if (!isEmptyBlock(lineStartBytes))
                 {
-                    // Copy the last 12 bytes of the line
-                    for (int index2 = 116; index2 <= 127; index2++) crcReader[index2 - 116] = line[index2];
-                    if (!isEmptyBlock(crcReader))
-                    {
-                        // Copy the last 4 bytes of the line marker
-                        for (int index2 = 124; index2 <= 127; index2++) dataBlockTester[index2 - 124] = line[index2];
-                    }
-
                     // The first line of the block starts with the block header
                     if (lineCounter > 0) blockNumberStartValue = 0;
                     else blockNumberStartValue = dataBlockHeaderLength;
@@ -2837,7 +2828,6 @@ public class SagaTool : genericMemoryTool
                 // The line buffer is replaced rather than cleared, so no byte carries over into
                 // the next line.
                 line = new byte[128];
-                dataBlockTester = new byte[4];
                 lineCounter++;
             }
         }

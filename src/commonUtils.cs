@@ -129,8 +129,7 @@ public class commonUtils
         // FormatException.
         int loc = portName.LastIndexOf("M");
         string comportNumber = portName.Remove(0, loc + 1);
-        int comNumber = Convert.ToInt32(comportNumber);
-        return comNumber;
+        return Convert.ToInt32(comportNumber);
     }
 
     /// <summary>Takes a time in seconds and returns a simple string showing the most significant time units</summary>
@@ -159,41 +158,41 @@ public class commonUtils
     /// </summary>
     public int parseComPortNumber(string friendlyName)
     {        
-        int len = 0;
-        int num = -1;
-        string portNum = "";
-        string number = "";
+        int charIndex = 0;
+        int portNumber = -1;
+        string reversedDigits = "";
+        string digits = "";
 
         if (friendlyName.EndsWith(")"))
         {
             // Starts at the character just before the closing ')' and walks backwards to the 'M'
             // of "COM". At most three characters are collected.
-            len = friendlyName.Length - 2;
-            while (len >= 0)
+            charIndex = friendlyName.Length - 2;
+            while (charIndex >= 0)
             {
-                if (friendlyName[len] == 'M' || portNum.Length>=3)
+                if (friendlyName[charIndex] == 'M' || reversedDigits.Length>=3)
                     break;
-                portNum += Convert.ToString(friendlyName[len]);
-                len--;
+                reversedDigits += Convert.ToString(friendlyName[charIndex]);
+                charIndex--;
             }
             
             // The characters were gathered in reverse order, so they are reversed back: "21" read
             // backwards becomes "12".
-            len = portNum.Length - 1;
-            while (len >= 0)
+            charIndex = reversedDigits.Length - 1;
+            while (charIndex >= 0)
             {
-                number += portNum[len];
-                len--;
+                digits += reversedDigits[charIndex];
+                charIndex--;
             }
 
             // Returns -1 when the name has no trailing ')' or the collected text is not numeric.
             try
-            { num = Convert.ToInt16(number); }
+            { portNumber = Convert.ToInt16(digits); }
             catch (FormatException)
-            { num = -1; }
+            { portNumber = -1; }
         }
 
-        return num;
+        return portNumber;
     }
 
     /// <summary>

@@ -152,25 +152,25 @@ public partial class genericMemoryTool
         command[2] = (byte)0x50;
         command[3] = (byte)0x43;
         // data length
-        byte[] temp = BitConverter.GetBytes(length);
-        // temp[1] then temp[0] writes the low 16 bits high byte first on a little-endian host, and
+        byte[] fieldBytes = BitConverter.GetBytes(length);
+        // fieldBytes[1] then fieldBytes[0] writes the low 16 bits high byte first on a little-endian host, and
         // higher bits are dropped. The module and function codes are written the same way.
-        command[4] = temp[1];
-        command[5] = temp[0];
+        command[4] = fieldBytes[1];
+        command[5] = fieldBytes[0];
         // format
         command[6] = (byte)0x00;
         // sequence number
-        temp = BitConverter.GetBytes(sequenceNumber);
+        fieldBytes = BitConverter.GetBytes(sequenceNumber);
         // Only the low byte of sequenceNumber is sent.
-        command[7] = temp[0];
+        command[7] = fieldBytes[0];
         // module code
-        temp = BitConverter.GetBytes(moduleCode);
-        command[8] = temp[1];
-        command[9] = temp[0];
+        fieldBytes = BitConverter.GetBytes(moduleCode);
+        command[8] = fieldBytes[1];
+        command[9] = fieldBytes[0];
         // function code
-        temp = BitConverter.GetBytes(functionCode);
-        command[10] = temp[1];
-        command[11] = temp[0];
+        fieldBytes = BitConverter.GetBytes(functionCode);
+        command[10] = fieldBytes[1];
+        command[11] = fieldBytes[0];
         // parameters
         for (int i = 0; i < parameters.Length; i++)
         {

@@ -973,7 +973,7 @@ public partial class genericMemoryTool
 
     protected virtual byte[] badBlockTableToBytes(bool[] badBlockTable)
     {
-        byte temp1;
+        byte packedByte;
         byte[] returnValue = new byte[blockSize];
         int dataLocationsLimit = 1 + numberOfChips * numberOfSectors;
         int lineDataOffset = 0;
@@ -993,7 +993,7 @@ public partial class genericMemoryTool
             {
                 for (int t = 0; t < lineSize/2; t++)
                 {
-                    temp1 = 0xFF;
+                    packedByte = 0xFF;
                     for (int n = 0; n < 8; n++)
                     {
                         if (badBlockTable[lineDataOffset + n] == true)
@@ -1004,12 +1004,12 @@ public partial class genericMemoryTool
                             // bit and good blocks stay 1.
                             int clearMask = 0xFF7F;
                             clearMask = clearMask >> (7 - n);
-                            int temp2 = (int)(clearMask & 0xFF);
-                            temp1 = Convert.ToByte(temp1 & temp2);
+                            int bitMask = clearMask & 0xFF;
+                            packedByte = Convert.ToByte(packedByte & bitMask);
                         }
                     }
                     lineDataOffset += 8;
-                    returnValue[lineStartOffset * lineSize + t] = temp1;
+                    returnValue[lineStartOffset * lineSize + t] = packedByte;
                 }
             }
             lineStartOffset++;

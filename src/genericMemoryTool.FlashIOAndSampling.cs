@@ -323,7 +323,7 @@ public partial class genericMemoryTool
         // Reads a page one line at a time and joins the lines into response.
         bool result = false;
         int readPageLine = 0;
-        Byte[] temp;
+        Byte[] lineBytes;
         List<Byte> currentPageBytes = new List<Byte>();
 
         response = null;
@@ -359,10 +359,10 @@ public partial class genericMemoryTool
                 // The port is known to be open here, so true is passed whatever channelOpen was.
                 if (_sendData(virtualComPortNumber, message, "Read Line: Chip " + chip + ", Sector " + sector + ", Block " + block + ", Page " + page + ", Line " + readPageLine, responseWaitTime, 0, maxMessageRetries, true))
                 {
-                    temp = parseReadLine(globalRecieveBuffer);
-                    for (int j = 0; j < temp.Length; j++)
+                    lineBytes = parseReadLine(globalRecieveBuffer);
+                    for (int j = 0; j < lineBytes.Length; j++)
                     {
-                        currentPageBytes.Add(temp[j]);
+                        currentPageBytes.Add(lineBytes[j]);
                     }
 
                     result = true;

@@ -97,33 +97,33 @@ public partial class genericMemoryTool
     /// </summary>
     protected virtual void _responseHandler()
     {
-        byte[] temp = new byte[mainSerialPort.BytesToRead]; //get the response array size
-        mainSerialPort.Read(temp, 0, mainSerialPort.BytesToRead); //read the bytes from the port
-        setDebugText(myTypeConversion.ByteArrayToHexString(temp));
+        byte[] receivedBytes = new byte[mainSerialPort.BytesToRead]; //get the response array size
+        mainSerialPort.Read(receivedBytes, 0, mainSerialPort.BytesToRead); //read the bytes from the port
+        setDebugText(myTypeConversion.ByteArrayToHexString(receivedBytes));
         switch (responseTypeEnumeration)
         {
             case 1:
-                _standardLegacyResponseHandler(temp, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
+                _standardLegacyResponseHandler(receivedBytes, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
                 break;
             case 2:
-                _readLegacyResponseHandler(temp, bytesToExpect, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
+                _readLegacyResponseHandler(receivedBytes, bytesToExpect, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
                 break;
             case 3:
-                _toolDiagnosticsResponseHandler(temp, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
+                _toolDiagnosticsResponseHandler(receivedBytes, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
                 break;
             case 4:
                 // The counter flag is checked first, so it wins when both flags are set.
                 if (formatRepliesFlag_Counter)
                 {
-                    _formatFlashResponseHandler(temp, ref globalRecieveBuffer, ref receiveMessageStatusList, ref formatSuccessCounter, ref formatFailCounter, ref recState);
+                    _formatFlashResponseHandler(receivedBytes, ref globalRecieveBuffer, ref receiveMessageStatusList, ref formatSuccessCounter, ref formatFailCounter, ref recState);
                 }
                 else if (formatRepliesFlag_Boolean)
                 {
-                    _formatFlashResponseHandler(temp, ref globalRecieveBuffer, ref receiveMessageStatusList, ref formatOperationComplete, ref formatOperationSuccess, ref recState);
+                    _formatFlashResponseHandler(receivedBytes, ref globalRecieveBuffer, ref receiveMessageStatusList, ref formatOperationComplete, ref formatOperationSuccess, ref recState);
                 }
                 else
                 {
-                    _formatFlashResponseHandler(temp, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
+                    _formatFlashResponseHandler(receivedBytes, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
                 }
                 //after (potentially) processing multiple replies, print the status responses
                 if(receiveMessageStatusList != null)
@@ -138,10 +138,10 @@ public partial class genericMemoryTool
                 }
                 break;
             case 5:
-                _EPCResponseHandler(temp, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
+                _EPCResponseHandler(receivedBytes, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
                 break;
             case 6:
-                _LadiesResponseHandler(temp, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
+                _LadiesResponseHandler(receivedBytes, ref globalRecieveBuffer, ref receiveMessageStatusList, ref recState);
                 break;
             default:
                 break;

@@ -2779,7 +2779,7 @@ namespace Gateway
             bool returnValue = false;
             int flashStatus = 0;
 
-            if (_sendData(comPortNumber, _PollFlaahChipStatus(out responseTypeEnumeration, out bytesToExpect), "Poll Flash Chip Status", responseWaitTime, 0, maxMessageRetries, channelOpen))
+            if (_sendData(comPortNumber, _pollFlashChipStatusCommand(out responseTypeEnumeration, out bytesToExpect), "Poll Flash Chip Status", responseWaitTime, 0, maxMessageRetries, channelOpen))
             {
                 parseFlashChipStatus(globalRecieveBuffer, ref flashStatus);
 
@@ -3682,8 +3682,8 @@ namespace Gateway
             double MT;
             uint FTO;
             double MP;
-            double[] coeff;
-            double localD;
+            double[] coefficients;
+            double value;
             double zeroOffset;
             byte[] bytes;
 
@@ -3766,11 +3766,11 @@ namespace Gateway
                 {
                     // The array holds (NP + 1) * (NT + 1) coefficients, but reading stops after
                     // byte 245. At most 56 values, in bytes 22-245, are filled in.
-                    coeff = new double[(newCalibration.NP + 1) * (newCalibration.NT + 1)];
-                    for (int i = 0; i < coeff.Length; i++)
+                    coefficients = new double[(newCalibration.NP + 1) * (newCalibration.NT + 1)];
+                    for (int i = 0; i < coefficients.Length; i++)
                     {
                         bytes = new byte[4];
-                        localD = 0;
+                        value = 0;
 
                         bytes[0] = payload[counter];
                         counter++;
@@ -3781,17 +3781,17 @@ namespace Gateway
                         bytes[3] = payload[counter];
                         counter++;
 
-                        localD = myTypeConversion.hexToFloat(bytes);
+                        value = myTypeConversion.hexToFloat(bytes);
 
                         //Check for nan.
-                        if (double.IsNaN(localD))
+                        if (double.IsNaN(value))
                         {
                             // NaN is stored as 0.
-                            localD = 0;
+                            value = 0;
                         }
 
                         //Check bad coefficients.
-                        if (localD == 0 || localD == myTypeConversion.hexToFloat(new byte[] { (byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF }))
+                        if (value == 0 || value == myTypeConversion.hexToFloat(new byte[] { (byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF }))
                         {
                             //Leave the coefficient at zero.
                         }
@@ -3799,7 +3799,7 @@ namespace Gateway
                         {
                             // A value of 0, or the all-0xFF float pattern of unwritten memory, is
                             // left as 0 in the array.
-                            coeff[i] = localD;
+                            coefficients[i] = value;
                         }
 
                         //Check if index is greater than valid coefficients.
@@ -3810,7 +3810,7 @@ namespace Gateway
                             break;
                         }
                     }
-                    newCalibration.coefficients = coeff;
+                    newCalibration.coefficients = coefficients;
                 }
 
                 //Proceed with span.
@@ -3824,9 +3824,9 @@ namespace Gateway
                     bytes[2] = payload[248];
                     bytes[3] = payload[249];
 
-                    localD = myTypeConversion.hexToFloat(bytes);
+                    value = myTypeConversion.hexToFloat(bytes);
 
-                    newCalibration.span = localD;
+                    newCalibration.span = value;
                 }
 
                 //Proceed with zero.
@@ -4561,8 +4561,7 @@ namespace Gateway
             minimumBytesToExpect = 10;
             // Each command builder expects the same reply type and at least 10 bytes. They differ
             // only in opcode and payload.
-            byte[] buffer = _prepareLadiesCommand(0x01, null);
-            return buffer;
+            return _prepareLadiesCommand(0x01, null);
         }
 
         //Get Sample RAW.
@@ -4570,8 +4569,7 @@ namespace Gateway
         {
             responseTypeEnumeration = 0x06;
             minimumBytesToExpect = 10;
-            byte[] buffer = _prepareLadiesCommand(0x02, null);
-            return buffer;
+            return _prepareLadiesCommand(0x02, null);
         }
 
         //Get Sample RAW with Internal Calibration.
@@ -4579,8 +4577,7 @@ namespace Gateway
         {
             responseTypeEnumeration = 0x06;
             minimumBytesToExpect = 10;
-            byte[] buffer = _prepareLadiesCommand(0x03, null);
-            return buffer;
+            return _prepareLadiesCommand(0x03, null);
         }
 
         //Erase All Memory Chips
@@ -4588,17 +4585,15 @@ namespace Gateway
         {
             responseTypeEnumeration = 0x06;
             minimumBytesToExpect = 10;
-            byte[] buffer = _prepareLadiesCommand(0x04, null);
-            return buffer;
+            return _prepareLadiesCommand(0x04, null);
         }
 
         //Poll Flash Chip Status
-        protected virtual byte[] _PollFlaahChipStatus(out int responseTypeEnumeration, out int minimumBytesToExpect)
+        protected virtual byte[] _pollFlashChipStatusCommand(out int responseTypeEnumeration, out int minimumBytesToExpect)
         {
             responseTypeEnumeration = 0x06;
             minimumBytesToExpect = 10;
-            byte[] buffer = _prepareLadiesCommand(0x05, null);
-            return buffer;
+            return _prepareLadiesCommand(0x05, null);
         }
 
         //Read Flash Line
@@ -4624,8 +4619,7 @@ namespace Gateway
             // BitConverter emits the four address bytes little-endian on this platform.
             payload = BitConverter.GetBytes(riadAddress);
 
-            byte[] buffer = _prepareLadiesCommand(0x06, payload);
-            return buffer;
+            return _prepareLadiesCommand(0x06, payload);
         }
 
         //Read Flash Block
@@ -4647,8 +4641,7 @@ namespace Gateway
 
             payload = BitConverter.GetBytes(riadAddress);
 
-            byte[] buffer = _prepareLadiesCommand(0x07, payload);
-            return buffer;
+            return _prepareLadiesCommand(0x07, payload);
         }
 
         //Read Registers Full & Empty 
@@ -4685,8 +4678,7 @@ namespace Gateway
                 payload[i + 4] = localBytes[i];
             }
 
-            byte[] buffer = _prepareLadiesCommand(0xA0, payload);
-            return buffer;
+            return _prepareLadiesCommand(0xA0, payload);
         }
 
         //Write Registers Full & Empty
@@ -4734,8 +4726,7 @@ namespace Gateway
                 }
             }
 
-            byte[] buffer = _prepareLadiesCommand(0xA1, payload);
-            return buffer;
+            return _prepareLadiesCommand(0xA1, payload);
         }
 
         //Read Registers Empty Only.
@@ -4775,8 +4766,7 @@ namespace Gateway
                 payload[i + 4] = localBytes[i];
             }
 
-            byte[] buffer = _prepareLadiesCommand(0xA2, payload);
-            return buffer;
+            return _prepareLadiesCommand(0xA2, payload);
         }
 
         //Erase All Registers.
@@ -4784,8 +4774,7 @@ namespace Gateway
         {
             responseTypeEnumeration = 0x06;
             minimumBytesToExpect = 10;
-            byte[] buffer = _prepareLadiesCommand(0xA3, null);
-            return buffer;
+            return _prepareLadiesCommand(0xA3, null);
         }
 
         #endregion

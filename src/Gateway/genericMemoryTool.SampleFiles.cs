@@ -55,8 +55,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                     {
                         case (int)dataFileSettings.dataFileFormatType.smith:
                             {
-                                int tF = dataFileSettings.timeFormatEnumeration;
-                                switch ( tF )
+                                int timeFormat = dataFileSettings.timeFormatEnumeration;
+                                switch ( timeFormat )
                                 {
                                     case (int)dataFileSettings.dataTimeFormatType.time:
                                         // Time labels end with the delimiter so the data column
@@ -104,8 +104,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                             }
                         case (int)dataFileSettings.dataFileFormatType.freedom:
                             {
-                                int tF = dataFileSettings.timeFormatEnumeration;
-                                switch ( tF )
+                                int timeFormat = dataFileSettings.timeFormatEnumeration;
+                                switch ( timeFormat )
                                 {
                                     case (int)dataFileSettings.dataTimeFormatType.time:
                                         // The runs of spaces pair with the padding written after
@@ -153,8 +153,8 @@ namespace Gateway.Device_Classes.Memory_Tools
                             }
                         default:
                             {
-                                int tF = dataFileSettings.timeFormatEnumeration;
-                                switch ( tF )
+                                int timeFormat = dataFileSettings.timeFormatEnumeration;
+                                switch ( timeFormat )
                                 {
                                     case (int)dataFileSettings.dataTimeFormatType.time:
                                         // Convert.ToChar(9) is a tab. The tab counts in these
@@ -253,10 +253,10 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                 using ( StreamWriter file = File.AppendText( fileName ) )
                 {
-                    string sP = "";
-                    string sT = "";
-                    string sRawP = "";
-                    string sRawT = "";
+                    string pressureText = "";
+                    string temperatureText = "";
+                    string rawPressureText = "";
+                    string rawTemperatureText = "";
 
                     // timeUnitSetting is reused here to hold the file format, and further down the
                     // time format.
@@ -321,13 +321,13 @@ namespace Gateway.Device_Classes.Memory_Tools
                             }
                         case (int)dataFileSettings.dataFileFormatType.freedom:
                             {
-                                // sP and sT are built here for the real-counts cases only. sRawP
-                                // and sRawT are built after this block in every case, so the
+                                // pressureText and temperatureText are built here for the real-counts cases only. rawPressureText
+                                // and rawTemperatureText are built after this block in every case, so the
                                 // raw-only branch has nothing to do here.
                                 if ( samplingRawCounts && samplingRealCounts )
                                 {
-                                    sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + "      ";
-                                    sT = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + "      ";
+                                    pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + "      ";
+                                    temperatureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + "      ";
                                 }
                                 else
                                 {
@@ -336,15 +336,15 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     }
                                     else if ( samplingRealCounts )
                                     {
-                                        sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + "      ";
+                                        pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + "      ";
                                         // When raw counts are absent, temperature is the last
                                         // column, so it gets no trailing padding.
-                                        sT = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) );
+                                        temperatureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) );
                                     }
                                 }
 
-                                sRawP = Convert.ToString( dataSample.rawPressure ) + "     ";
-                                sRawT = Convert.ToString( dataSample.rawTemperature );
+                                rawPressureText = Convert.ToString( dataSample.rawPressure ) + "     ";
+                                rawTemperatureText = Convert.ToString( dataSample.rawTemperature );
 
                                 string sTimes = "";
                                 timeUnitSetting = dataFileSettings.timeFormatEnumeration;
@@ -369,22 +369,22 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                                 if ( samplingRawCounts && samplingRealCounts )
                                 {
-                                    sTimes += sP;
-                                    sTimes += sT;
-                                    sTimes += sRawP;
-                                    sTimes += sRawT;
+                                    sTimes += pressureText;
+                                    sTimes += temperatureText;
+                                    sTimes += rawPressureText;
+                                    sTimes += rawTemperatureText;
                                 }
                                 else
                                 {
                                     if ( samplingRawCounts )
                                     {
-                                        sTimes += sRawP;
-                                        sTimes += sRawT;
+                                        sTimes += rawPressureText;
+                                        sTimes += rawTemperatureText;
                                     }
                                     else if ( samplingRealCounts )
                                     {
-                                        sTimes += sP;
-                                        sTimes += sT;
+                                        sTimes += pressureText;
+                                        sTimes += temperatureText;
                                     }
                                 }
 
@@ -399,28 +399,28 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     // fewer trailing tabs than values inside that range.
                                     if ( dataSample.realPressure < -99.99 )
                                     {
-                                        sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 );
+                                        pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 );
                                     }
                                     else if ( dataSample.realPressure > 999.99 )
                                     {
-                                        sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 );
+                                        pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 );
                                     }
                                     else
                                     {
-                                        sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                        pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                     }
 
                                     if ( dataSample.realTemperature < -99.99 )
                                     {
-                                        sT = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                        temperatureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                     }
                                     else if ( dataSample.realTemperature > 999.99 )
                                     {
-                                        sT = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                        temperatureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                     }
                                     else
                                     {
-                                        sT = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                        temperatureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                     }
                                 }
                                 else
@@ -432,17 +432,17 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     {
                                         if ( dataSample.realPressure < -99.99 )
                                         {
-                                            sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 );
+                                            pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 );
                                         }
                                         else if ( dataSample.realPressure > 999.99 )
                                         {
-                                            sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                            pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                         }
                                         else
                                         {
-                                            sP = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                            pressureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realPressure ) ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                         }
-                                        sT = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) );
+                                        temperatureText = string.Format( "{0:F" + dataFileSettings.decimalPlaces + "}", ( dataSample.realTemperature ) );
                                     }
                                 }
 
@@ -451,20 +451,20 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 // padding in either branch.
                                 if ( Math.Abs( dataSample.rawPressure ) >= 10000000 )
                                 {
-                                    sRawP = Convert.ToString( dataSample.rawPressure ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                    rawPressureText = Convert.ToString( dataSample.rawPressure ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                 }
                                 else
                                 {
-                                    sRawP = Convert.ToString( dataSample.rawPressure ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
+                                    rawPressureText = Convert.ToString( dataSample.rawPressure ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 ) + Convert.ToChar( 9 );
                                 }
 
                                 if ( Math.Abs( dataSample.rawTemperature ) >= 10000000 )
                                 {
-                                    sRawT = Convert.ToString( dataSample.rawTemperature );
+                                    rawTemperatureText = Convert.ToString( dataSample.rawTemperature );
                                 }
                                 else
                                 {
-                                    sRawT = Convert.ToString( dataSample.rawTemperature );
+                                    rawTemperatureText = Convert.ToString( dataSample.rawTemperature );
                                 }
 
                                 string sTimes = "";
@@ -513,22 +513,22 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                                 if ( samplingRawCounts && samplingRealCounts )
                                 {
-                                    sTimes += sP;
-                                    sTimes += sT;
-                                    sTimes += sRawP;
-                                    sTimes += sRawT;
+                                    sTimes += pressureText;
+                                    sTimes += temperatureText;
+                                    sTimes += rawPressureText;
+                                    sTimes += rawTemperatureText;
                                 }
                                 else
                                 {
                                     if ( samplingRawCounts )
                                     {
-                                        sTimes += sRawP;
-                                        sTimes += sRawT;
+                                        sTimes += rawPressureText;
+                                        sTimes += rawTemperatureText;
                                     }
                                     else if ( samplingRealCounts )
                                     {
-                                        sTimes += sP;
-                                        sTimes += sT;
+                                        sTimes += pressureText;
+                                        sTimes += temperatureText;
                                     }
                                 }
 

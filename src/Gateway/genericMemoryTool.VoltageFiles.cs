@@ -32,7 +32,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                 string csvTimeUnits = "";
                 string outputLineData = "";
                 double outputTimeUnits = 0.0;
-                int timeDeltaTest = 0;
+                int secondsPastMark = 0;
 
                 // 1st:  Write the time unit discriptions into the first line
                 switch (jobFileSettings.timeFormatEnumeration)
@@ -386,9 +386,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 // skipped. A negative timestamp gives a negative remainder and
                                 // fails both ranges. A zero secondsFilter throws here, and the
                                 // outer catch then ends the write and rethrows.
-                                timeDeltaTest = (int)currSample.timeStamp_Seconds % jobFileSettings.secondsFilter;
+                                secondsPastMark = (int)currSample.timeStamp_Seconds % jobFileSettings.secondsFilter;
 
-                                if ((timeDeltaTest >= 0 && timeDeltaTest <= jobFileSettings.secondsFilterTolerance) || (timeDeltaTest >= (jobFileSettings.secondsFilter - jobFileSettings.secondsFilterTolerance) && timeDeltaTest < jobFileSettings.secondsFilter))
+                                if ((secondsPastMark >= 0 && secondsPastMark <= jobFileSettings.secondsFilterTolerance) || (secondsPastMark >= (jobFileSettings.secondsFilter - jobFileSettings.secondsFilterTolerance) && secondsPastMark < jobFileSettings.secondsFilter))
                                 {
                                     if (applyEncoding)
                                     {

@@ -1331,10 +1331,10 @@ namespace Gateway.Device_Classes.Memory_Tools
             responseTypeEnumeration = 1;
             minimumBytesToExpect = 1;
 
-            byte debugByte1;
-            byte debugByte2;
-            byte debugByte3;
-            byte debugByte4;
+            byte pressureModeBase;
+            byte temperatureModeBase;
+            byte pressureGainBase;
+            byte temperatureGainBase;
 
             // The frame is FF FF 37, a command byte, a length byte, the fields, A8 55, then an XOR
             // checksum taken from index 2. The length byte counts from index 5 through the
@@ -1348,30 +1348,30 @@ namespace Gateway.Device_Classes.Memory_Tools
 
             if (firmwareDateEncoding >= Convert.ToInt32(deviceResource.FW_DATE3))
             {
-                debugByte1 = 96; //Low Power Low Noise Mode
-                debugByte2 = 224; //Low Power Low Noise Mode
-                debugByte3 = 0x00;
-                debugByte4 = 0x00;
+                pressureModeBase = 96; //Low Power Low Noise Mode
+                temperatureModeBase = 224; //Low Power Low Noise Mode
+                pressureGainBase = 0x00;
+                temperatureGainBase = 0x00;
             }
             else // < FW_DATE3
             {
-                debugByte1 = 112; //Low Power Low Noise Mode
-                debugByte2 = 240; //Low Power Low Noise Mode
-                debugByte3 = 0x00;
-                debugByte4 = 0x00;
+                pressureModeBase = 112; //Low Power Low Noise Mode
+                temperatureModeBase = 240; //Low Power Low Noise Mode
+                pressureGainBase = 0x00;
+                temperatureGainBase = 0x00;
             }
             
-            // Bits 8-11 of the filter are added to the debug byte, and the low 8 bits go in the
+            // Bits 8-11 of the filter are added to the mode byte, and the low 8 bits go in the
             // next byte. Example: 1184 (0x4A0) with 96 gives 100 and 0xA0, and 2000 (0x7D0) with
             // 112 gives 119 and 0xD0. Bits above 0xFFF are dropped.
-            int tempInt = Convert.ToInt32(debugByte1 + ((Convert.ToDouble(pressureFilter & 0xF00) / 0x100)));
+            int tempInt = Convert.ToInt32(pressureModeBase + ((Convert.ToDouble(pressureFilter & 0xF00) / 0x100)));
             result[5] = Convert.ToByte(tempInt);
             result[6] = Convert.ToByte(pressureFilter & 0xFF);
-            result[7] = Convert.ToByte(debugByte3 + (pressureGain * 4));
-            tempInt = Convert.ToInt32(debugByte2 + ((Convert.ToDouble(temperatureFilter & 0xF00) / 0x100)));
+            result[7] = Convert.ToByte(pressureGainBase + (pressureGain * 4));
+            tempInt = Convert.ToInt32(temperatureModeBase + ((Convert.ToDouble(temperatureFilter & 0xF00) / 0x100)));
             result[8] = Convert.ToByte(tempInt);
             result[9] = Convert.ToByte(temperatureFilter & 0xFF);
-            result[10] = Convert.ToByte(debugByte4 + (temperatureGain * 4));
+            result[10] = Convert.ToByte(temperatureGainBase + (temperatureGain * 4));
             result[11] = 0xA8;
             result[12] = 0x55;
 

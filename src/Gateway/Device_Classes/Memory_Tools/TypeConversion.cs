@@ -46,52 +46,43 @@ namespace Gateway.Device_Classes.Memory_Tools
 
 		private byte bitOn( byte val, byte theBit )
 		{
-			byte theVal = Convert.ToByte( 1 << theBit );
+			byte mask = Convert.ToByte( 1 << theBit );
 
-			val |= theVal;
+			val |= mask;
 
 			return val;
 		}
 
 		private byte bitOff( byte val, byte theBit )
 		{
-			byte theVal = Convert.ToByte( 1 << theBit );
-			theVal = Convert.ToByte( theVal ^ 0xFF );
+			byte mask = Convert.ToByte( 1 << theBit );
+			mask = Convert.ToByte( mask ^ 0xFF );
 
-			val &= theVal;
+			val &= mask;
 
 			return val;
 		}
 
 		private bool isBitSet( byte val, byte theBit )
 		{
-			bool result = false;
-			byte theVal = Convert.ToByte( 1 << theBit );
+			byte mask = Convert.ToByte( 1 << theBit );
 
-			result = !( ( val & theVal ) == 0 );
-			return result;
+			return !( ( val & mask ) == 0 );
 		}
 
 		public string byteToHex( byte myByte )
 		{
-			string result = "00";
-			result = myByte.ToString( "X2" );
-
-			return result;
+			return myByte.ToString( "X2" );
 		}
 
 		public string intToHex( int myInt, int length )
 		{
-			string result = "";
-
 			if( length < 1 )
 			{
 				length = 1;
 			}
 
-			result = myInt.ToString( "X" + Convert.ToString( length ) );
-
-			return result;
+			return myInt.ToString( "X" + Convert.ToString( length ) );
 		}
 
 		public byte charToByte( char myChar )
@@ -143,11 +134,9 @@ namespace Gateway.Device_Classes.Memory_Tools
 			byte[] result = new byte[ myString.ToCharArray().Length ];
 
 			int k = 0;
-			char ch;
 			foreach( char c in myString.ToCharArray() )
 			{
-				ch = c;
-				result[ k ] = (byte)ch;
+				result[ k ] = (byte)c;
 				k++;
 			}
 
@@ -156,22 +145,22 @@ namespace Gateway.Device_Classes.Memory_Tools
 
 		public byte intToBCD( int value )
 		{
-			int temp1;
-			int temp2;
+			int tens;
+			int ones;
 
 			if( value < 10 )
 			{
-				temp1 = 0;
-				temp2 = value;
+				tens = 0;
+				ones = value;
 			}
 			else
 			{
-				string tString = value.ToString();
-				temp1 = Convert.ToInt16( tString[ 0 ] ) - 48;
-				temp2 = Convert.ToInt16( tString[ 1 ] ) - 48;
+				string decimalText = value.ToString();
+				tens = Convert.ToInt16( decimalText[ 0 ] ) - 48;
+				ones = Convert.ToInt16( decimalText[ 1 ] ) - 48;
 			}
 
-			return Convert.ToByte( temp1 * 16 + temp2 );
+			return Convert.ToByte( tens * 16 + ones );
 		}
 
 		public byte[] HexStringToByteArray( string Hex )
@@ -275,86 +264,58 @@ namespace Gateway.Device_Classes.Memory_Tools
 
         public uint assembleFourByteUInt(byte top, byte veryHigh, byte high, byte low)
         {
-            uint returnValue = 0;
-
             byte[] combinedBytesLSB = new byte[4];
             combinedBytesLSB[3] = top;
             combinedBytesLSB[2] = veryHigh;
             combinedBytesLSB[1] = high;
             combinedBytesLSB[0] = low;
 
-            returnValue = BitConverter.ToUInt32(combinedBytesLSB, 0);
-  
-            return returnValue;
+            return BitConverter.ToUInt32(combinedBytesLSB, 0);
         }
 
         public int assembleFourByteInt(byte veryHigh, byte high, byte low, byte veryLow )
         {
-            int returnValue = 0;
-
             byte[] combinedBytesLSB = new byte[4];
             combinedBytesLSB[ 3 ] = veryHigh;
             combinedBytesLSB[ 2 ] = high;
             combinedBytesLSB[ 1 ] = low;
             combinedBytesLSB[ 0 ] = veryLow;
 
-            returnValue = BitConverter.ToInt32(combinedBytesLSB, 0);
-
-            return returnValue;
+            return BitConverter.ToInt32(combinedBytesLSB, 0);
         }
 
 		public double assembleEightByteFloat( byte[] bytes )
 		{
-			double result = 0;
-
-            result = BitConverter.ToDouble( bytes, 0 );
-
-			return result;
+			return BitConverter.ToDouble( bytes, 0 );
 		}
 
         public double hexToFloat( byte[] hexValue )
         {
             byte[] reversedHexValue = reverseByteArray( hexValue );
-            double result = 0.0f;
 
-            result = BitConverter.ToSingle( reversedHexValue, 0 );
-
-            return result;
+            return BitConverter.ToSingle( reversedHexValue, 0 );
         }
 
         public double hexToDouble( byte[] hexValue )
         {
             byte[] reversedHexValue = reverseByteArray( hexValue );
-            double result = 0;
 
-            result = BitConverter.ToDouble( reversedHexValue, 0 );
-
-            return result;
+            return BitConverter.ToDouble( reversedHexValue, 0 );
         }
 
         public int hexToInt( string hexString )
         {
-            int result = Int32.Parse( hexString, System.Globalization.NumberStyles.HexNumber );
-
-            return result;
+            return Int32.Parse( hexString, System.Globalization.NumberStyles.HexNumber );
         }
 
         public byte[] floatToHex( double floatValue )
         {
-            byte[] result = null;
-
-            result = reverseByteArray( BitConverter.GetBytes( Convert.ToSingle( floatValue ) ) );
-
-            return result;
+            return reverseByteArray( BitConverter.GetBytes( Convert.ToSingle( floatValue ) ) );
         }
 
         public byte[] doubleToHex( double doubleValue )
         {
-            byte[] result = null;
-
-            result = reverseByteArray( BitConverter.GetBytes( Convert.ToDouble( doubleValue ) ) );
-
-            return result;
+            return reverseByteArray( BitConverter.GetBytes( doubleValue ) );
         }
 
 		public string intToBinary( int value )

@@ -152,19 +152,19 @@ namespace Gateway.Device_Classes.Memory_Tools
                 }
 
                 //get any of the extra comments - start at the 4th page
-                string strTemp = "";
+                string commentsText = "";
                 // Comments are read from the fourth page to the end of the block, accepting CR, LF
                 // and codes 32 to 131. Trim then removes surrounding whitespace and line breaks.
                 for (int x = pageSize * 3; x < blockSize; x++)
                 {
                     if (blockData[x] == (byte)10 || blockData[x] == (byte)13 || (blockData[x] > (byte)31 && blockData[x] < (byte)132))  //newlines, carriage return and useable characters
                     {
-                        strTemp += Convert.ToChar(blockData[x]).ToString();
+                        commentsText += Convert.ToChar(blockData[x]).ToString();
                     }
                 }
                 //strip any leading and trailing whitespace
-                strTemp = strTemp.Trim();
-                deviceInfo.comments = strTemp;
+                commentsText = commentsText.Trim();
+                deviceInfo.comments = commentsText;
             }
             catch (ArgumentOutOfRangeException)
             {

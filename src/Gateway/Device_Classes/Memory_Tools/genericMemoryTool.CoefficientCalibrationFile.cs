@@ -12,7 +12,7 @@ namespace Gateway.Device_Classes.Memory_Tools
         protected virtual bool parseCalibrationFileCoefficient(byte[] calibrationBlock) {
             string temporaryInfo = "";
             int i = 0;
-            double[] coe = null;
+            double[] coefficients = null;
             // 30 Dec 1899 marks "no date parsed". The fallback date line near the end of each
             // record is consulted only while dt_pt still holds this value.
             System.DateTime dt_pt = new System.DateTime(1899, 12, 30);
@@ -225,20 +225,20 @@ namespace Gateway.Device_Classes.Memory_Tools
                 // Coefficients sit one per line, (NP + 1) * (NT + 1) of them. For example, NT = 4
                 // and NP = 4 give 25 lines. The count is taken from the block itself, so a wrong
                 // NT or NP shifts every field that follows.
-                coe = new double[(newCal_pt.NP + 1) * (newCal_pt.NT + 1)];
+                coefficients = new double[(newCal_pt.NP + 1) * (newCal_pt.NT + 1)];
                 for (int j = 0; j <= (newCal_pt.NT + 1) * (newCal_pt.NP + 1) - 1; j++) {
                     temporaryInfo = "";
                     while (calibrationBlock[i] != 10 & calibrationBlock[i] != 13) {
                         temporaryInfo += Convert.ToChar(calibrationBlock[i]);
                         i += 1;
                     }
-                    coe[j] = Convert.ToDouble(temporaryInfo);
+                    coefficients[j] = Convert.ToDouble(temporaryInfo);
                     // The two-byte line ending after each coefficient is skipped inside the loop.
                     // That is why span below is read without a leading skip.
                     i += 1;
                     i += 1;
                 }
-                newCal_pt.coefficients = coe;
+                newCal_pt.coefficients = coefficients;
 
                 temporaryInfo = "";
                 while (calibrationBlock[i] != 10 & calibrationBlock[i] != 13) {
@@ -502,18 +502,18 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                 i += 1;
                 i += 1;
-                coe = new double[(newCal_t.NP + 1) * (newCal_t.NT + 1)];
+                coefficients = new double[(newCal_t.NP + 1) * (newCal_t.NT + 1)];
                 for (int j = 0; j <= (newCal_t.NT + 1) * (newCal_t.NP + 1) - 1; j++) {
                     temporaryInfo = "";
                     while (calibrationBlock[i] != 10 & calibrationBlock[i] != 13) {
                         temporaryInfo += Convert.ToChar(calibrationBlock[i]);
                         i += 1;
                     }
-                    coe[j] = Convert.ToDouble(temporaryInfo);
+                    coefficients[j] = Convert.ToDouble(temporaryInfo);
                     i += 1;
                     i += 1;
                 }
-                newCal_t.coefficients = coe;
+                newCal_t.coefficients = coefficients;
 
                 temporaryInfo = "";
                 while (calibrationBlock[i] != 10 & calibrationBlock[i] != 13) {
@@ -637,56 +637,56 @@ namespace Gateway.Device_Classes.Memory_Tools
         protected virtual byte[] calibrationDatFileToBytes(calibrationObject calibrationObject) {
             System.Collections.Generic.List<byte> calibrationsByteList = new System.Collections.Generic.List<byte>();
             System.Collections.Generic.List<string> headerLinesList = new System.Collections.Generic.List<string>();
-            byte[] arr;
+            byte[] fieldBytes;
             string line = "";
             if (calibrationObject.datFile != null) {
                 headerLinesList = calibrationObject.datFile.getHeaderLines();
                 // parseCalibrationFileCoefficient skips leading 0xFF bytes, so a reader built like
                 // it steps over this byte rather than taking it into the serial.
                 calibrationsByteList.Add((byte)Convert.ToChar(255));
-                arr = myTypeConversion.StringToByteArray(calibrationObject.datFile.serialNumber);
-                for (int i = 0; i <= arr.Length - 1; i++) {
-                    calibrationsByteList.Add(arr[i]);
+                fieldBytes = myTypeConversion.StringToByteArray(calibrationObject.datFile.serialNumber);
+                for (int i = 0; i <= fieldBytes.Length - 1; i++) {
+                    calibrationsByteList.Add(fieldBytes[i]);
                 }
                 calibrationsByteList.Add((byte)44);
                 // The invariant culture keeps month names and separators independent of the PC's
                 // regional settings.
-                arr = myTypeConversion.StringToByteArray(calibrationObject.datFile.calibrationDate.ToString(deviceResource.standardShortDateFormat, System.Globalization.CultureInfo.InvariantCulture));
-                for (int i = 0; i <= arr.Length - 1; i++) {
-                    calibrationsByteList.Add(arr[i]);
+                fieldBytes = myTypeConversion.StringToByteArray(calibrationObject.datFile.calibrationDate.ToString(deviceResource.standardShortDateFormat, System.Globalization.CultureInfo.InvariantCulture));
+                for (int i = 0; i <= fieldBytes.Length - 1; i++) {
+                    calibrationsByteList.Add(fieldBytes[i]);
                 }
                 calibrationsByteList.Add((byte)Convert.ToChar(13));
                 calibrationsByteList.Add((byte)Convert.ToChar(10));
                 try {
-                    arr = myTypeConversion.StringToByteArray(headerLinesList[1]);
+                    fieldBytes = myTypeConversion.StringToByteArray(headerLinesList[1]);
                 }
                 catch {
-                    arr = myTypeConversion.StringToByteArray("Pressure, Temperature, Raw Press, Raw Temp");
+                    fieldBytes = myTypeConversion.StringToByteArray("Pressure, Temperature, Raw Press, Raw Temp");
                 }
-                for (int i = 0; i <= arr.Length - 1; i++) {
-                    calibrationsByteList.Add(arr[i]);
+                for (int i = 0; i <= fieldBytes.Length - 1; i++) {
+                    calibrationsByteList.Add(fieldBytes[i]);
                 }
                 calibrationsByteList.Add((byte)Convert.ToChar(13));
                 calibrationsByteList.Add((byte)Convert.ToChar(10));
                 try {
-                    arr = myTypeConversion.StringToByteArray(headerLinesList[2]);
+                    fieldBytes = myTypeConversion.StringToByteArray(headerLinesList[2]);
                 }
                 catch {
-                    arr = myTypeConversion.StringToByteArray("CFF_NT:4, CFF_NP:4, CFT_NT:4, CFT_NP:4");
+                    fieldBytes = myTypeConversion.StringToByteArray("CFF_NT:4, CFF_NP:4, CFT_NT:4, CFT_NP:4");
                 }
-                for (int i = 0; i <= arr.Length - 1; i++) {
-                    calibrationsByteList.Add(arr[i]);
+                for (int i = 0; i <= fieldBytes.Length - 1; i++) {
+                    calibrationsByteList.Add(fieldBytes[i]);
                 }
                 calibrationsByteList.Add((byte)Convert.ToChar(13));
                 calibrationsByteList.Add((byte)Convert.ToChar(10));
                 try {
-                    arr = myTypeConversion.StringToByteArray(headerLinesList[3]);
+                    fieldBytes = myTypeConversion.StringToByteArray(headerLinesList[3]);
                 }
                 catch {
-                    arr = myTypeConversion.StringToByteArray("psiA, degC, counts, counts");
+                    fieldBytes = myTypeConversion.StringToByteArray("psiA, degC, counts, counts");
                 }
-                for (int i = 0; i <= arr.Length - 1; i++) {
-                    calibrationsByteList.Add(arr[i]);
+                for (int i = 0; i <= fieldBytes.Length - 1; i++) {
+                    calibrationsByteList.Add(fieldBytes[i]);
                 }
                 calibrationsByteList.Add((byte)Convert.ToChar(13));
                 calibrationsByteList.Add((byte)Convert.ToChar(10));
@@ -700,9 +700,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                     line = line + Convert.ToString(calibrationObject.datFile.realTemperatureArray[i], englishCanadaCultureInfo) + ", ";
                     line = line + Convert.ToString(calibrationObject.datFile.rawPressureArray[i], englishCanadaCultureInfo) + ", ";
                     line = line + Convert.ToString(calibrationObject.datFile.rawTemperatureArray[i], englishCanadaCultureInfo);
-                    arr = myTypeConversion.StringToByteArray(line);
-                    for (int j = 0; j <= arr.Length - 1; j++) {
-                        calibrationsByteList.Add(arr[j]);
+                    fieldBytes = myTypeConversion.StringToByteArray(line);
+                    for (int j = 0; j <= fieldBytes.Length - 1; j++) {
+                        calibrationsByteList.Add(fieldBytes[j]);
                     }
                     calibrationsByteList.Add((byte)Convert.ToChar(13));
                     calibrationsByteList.Add((byte)Convert.ToChar(10));
@@ -711,10 +711,10 @@ namespace Gateway.Device_Classes.Memory_Tools
                 // Pads with 0xFF up to exactly 16 * pageSize bytes; for example, a pageSize of 64
                 // gives 1024 bytes. Content already at or beyond that length is returned as it is,
                 // neither padded nor truncated.
-                int minLength = calibrationsByteList.Count;
-                int maxLength = 16 * pageSize;
+                int contentLength = calibrationsByteList.Count;
+                int imageLength = 16 * pageSize;
 
-                for (int i = minLength; i <= maxLength - 1; i++) {
+                for (int i = contentLength; i <= imageLength - 1; i++) {
                     calibrationsByteList.Add(255);
                 }
             }

@@ -16,10 +16,10 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         protected internal virtual bool parseCalibrationFileDat(byte[] calibrationBlock)
         {
-            string cTemp = "";
+            string fieldText = "";
             string header = "";
             int fieldIndex;
-            int cbindex = 0;
+            int readIndex = 0;
             string serialNumber = "";
             // Stays at this value when no date format matches the text.
             DateTime calibrationDate = new DateTime(1899, 12, 30);
@@ -42,8 +42,8 @@ namespace Gateway.Device_Classes.Memory_Tools
             List<double> realPressureArray = new List<double>();
             List<double> realTemperatureArray = new List<double>();
             int cbi;
-            double myint;
-            string[] myvalue;
+            double parsedOrder;
+            string[] keyValue;
 
             // A fresh datFileObject is made on every call, so nothing from an earlier file carries
             // over. calibrationInfo must already exist; this line sits outside the try, so a null
@@ -54,28 +54,28 @@ namespace Gateway.Device_Classes.Memory_Tools
             // outer catch. That catch sets calibrationsOk to false, so no model is built.
             try {
                 //remove any weird 255 bytes at the beginning of file
-                if (calibrationBlock[cbindex] == 255)
-                    while (calibrationBlock[cbindex] == 255)
-                        ++cbindex;
+                if (calibrationBlock[readIndex] == 255)
+                    while (calibrationBlock[readIndex] == 255)
+                        ++readIndex;
 
                 // A five-byte prefix is skipped when its first, second and fourth bytes match. The
                 // third byte is not checked.
-                if (calibrationBlock[cbindex] == 55 && calibrationBlock[cbindex + 1] == 161
-                    && calibrationBlock[cbindex + 3] == 0x1)
-                    cbindex += 5;
+                if (calibrationBlock[readIndex] == 55 && calibrationBlock[readIndex + 1] == 161
+                    && calibrationBlock[readIndex + 3] == 0x1)
+                    readIndex += 5;
 
                 //remove any weird 255 bytes at the beginning of file
-                if (calibrationBlock[cbindex] == 255)
-                    while (calibrationBlock[cbindex] == 255)
-                        ++cbindex;
+                if (calibrationBlock[readIndex] == 255)
+                    while (calibrationBlock[readIndex] == 255)
+                        ++readIndex;
                 #region get Serial Number
 
                 try
                 {
-                    while (calibrationBlock[cbindex] != (byte)',')
+                    while (calibrationBlock[readIndex] != (byte)',')
                     {
-                        serialNumber += Convert.ToChar(calibrationBlock[cbindex]);
-                        ++cbindex;
+                        serialNumber += Convert.ToChar(calibrationBlock[readIndex]);
+                        ++readIndex;
                     }
                 }
                 catch (IndexOutOfRangeException)
@@ -86,10 +86,10 @@ namespace Gateway.Device_Classes.Memory_Tools
                 }
                 // The header keeps the comma after the serial number. The first header line is
                 // therefore "serial,date text".
-                header = serialNumber + Convert.ToChar(calibrationBlock[cbindex]);
-                ++cbindex;
+                header = serialNumber + Convert.ToChar(calibrationBlock[readIndex]);
+                ++readIndex;
 
-                cTemp = "";
+                fieldText = "";
 
                 #region get Calibration Date
 
@@ -97,10 +97,10 @@ namespace Gateway.Device_Classes.Memory_Tools
                 {
                     // The date field ends at a comma or at a line break. A comma is consumed
                     // below; a line break is left for the two-byte skip.
-                    while (calibrationBlock[cbindex] != (byte)',' && calibrationBlock[cbindex] != (byte)0x0a && calibrationBlock[cbindex] != (byte)0x0d)
+                    while (calibrationBlock[readIndex] != (byte)',' && calibrationBlock[readIndex] != (byte)0x0a && calibrationBlock[readIndex] != (byte)0x0d)
                     {
-                        cTemp += Convert.ToChar(calibrationBlock[cbindex]);
-                        ++cbindex;
+                        fieldText += Convert.ToChar(calibrationBlock[readIndex]);
+                        ++readIndex;
                     }
 
                     try
@@ -109,49 +109,49 @@ namespace Gateway.Device_Classes.Memory_Tools
                         // "5/3/2020" is read by "d/M/yyyy" as 5 March 2020. If every attempt
                         // fails, calibrationDate keeps its 1899-12-30 starting value and parsing
                         // continues.
-                        calibrationDate = DateTime.ParseExact(cTemp, deviceResource.standardCalibrationShortDateFormat, CultureInfo.InvariantCulture);
+                        calibrationDate = DateTime.ParseExact(fieldText, deviceResource.standardCalibrationShortDateFormat, CultureInfo.InvariantCulture);
                     }
                     catch
                     {
                         try
                         {
-                            calibrationDate = DateTime.ParseExact(cTemp, "d MMM yyyy", CultureInfo.InvariantCulture);
+                            calibrationDate = DateTime.ParseExact(fieldText, "d MMM yyyy", CultureInfo.InvariantCulture);
                         }
                         catch
                         {
                             try
                             {
-                                calibrationDate = DateTime.ParseExact(cTemp, "d/M/yyyy", CultureInfo.InvariantCulture);
+                                calibrationDate = DateTime.ParseExact(fieldText, "d/M/yyyy", CultureInfo.InvariantCulture);
                             }
                             catch
                             {
                                 try
                                 {
-                                    calibrationDate = DateTime.ParseExact(cTemp, "d-M-yyyy", CultureInfo.InvariantCulture);
+                                    calibrationDate = DateTime.ParseExact(fieldText, "d-M-yyyy", CultureInfo.InvariantCulture);
                                 }
                                 catch
                                 {
                                     try
                                     {
-                                        calibrationDate = DateTime.ParseExact(cTemp, "yyyy-M-d", CultureInfo.InvariantCulture);
+                                        calibrationDate = DateTime.ParseExact(fieldText, "yyyy-M-d", CultureInfo.InvariantCulture);
                                     }
                                     catch
                                     {
                                         try
                                         {
-                                            calibrationDate = DateTime.ParseExact(cTemp, "yyyy/M/d", CultureInfo.InvariantCulture);
+                                            calibrationDate = DateTime.ParseExact(fieldText, "yyyy/M/d", CultureInfo.InvariantCulture);
                                         }
                                         catch
                                         {
                                             try
                                             {
-                                                calibrationDate = DateTime.ParseExact(cTemp, "yy/M/d", CultureInfo.InvariantCulture);
+                                                calibrationDate = DateTime.ParseExact(fieldText, "yy/M/d", CultureInfo.InvariantCulture);
                                             }
                                             catch
                                             {
                                                 try
                                                 {
-									                calibrationDate = DateTime.Parse(cTemp, englishCanadaCultureInfo);
+									                calibrationDate = DateTime.Parse(fieldText, englishCanadaCultureInfo);
                                                 }
                                                 catch
                                                 {
@@ -164,9 +164,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                         }
                     }
 
-                    header += cTemp;
+                    header += fieldText;
 
-                    if (calibrationBlock[cbindex] == (byte)',') ++cbindex;
+                    if (calibrationBlock[readIndex] == (byte)',') ++readIndex;
                 }
                 catch
                 {
@@ -176,35 +176,35 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                 // Skips exactly two bytes, taken to be the CR LF that ends the first line. With
                 // single-byte line breaks the first character of the next line would be skipped.
-                ++cbindex;
-                ++cbindex;
+                ++readIndex;
+                ++readIndex;
                 #endregion
 
                 #region get header line Pressure Label and Temperature Label
                 headerLines.Add(header);
                 header = "";
-                cTemp = "";
-                string cTemp2 = "";
-                while (calibrationBlock[cbindex] != (byte)0x0a && calibrationBlock[cbindex] != (byte)0x0d)
+                fieldText = "";
+                string lastField = "";
+                while (calibrationBlock[readIndex] != (byte)0x0a && calibrationBlock[readIndex] != (byte)0x0d)
                 {
-                    cTemp += Convert.ToChar(calibrationBlock[cbindex]);
-                    cTemp2 += Convert.ToChar(calibrationBlock[cbindex]);
+                    fieldText += Convert.ToChar(calibrationBlock[readIndex]);
+                    lastField += Convert.ToChar(calibrationBlock[readIndex]);
 
-                    if (Convert.ToChar(calibrationBlock[cbindex]) == ',')
-                        cTemp2 = "";
+                    if (Convert.ToChar(calibrationBlock[readIndex]) == ',')
+                        lastField = "";
 
-                    ++cbindex;
+                    ++readIndex;
                 }
 
 
-                fieldInfo = cTemp2.Split(' ');
+                fieldInfo = lastField.Split(' ');
 
-                ++cbindex;
-                ++cbindex;
+                ++readIndex;
+                ++readIndex;
 
-                headerLines.Add(cTemp);
+                headerLines.Add(fieldText);
 
-                fieldInfo = cTemp.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                fieldInfo = fieldText.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
                 if (fieldInfo != null)
                 {
@@ -227,17 +227,17 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                 #region get header line CFF_NP and CFT_NP and P_NUNIT and T_NUNIT
 
-                cTemp = "";
+                fieldText = "";
 
-                while (calibrationBlock[cbindex] != (byte)0x0a && calibrationBlock[cbindex] != (byte)0x0d)
+                while (calibrationBlock[readIndex] != (byte)0x0a && calibrationBlock[readIndex] != (byte)0x0d)
                 {
-                    cTemp += Convert.ToChar(calibrationBlock[cbindex]);
-                    ++cbindex;
+                    fieldText += Convert.ToChar(calibrationBlock[readIndex]);
+                    ++readIndex;
                 }
-                ++cbindex;
-                ++cbindex;
+                ++readIndex;
+                ++readIndex;
 
-                headerLines.Add(cTemp);
+                headerLines.Add(fieldText);
                 // These are the default fit orders, kept for any count the next line does not
                 // supply.
                 calibrationInfo.pressureNP = 4;
@@ -245,77 +245,77 @@ namespace Gateway.Device_Classes.Memory_Tools
                 calibrationInfo.temperatureNP = 4;
                 calibrationInfo.temperatureNT = 4;
 
-                fieldInfo = cTemp.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                fieldInfo = fieldText.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
                 if (fieldInfo != null)
                 {
                     if (fieldInfo.Length >= 4)
                     {
-                        cTemp = fieldInfo[0];
+                        fieldText = fieldInfo[0];
 
                         // The four fields are read by position, in the order CFF_NT, CFF_NP,
                         // CFT_NT, CFT_NP, each as "name:value". For example, "CFF_NT:3" sets
                         // pressureNT to 3. A field that is out of order, lacks its name or does
                         // not parse keeps the default of 4.
-                        if (cTemp.Contains("CFF_NT"))
+                        if (fieldText.Contains("CFF_NT"))
                         {
-                            myvalue = cTemp.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                            if (myvalue != null)
+                            keyValue = fieldText.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                            if (keyValue != null)
                             {
-                                if (myvalue.Length >= 2)
+                                if (keyValue.Length >= 2)
                                 {
                                     // double.TryParse here uses the current culture, while the
                                     // table values use englishCanadaCultureInfo. Convert.ToInt16
                                     // rounds half to even, so "2.5" gives 2. A value outside the
                                     // Int16 range throws, which fails the whole parse through the
                                     // outer catch.
-                                    if (double.TryParse(myvalue[1], out myint))
-                                        calibrationInfo.pressureNT = Convert.ToInt16(myint);
+                                    if (double.TryParse(keyValue[1], out parsedOrder))
+                                        calibrationInfo.pressureNT = Convert.ToInt16(parsedOrder);
                                 }
                             }
                         }
 
-                        cTemp = fieldInfo[1];
+                        fieldText = fieldInfo[1];
 
-                        if (cTemp.Contains("CFF_NP"))
+                        if (fieldText.Contains("CFF_NP"))
                         {
-                            myvalue = cTemp.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                            if (myvalue != null)
+                            keyValue = fieldText.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                            if (keyValue != null)
                             {
-                                if (myvalue.Length >= 2)
+                                if (keyValue.Length >= 2)
                                 {
-                                    if (double.TryParse(myvalue[1], out myint))
-                                        calibrationInfo.pressureNP = Convert.ToInt16(myint);
+                                    if (double.TryParse(keyValue[1], out parsedOrder))
+                                        calibrationInfo.pressureNP = Convert.ToInt16(parsedOrder);
                                 }
                             }
                         }
 
-                        cTemp = fieldInfo[2];
+                        fieldText = fieldInfo[2];
 
-                        if (cTemp.Contains("CFT_NT"))
+                        if (fieldText.Contains("CFT_NT"))
                         {
-                            myvalue = cTemp.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                            if (myvalue != null)
+                            keyValue = fieldText.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                            if (keyValue != null)
                             {
-                                if (myvalue.Length >= 2)
+                                if (keyValue.Length >= 2)
                                 {
-                                    if (double.TryParse(myvalue[1], out myint))
-                                        calibrationInfo.temperatureNT = Convert.ToInt16(myint);
+                                    if (double.TryParse(keyValue[1], out parsedOrder))
+                                        calibrationInfo.temperatureNT = Convert.ToInt16(parsedOrder);
                                 }
                             }
                         }
 
-                        cTemp = fieldInfo[3];
+                        fieldText = fieldInfo[3];
 
-                        if (cTemp.Contains("CFT_NP"))
+                        if (fieldText.Contains("CFT_NP"))
                         {
-                            myvalue = cTemp.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                            if (myvalue != null)
+                            keyValue = fieldText.Split(":".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                            if (keyValue != null)
                             {
-                                if (myvalue.Length >= 2)
+                                if (keyValue.Length >= 2)
                                 {
-                                    if (double.TryParse(myvalue[1], out myint))
-                                        calibrationInfo.temperatureNP = Convert.ToInt16(myint);
+                                    if (double.TryParse(keyValue[1], out parsedOrder))
+                                        calibrationInfo.temperatureNP = Convert.ToInt16(parsedOrder);
                                 }
                             }
                         }
@@ -324,13 +324,13 @@ namespace Gateway.Device_Classes.Memory_Tools
                 #endregion
 
                 header = "";
-                while (calibrationBlock[cbindex] != (byte)0x0a && calibrationBlock[cbindex] != (byte)0x0d)
+                while (calibrationBlock[readIndex] != (byte)0x0a && calibrationBlock[readIndex] != (byte)0x0d)
                 {
-                    header += Convert.ToChar(calibrationBlock[cbindex]);
-                    ++cbindex;
+                    header += Convert.ToChar(calibrationBlock[readIndex]);
+                    ++readIndex;
                 }
-                ++cbindex;
-                ++cbindex;
+                ++readIndex;
+                ++readIndex;
 
                 headerLines.Add(header);
 
@@ -354,24 +354,24 @@ namespace Gateway.Device_Classes.Memory_Tools
                 }
                 #region get rest of file
 
-                cTemp = "";
+                fieldText = "";
                 fieldIndex = -1;
-                cTemp = "";
+                fieldText = "";
                 // Values may be separated by any run of tabs, commas, spaces, CR or LF, and empty
                 // tokens are ignored. A 0xFF byte ends the table, so padding after the data is
                 // never read as numbers.
-                for (cbi = cbindex; cbi < calibrationBlock.Length; cbi++)
+                for (cbi = readIndex; cbi < calibrationBlock.Length; cbi++)
                 {
                     if (calibrationBlock[cbi] == (byte)0xff)
                         break;
 
                     if (calibrationBlock[cbi] != (byte)0x9 && calibrationBlock[cbi] != (byte)',' && calibrationBlock[cbi] != (byte)' ' && calibrationBlock[cbi] != (byte)'\n' && calibrationBlock[cbi] != (byte)'\r')
                     {
-                        cTemp += Convert.ToChar(calibrationBlock[cbi]);
+                        fieldText += Convert.ToChar(calibrationBlock[cbi]);
                     }
                     else
                     {
-                        if (cTemp != "")
+                        if (fieldText != "")
                         {
                             try
                             {
@@ -381,16 +381,16 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 switch (fieldIndex)
                                 {
                                     case 0:
-                                        rawPressure = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                        rawPressure = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                         break;
                                     case 1:
-                                        rawTemperature = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                        rawTemperature = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                         break;
                                     case 2:
-                                        realPressure = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                        realPressure = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                         break;
                                     case 3:
-                                        realTemperature = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                        realTemperature = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                         break;
                                 }
 
@@ -438,13 +438,13 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 if (fieldIndex >= 4)
                                     fieldIndex = 0;
                             }
-                            cTemp = "";
+                            fieldText = "";
                         }
                     }
                 }
                 // Handles the last value when the block ends without a trailing separator or 0xFF
                 // byte. Without this step the final row would be lost.
-                if (cTemp != "")
+                if (fieldText != "")
                 {
                     try
                     {
@@ -454,16 +454,16 @@ namespace Gateway.Device_Classes.Memory_Tools
                         switch (fieldIndex)
                         {
                             case 0:
-                                rawPressure = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                rawPressure = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                 break;
                             case 1:
-                                rawTemperature = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                rawTemperature = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                 break;
                             case 2:
-                                realPressure = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                realPressure = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                 break;
                             case 3:
-                                realTemperature = Convert.ToDouble(cTemp, englishCanadaCultureInfo);
+                                realTemperature = Convert.ToDouble(fieldText, englishCanadaCultureInfo);
                                 break;
                         }
 
@@ -500,7 +500,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                         if (fieldIndex >= 4)
                             fieldIndex = 0;
                     }
-                    cTemp = "";
+                    fieldText = "";
                 }
 
                 #endregion

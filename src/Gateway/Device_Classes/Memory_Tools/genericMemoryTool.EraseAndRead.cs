@@ -24,8 +24,8 @@ namespace Gateway.Device_Classes.Memory_Tools
             int startEraseBlock = (block / eraseBlockChunk) * eraseBlockChunk;
             byte[] block_Data = null;
             bool blockContainsData = false;
-            int fakeBackupLineIndex = 0;
-            BackupLine fakeBackupLine = new BackupLine();
+            int backupLineIndex = 0;
+            BackupLine backupLine = new BackupLine();
             List<BackupLine> restoreLines = new List<BackupLine>();
             bool channelReady = false;
 
@@ -92,9 +92,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                             // page and line from the list index alone.
                             if (block_Index == block)
                             {
-                                fakeBackupLine = new BackupLine();
-                                fakeBackupLine.byteList = new byte[lineSize];
-                                fakeBackupLine.lineIndex = 0;
+                                backupLine = new BackupLine();
+                                backupLine.byteList = new byte[lineSize];
+                                backupLine.lineIndex = 0;
 
                                 // Splits blockSize bytes into lines of lineSize. With blockSize
                                 // 2048 and lineSize 256 that gives 8 lines. Each line is added
@@ -106,28 +106,28 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     {
                                         if (byteFakeIndex > 0)
                                         {
-                                            restoreLines.Add(fakeBackupLine);
+                                            restoreLines.Add(backupLine);
                                         }
 
-                                        fakeBackupLine = new BackupLine();
-                                        fakeBackupLine.byteList = new byte[lineSize];
+                                        backupLine = new BackupLine();
+                                        backupLine.byteList = new byte[lineSize];
                                         // lineIndex keeps counting across all blocks of the unit
                                         // and does not restart for each block.
-                                        fakeBackupLine.lineIndex = fakeBackupLineIndex;
+                                        backupLine.lineIndex = backupLineIndex;
 
-                                        fakeBackupLineIndex++;
+                                        backupLineIndex++;
 
-                                        fakeBackupLine.blankLine = true;
+                                        backupLine.blankLine = true;
 
-                                        fakeBackupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
+                                        backupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
                                     }
                                     else
                                     {
-                                        fakeBackupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
+                                        backupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
                                     }
                                 }
 
-                                restoreLines.Add(fakeBackupLine);
+                                restoreLines.Add(backupLine);
                             }
                             else
                             {
@@ -136,9 +136,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 // lines.
                                 if (_readBlock(comPortNumber, chip, sector, block_Index, ref block_Data, true))
                                 {
-                                    fakeBackupLine = new BackupLine();
-                                    fakeBackupLine.byteList = new byte[lineSize];
-                                    fakeBackupLine.lineIndex = 0;
+                                    backupLine = new BackupLine();
+                                    backupLine.byteList = new byte[lineSize];
+                                    backupLine.lineIndex = 0;
 
                                     for (int byteRealIndex = 0; byteRealIndex < blockSize; byteRealIndex++)
                                     {
@@ -146,16 +146,16 @@ namespace Gateway.Device_Classes.Memory_Tools
                                         {
                                             if (byteRealIndex > 0)
                                             {
-                                                restoreLines.Add(fakeBackupLine);
+                                                restoreLines.Add(backupLine);
                                             }
 
-                                            fakeBackupLine = new BackupLine();
-                                            fakeBackupLine.byteList = new byte[lineSize];
-                                            fakeBackupLine.lineIndex = fakeBackupLineIndex;
+                                            backupLine = new BackupLine();
+                                            backupLine.byteList = new byte[lineSize];
+                                            backupLine.lineIndex = backupLineIndex;
 
-                                            fakeBackupLineIndex++;
+                                            backupLineIndex++;
 
-                                            fakeBackupLine.blankLine = true;
+                                            backupLine.blankLine = true;
 
                                             // Bytes past the end of a short read are filled with
                                             // 0xFF, so they count as erased and do not stop the
@@ -164,13 +164,13 @@ namespace Gateway.Device_Classes.Memory_Tools
                                             {
                                                 if (block_Data[byteRealIndex] != 0xFF)
                                                 {
-                                                    fakeBackupLine.blankLine = false;
+                                                    backupLine.blankLine = false;
                                                 }
-                                                fakeBackupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
+                                                backupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
                                             }
                                             else
                                             {
-                                                fakeBackupLine.byteList[byteRealIndex % lineSize] = 0xFF;
+                                                backupLine.byteList[byteRealIndex % lineSize] = 0xFF;
                                             }
                                         }
                                         else
@@ -179,18 +179,18 @@ namespace Gateway.Device_Classes.Memory_Tools
                                             {
                                                 if (block_Data[byteRealIndex] != 0xFF)
                                                 {
-                                                    fakeBackupLine.blankLine = false;
+                                                    backupLine.blankLine = false;
                                                 }
-                                                fakeBackupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
+                                                backupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
                                             }
                                             else
                                             {
-                                                fakeBackupLine.byteList[byteRealIndex % lineSize] = 0xFF;
+                                                backupLine.byteList[byteRealIndex % lineSize] = 0xFF;
                                             }
                                         }
                                     }
 
-                                    restoreLines.Add(fakeBackupLine);
+                                    restoreLines.Add(backupLine);
 
                                 }
                                 else
@@ -266,8 +266,8 @@ namespace Gateway.Device_Classes.Memory_Tools
             bool returned = true;
             int startEraseBlock = int.MaxValue;
             byte[] block_Data = null;
-            int fakeBackupLineIndex = 0;
-            BackupLine fakeBackupLine = new BackupLine();
+            int backupLineIndex = 0;
+            BackupLine backupLine = new BackupLine();
             List<BackupLine> restoreLines = new List<BackupLine>();
             bool channelReady = false;
 
@@ -308,10 +308,10 @@ namespace Gateway.Device_Classes.Memory_Tools
                         // their positions for _restoreBlocks.
                         if (blocks.Contains(block_Index))
                         {
-                            fakeBackupLine = new BackupLine();
-                            fakeBackupLine.byteList = new byte[lineSize];
+                            backupLine = new BackupLine();
+                            backupLine.byteList = new byte[lineSize];
 
-                            fakeBackupLine.lineIndex = 0;
+                            backupLine.lineIndex = 0;
 
                             for (int byteFakeIndex = 0; byteFakeIndex < blockSize; byteFakeIndex++)
                             {
@@ -319,34 +319,34 @@ namespace Gateway.Device_Classes.Memory_Tools
                                 {
                                     if (byteFakeIndex > 0)
                                     {
-                                        restoreLines.Add(fakeBackupLine);
+                                        restoreLines.Add(backupLine);
                                     }
 
-                                    fakeBackupLine = new BackupLine();
-                                    fakeBackupLine.byteList = new byte[lineSize];
-                                    fakeBackupLine.lineIndex = fakeBackupLineIndex;
+                                    backupLine = new BackupLine();
+                                    backupLine.byteList = new byte[lineSize];
+                                    backupLine.lineIndex = backupLineIndex;
 
-                                    fakeBackupLineIndex++;
+                                    backupLineIndex++;
 
-                                    fakeBackupLine.blankLine = true;
+                                    backupLine.blankLine = true;
 
-                                    fakeBackupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
+                                    backupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
                                 }
                                 else
                                 {
-                                    fakeBackupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
+                                    backupLine.byteList[(byteFakeIndex % lineSize)] = 0xFF;
                                 }
                             }
 
-                            restoreLines.Add(fakeBackupLine);
+                            restoreLines.Add(backupLine);
                         }
                         else
                         {
                             if (_readBlock(comPortNumber, chip, sector, block_Index, ref block_Data, true))
                             {
-                                fakeBackupLine = new BackupLine();
-                                fakeBackupLine.byteList = new byte[lineSize];
-                                fakeBackupLine.lineIndex = 0;
+                                backupLine = new BackupLine();
+                                backupLine.byteList = new byte[lineSize];
+                                backupLine.lineIndex = 0;
 
                                 for (int byteRealIndex = 0; byteRealIndex < blockSize; byteRealIndex++)
                                 {
@@ -354,28 +354,28 @@ namespace Gateway.Device_Classes.Memory_Tools
                                     {
                                         if (byteRealIndex > 0)
                                         {
-                                            restoreLines.Add(fakeBackupLine);
+                                            restoreLines.Add(backupLine);
                                         }
 
-                                        fakeBackupLine = new BackupLine();
-                                        fakeBackupLine.byteList = new byte[lineSize];
-                                        fakeBackupLine.lineIndex = fakeBackupLineIndex;
+                                        backupLine = new BackupLine();
+                                        backupLine.byteList = new byte[lineSize];
+                                        backupLine.lineIndex = backupLineIndex;
 
-                                        fakeBackupLineIndex++;
+                                        backupLineIndex++;
 
-                                        fakeBackupLine.blankLine = true;
+                                        backupLine.blankLine = true;
 
                                         if (byteRealIndex < block_Data.Length)
                                         {
                                             if (block_Data[byteRealIndex] != 0xFF)
                                             {
-                                                fakeBackupLine.blankLine = false;
+                                                backupLine.blankLine = false;
                                             }
-                                            fakeBackupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
+                                            backupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
                                         }
                                         else
                                         {
-                                            fakeBackupLine.byteList[byteRealIndex % lineSize] = 0xFF;
+                                            backupLine.byteList[byteRealIndex % lineSize] = 0xFF;
                                         }
                                     }
                                     else
@@ -384,18 +384,18 @@ namespace Gateway.Device_Classes.Memory_Tools
                                         {
                                             if (block_Data[byteRealIndex] != 0xFF)
                                             {
-                                                fakeBackupLine.blankLine = false;
+                                                backupLine.blankLine = false;
                                             }
-                                            fakeBackupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
+                                            backupLine.byteList[byteRealIndex % lineSize] = block_Data[byteRealIndex];
                                         }
                                         else
                                         {
-                                            fakeBackupLine.byteList[byteRealIndex % lineSize] = 0xFF;
+                                            backupLine.byteList[byteRealIndex % lineSize] = 0xFF;
                                         }
                                     }
                                 }
 
-                                restoreLines.Add(fakeBackupLine);
+                                restoreLines.Add(backupLine);
 
                             }
                             else
@@ -490,7 +490,7 @@ namespace Gateway.Device_Classes.Memory_Tools
         /// </summary>
         protected bool _restoreBlocks(int comPortNumber, int chip, int sector, int[] erasedBlocks, bool[] badBlockTable, List<BackupLine> backupLines, bool channelOpen)
         {
-            BackupLine fakeBackupLine;
+            BackupLine backupLine;
             int blockRestoreIndex = 0;
             int pageRestoreIndex = 0;
             int lineRestoreIndex = 0;
@@ -537,7 +537,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                     pageRestoreIndex = (i / numberOfLines) % numberOfPages;
                     lineRestoreIndex = i % numberOfLines;
 
-                    fakeBackupLine = backupLines[i];
+                    backupLine = backupLines[i];
 
                     // Lines belonging to the erased blocks are placeholders that only keep the
                     // later positions aligned. They are never written back, so those blocks stay
@@ -552,9 +552,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                         {
                             // Erased flash already reads 0xFF, so lines that were entirely 0xFF
                             // are not written again.
-                            if (!fakeBackupLine.blankLine)
+                            if (!backupLine.blankLine)
                             {
-                                if (!_writeLine(comPortNumber, chip, sector, blockRestoreIndex, pageRestoreIndex, lineRestoreIndex, fakeBackupLine.byteList, false, true))
+                                if (!_writeLine(comPortNumber, chip, sector, blockRestoreIndex, pageRestoreIndex, lineRestoreIndex, backupLine.byteList, false, true))
                                 {
                                     if (!channelOpen)
                                     {

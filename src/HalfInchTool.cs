@@ -237,11 +237,11 @@ class HalfInchTool : genericMemoryTool
 
 
                     formatFlashSuccessful = true;
-                    setToolStripStatus(Gateway.languageResource.str_FormatComplete, 0);                    
+                    setToolStripStatus(Gateway.languageResource.str_FormatComplete, toolStripMessageTypeCodes.status);                    
                 }
                 else
                 {
-                    setToolStripStatus(Gateway.languageResource.str_FormatFail, 0);
+                    setToolStripStatus(Gateway.languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                 }
                 // The port is closed only when this method opened it. A channel opened by the
                 // caller stays open.
@@ -557,7 +557,7 @@ class HalfInchTool : genericMemoryTool
                 else
                 {
                     currentTrigger = currentStep.searchTrigger(0);
-                    if (currentTrigger.type == 0)
+                    if (currentTrigger.type == (int)triggerTypes.Duration)
                     {
                         // End times are written cumulatively, clamped to the largest four-byte
                         // value. Thresholds of 3600 and 3600 are stored as 3600 and 7200.

@@ -398,7 +398,7 @@ internal class MegaQuartzTool : genericMemoryTool
         // Two carriage returns separate the warning from the question.
         string formatPromptMsg = Gateway.languageResource.str_FormatConfirmNoRestore + Convert.ToChar(13) + Convert.ToChar(13) + Gateway.languageResource.str_doYouWishToProceed;
         TimeSpan elapsedTime;
-        if (setMessageBoxMessage_PromptResponseText(formatPromptMsg, 1))
+        if (setMessageBoxMessage_PromptResponseText(formatPromptMsg, messageBoxMessageIndex.showQuestion))
         {
             cancelRequested = false;
 
@@ -442,18 +442,18 @@ internal class MegaQuartzTool : genericMemoryTool
                         // The countdown is 60 minutes minus the elapsed time, shown as HH:MM:SS;
                         // at 900 s it reads 00:45:00.
                         remainingTime = remainingTime.Subtract(this.elapsedTimeStopwatch.Elapsed);
-                        this.setToolStripStatus(Gateway.languageResource.str_FormattingMemory + ". " + Gateway.languageResource.str_EstimatedCompletionTime + ": " + string.Format("{0:00}", remainingTime.Hours) + ":" + string.Format("{0:00}", remainingTime.Minutes) + ":" + string.Format("{0:00}", remainingTime.Seconds), 0);
+                        this.setToolStripStatus(Gateway.languageResource.str_FormattingMemory + ". " + Gateway.languageResource.str_EstimatedCompletionTime + ": " + string.Format("{0:00}", remainingTime.Hours) + ":" + string.Format("{0:00}", remainingTime.Minutes) + ":" + string.Format("{0:00}", remainingTime.Seconds), toolStripMessageTypeCodes.status);
 
                         elapsedTime = this.elapsedTimeStopwatch.Elapsed;
                     }
                     while (elapsedTime.TotalSeconds <= (this.formatTimeOut * 60));
 
                     retVal = true;
-                    this.setToolStripStatus(Gateway.languageResource.str_FormatComplete, 0);
+                    this.setToolStripStatus(Gateway.languageResource.str_FormatComplete, toolStripMessageTypeCodes.status);
                 }
                 else
                 {
-                    this.setToolStripStatus(Gateway.languageResource.str_FormatFail, 0);
+                    this.setToolStripStatus(Gateway.languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                 }
 
                 if (!channelOpen)
@@ -847,7 +847,7 @@ internal class MegaQuartzTool : genericMemoryTool
                     // Only elapsed-time triggers (type 0) are encoded. A step of another type hits
                     // continue before j advances, so no record is written for it and the next step
                     // takes its slot.
-                    if (st.type == 0)
+                    if (st.type == (int)triggerTypes.Duration)
                     {
                         // End times accumulate in ticks and are clamped to 4,294,967,295 so they
                         // fit four bytes. Example at 10 ticks per second: steps of 60 s and 120 s

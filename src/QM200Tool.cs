@@ -309,7 +309,7 @@ internal class QM200Tool : genericMemoryTool
         float remainingTime_Seconds = formatTimeOut * 60F;
         TimeSpan remainingTime;
 
-        if (setMessageBoxMessage_PromptResponseText((languageResource.str_FormatConfirmNoRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed), 1))
+        if (setMessageBoxMessage_PromptResponseText((languageResource.str_FormatConfirmNoRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed), messageBoxMessageIndex.showQuestion))
         {
             cancelRequested = false;
             if (channelOpen)
@@ -345,11 +345,11 @@ internal class QM200Tool : genericMemoryTool
                             + languageResource.str_EstimatedCompletionTime + ": "
                             + string.Format("{0:00}", remainingTime.Hours) + ":"
                             + string.Format("{0:00}", remainingTime.Minutes) + ":"
-                            + string.Format("{0:00}", remainingTime.Seconds), 0);
+                            + string.Format("{0:00}", remainingTime.Seconds), toolStripMessageTypeCodes.status);
                     } while (elapsedTimeStopwatch.Elapsed.TotalSeconds <= (formatTimeOut * 60.0));
                     elapsedTimeStopwatch.Stop();
 
-                    setToolStripStatus(languageResource.str_ReadingBadBlockTable, 0);
+                    setToolStripStatus(languageResource.str_ReadingBadBlockTable, toolStripMessageTypeCodes.status);
                     // The bad block table is read back first. Device information is restored only
                     // if the primary copy of the table is good.
                     if (_readBadBlockTable(comPortNumber, out mainBadBlockTable, true, true) == true)
@@ -364,16 +364,16 @@ internal class QM200Tool : genericMemoryTool
                     }
                     if (bbRestoreOK == false)
                     {
-                        setMessageBoxMessageText(languageResource.str_DeviceInformationRestoreFail, 0);
+                        setMessageBoxMessageText(languageResource.str_DeviceInformationRestoreFail, messageBoxMessageIndex.showError);
                     }
                     // A failed restore still counts as a completed format. The user is told
                     // through the message above.
                     returnValue = true;
-                    setToolStripStatus(languageResource.str_FormatComplete, 0);
+                    setToolStripStatus(languageResource.str_FormatComplete, toolStripMessageTypeCodes.status);
                 }
                 else
                 {
-                    setToolStripStatus(languageResource.str_FormatFail, 0);
+                    setToolStripStatus(languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                 }
                 if (channelOpen == false)
                 {
@@ -795,7 +795,7 @@ internal class QM200Tool : genericMemoryTool
                     // Only elapsed-time triggers (type 0) can be stored. Other steps are skipped
                     // without taking a slot.
                     progStepDuration = parsedStep.searchTrigger(0);
-                    if (progStepDuration.type == 0)
+                    if (progStepDuration.type == (int)triggerTypes.Duration)
                     {
                         cumulativeDuration_Seconds += Convert.ToUInt64(progStepDuration.exitThreshold * timeIncrement);
                         // The cap keeps the running total within the four bytes written below.

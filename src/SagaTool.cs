@@ -195,7 +195,7 @@ public class SagaTool : genericMemoryTool
         float currentStep = 0;
 
         // Show the tool has been discovered
-        setToolStripStatus(languageResource.str_DetectedDevice + ": " + boardType, 0);
+        setToolStripStatus(languageResource.str_DetectedDevice + ": " + boardType, toolStripMessageTypeCodes.status);
 
         // Start downloading data from the tool
         updateProgressBar(0);
@@ -206,7 +206,7 @@ public class SagaTool : genericMemoryTool
             currentStep++;
             
             // Read deviceInfo
-            setToolStripStatus(languageResource.str_ReadingDeviceInfo, 0);
+            setToolStripStatus(languageResource.str_ReadingDeviceInfo, toolStripMessageTypeCodes.status);
             // Progress is the step number / 7: step 1 shows 14.
             updateProgressBar((int)Convert.ToInt16((currentStep / totalSteps) * 100));
             // Device information must be read first, because it sets numberOfChips,
@@ -217,35 +217,35 @@ public class SagaTool : genericMemoryTool
                 currentStep++;
                 
                 // Read Program Information
-                setToolStripStatus(languageResource.str_ReadProgram, 0);
+                setToolStripStatus(languageResource.str_ReadProgram, toolStripMessageTypeCodes.status);
                 updateProgressBar((int)Convert.ToInt16((currentStep / totalSteps) * 100));
                 if (_readProgramInformation(comPortNumber, true, channelOpen))
                 {
                     currentStep++;
 
                     // Read calibrationInfo
-                    setToolStripStatus(languageResource.str_ReadingCalibrationFiles, 0);
+                    setToolStripStatus(languageResource.str_ReadingCalibrationFiles, toolStripMessageTypeCodes.status);
                     updateProgressBar((int)Convert.ToInt16((currentStep / totalSteps) * 100));
                     if (_readCalibrations(comPortNumber, true, channelOpen))
                     {
                         currentStep++;
 
                         // Read jobList and currentChipSelection
-                        setToolStripStatus(languageResource.str_ReadingJobs, 0);
+                        setToolStripStatus(languageResource.str_ReadingJobs, toolStripMessageTypeCodes.status);
                         updateProgressBar((int)Convert.ToInt16((currentStep / totalSteps) * 100));
                         if (_readAllJobs(comPortNumber, channelOpen))
                         {
                             currentStep++;
 
                             // Attempt to read the device history
-                            setToolStripStatus(languageResource.str_ReadingToolHistory, 0);
+                            setToolStripStatus(languageResource.str_ReadingToolHistory, toolStripMessageTypeCodes.status);
                             updateProgressBar((int)Convert.ToInt16((currentStep / totalSteps) * 100));
                             if (_readToolHistory(comPortNumber, true, channelOpen))
                             {
                                 currentStep++;
 
                                 // Attempt to read the job start times
-                                setToolStripStatus(languageResource.str_ReadingJobStartTime, 0);
+                                setToolStripStatus(languageResource.str_ReadingJobStartTime, toolStripMessageTypeCodes.status);
                                 updateProgressBar((int)Convert.ToInt16((currentStep / totalSteps) * 100));
                                 if (_readJobStartTimeList(comPortNumber, channelOpen))
                                 {
@@ -659,7 +659,7 @@ public class SagaTool : genericMemoryTool
             if (jobFileSettings.EncodeRawFile) writeJobFileRaw_Header(myJob, myJob.rawValuesEncodedFileName, jobFileSettings, true);
 
             // Download job block by block with the DataMgr:ReadBlock command
-            setToolStripStatus(languageResource.str_Downloading + " " + languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1), 0);
+            setToolStripStatus(languageResource.str_Downloading + " " + languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1), toolStripMessageTypeCodes.status);
             // Blocks startBlock to endBlock inclusive are read from the currently selected chip.
             // Each block's samples are appended to the files right after parsing, behind the
             // headers written above.
@@ -689,7 +689,7 @@ public class SagaTool : genericMemoryTool
                 else
                 {
                     // Ask the user about the block that could not be read
-                    if (setMessageBoxMessage_PromptResponseText((languageResource.str_MemoryReadFail + " " + languageResource.str_Block + ": " + Convert.ToString(blockIndex) + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DoYouWishToContinue), 1))
+                    if (setMessageBoxMessage_PromptResponseText((languageResource.str_MemoryReadFail + " " + languageResource.str_Block + ": " + Convert.ToString(blockIndex) + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DoYouWishToContinue), messageBoxMessageIndex.showQuestion))
                     {
                         if (myJob.samples.Count > 0)
                         {
@@ -730,7 +730,7 @@ public class SagaTool : genericMemoryTool
                 if (blocksDownloaded > myJob.totalBlocks) blocksDownloaded = myJob.totalBlocks;
 
                 updateProgressBar((int)Convert.ToInt16((blocksDownloaded / totalBlocks) * 100));
-                setToolStripStatus(languageResource.str_Downloading + " " + languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1) + " ( " + string.Format("{0:F2}", Convert.ToDouble(blocksDownloaded) / totalBlocks * 100) + "% )", 0);
+                setToolStripStatus(languageResource.str_Downloading + " " + languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1) + " ( " + string.Format("{0:F2}", Convert.ToDouble(blocksDownloaded) / totalBlocks * 100) + "% )", toolStripMessageTypeCodes.status);
             }
 
             // Calculate duration
@@ -831,14 +831,14 @@ public class SagaTool : genericMemoryTool
                         updateProgressBar(Convert.ToInt32(elapsedSeconds));
                         // elapsedSeconds holds a percentage. With 8192 blocks and 33554432 bytes
                         // pending (4096 blocks), (8192 − 4096) / 8192 × 100 = 50.
-                        setToolStripStatus(languageResource.str_DeletingAllJobs + " ( " + string.Format("{0:F2}", elapsedSeconds) + "% )", 0);
+                        setToolStripStatus(languageResource.str_DeletingAllJobs + " ( " + string.Format("{0:F2}", elapsedSeconds) + "% )", toolStripMessageTypeCodes.status);
                     }
                     else break;
                 }
                 watch.Stop();
 
                 // Update the job list regardless of the result
-                setToolStripStatus(languageResource.str_DeleteAllJobsComplete, 0);
+                setToolStripStatus(languageResource.str_DeleteAllJobsComplete, toolStripMessageTypeCodes.status);
                 updateProgressBar(0);
                 // The job list is cleared even when the erase did not finish.
                 try { jobList.Clear(); }
@@ -851,7 +851,7 @@ public class SagaTool : genericMemoryTool
                     if (jobStartTimeFlag)
                     {
                         // Erase the job start time block as well
-                        setToolStripStatus(languageResource.str_ErasingJobStartTime, 0);
+                        setToolStripStatus(languageResource.str_ErasingJobStartTime, toolStripMessageTypeCodes.status);
                         // Block 5 is erased through the tool info path, so the rest of its chunk
                         // is backed up and restored.
                         if (_eraseBlock_Selected_ToolInfo(comPortNumber, jobStartTimeBlockSet.ToArray(), true)) successFlag = true;
@@ -1439,7 +1439,7 @@ public class SagaTool : genericMemoryTool
         }
         if (startFlag)
         {
-            setToolStripStatus(languageResource.str_SavingToolInfo, 0);
+            setToolStripStatus(languageResource.str_SavingToolInfo, toolStripMessageTypeCodes.status);
 
             // Serialize contents of device information
             dataBytes = deviceInformationToBytes(false);
@@ -1479,7 +1479,7 @@ public class SagaTool : genericMemoryTool
             programByteList = programToBytes();
 
             // Save to tool and complete the save
-            setToolStripStatus(languageResource.str_SavingProgramInfo, 0);
+            setToolStripStatus(languageResource.str_SavingProgramInfo, toolStripMessageTypeCodes.status);
             // One Scheduler:WriteStep is sent per slot, always padded to 32 slots. Steps left from
             // a longer earlier program are therefore overwritten with 0xFF.
             for (int counter1 = 0; counter1 < programByteList.Count; counter1++)
@@ -1510,7 +1510,7 @@ public class SagaTool : genericMemoryTool
                     if (_writeBlock_ToolInfo(comPortNumber, deviceInfo_BlockAddress, dataBytes, false, true)) successFlag = true;
                 }
 
-                setToolStripStatus(languageResource.str_ProgramSuccess, 0);
+                setToolStripStatus(languageResource.str_ProgramSuccess, toolStripMessageTypeCodes.status);
             }
 
             // Close connection to the tool
@@ -1538,7 +1538,7 @@ public class SagaTool : genericMemoryTool
         if (startFlag)
         {
             // Calibrations
-            setToolStripStatus(languageResource.str_WritingCalibrationFile, 0);
+            setToolStripStatus(languageResource.str_WritingCalibrationFile, toolStripMessageTypeCodes.status);
             dataBytes = calibrationsToBytes(calibrationInfo);
             if (_eraseBlock_SingleToolInfo(comPortNumber, calibrations_BlockAddress, false, true))
             {
@@ -1553,7 +1553,7 @@ public class SagaTool : genericMemoryTool
                     if (isAutoTrigger)
                     {
                         //Save coefficients in an autoTrigger way
-                        setToolStripStatus(languageResource.str_WritingCalibrationFile + ": Scheduler", 0);
+                        setToolStripStatus(languageResource.str_WritingCalibrationFile + ": Scheduler", toolStripMessageTypeCodes.status);
                         updateProgressBar(0);
 
                         //Convert and write calibration
@@ -1602,7 +1602,7 @@ public class SagaTool : genericMemoryTool
             if (startFlag)
             {
                 // Write tool history
-                setToolStripStatus(languageResource.str_WritingToolHistory, 0);
+                setToolStripStatus(languageResource.str_WritingToolHistory, toolStripMessageTypeCodes.status);
                 dataBytes = toolHistoryToBytes();
 
                 // Erase the recorded history block before writing it back
@@ -1638,7 +1638,7 @@ public class SagaTool : genericMemoryTool
                 }
                 if (startFlag)
                 {
-                    setToolStripStatus(languageResource.str_WritingJobStartTime, 0);
+                    setToolStripStatus(languageResource.str_WritingJobStartTime, toolStripMessageTypeCodes.status);
 
                     // Erase the job start time blocks before writing them back
                     List<byte[]> jobStartTimeByteArrays;
@@ -1689,7 +1689,7 @@ public class SagaTool : genericMemoryTool
             if (startFlag)
             {
                 // Write tool history
-                setToolStripStatus(languageResource.str_WritingToolHistory, 0);
+                setToolStripStatus(languageResource.str_WritingToolHistory, toolStripMessageTypeCodes.status);
 
                 // Convert object to array
                 byte[] toolHistoryBytes = toolHistoryToBytes();
@@ -1737,16 +1737,16 @@ public class SagaTool : genericMemoryTool
     {
         // Formatting erases all jobs after the user confirms
         bool successFlag = false;
-        if (setMessageBoxMessage_PromptResponseText(languageResource.str_FormatConfirmRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed, 1))
+        if (setMessageBoxMessage_PromptResponseText(languageResource.str_FormatConfirmRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed, messageBoxMessageIndex.showQuestion))
         {
             if (_eraseAllJobs(comPortNumber, channelOpen))
             {
                 successFlag = true;
-                setToolStripStatus(languageResource.str_FormatComplete, 0);
+                setToolStripStatus(languageResource.str_FormatComplete, toolStripMessageTypeCodes.status);
             }
             else
             {
-                setToolStripStatus(languageResource.str_FormatFail, 0);
+                setToolStripStatus(languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                 successFlag = false;
             }
         }
@@ -2330,7 +2330,7 @@ public class SagaTool : genericMemoryTool
                     programByteArray[8 + (counter2 * 6)] = buffer[0];
 
                     // Trigger Threshold
-                    if (this.deviceSettings.programSteps[counter1].triggerList[counter2].type == 0)
+                    if (this.deviceSettings.programSteps[counter1].triggerList[counter2].type == (int)triggerTypes.Duration)
                     {
                         // Type elapsed time
                         buffer = myTypeConversion.reverseByteArray(System.BitConverter.GetBytes(Convert.ToUInt32(this.deviceSettings.programSteps[counter1].triggerList[counter2].exitThreshold)));

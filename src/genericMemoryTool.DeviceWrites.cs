@@ -42,7 +42,7 @@ public partial class genericMemoryTool
             {
                 //combine list
                 List<int> tempChipList = combineAndSortIntegerLists(chipSetList, 0);
-                setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs, 0);
+                setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs, toolStripMessageTypeCodes.status);
                 // Progress denominator covering every block of every chip. With 2 chips, 8 sectors
                 // and 64 blocks it is 1024.
                 float tempMaxProgressFloat = tempChipList.Count * numberOfSectors * numberOfBlocks;
@@ -62,7 +62,7 @@ public partial class genericMemoryTool
                                     // Progress uses the count before this chunk is added. At 512
                                     // of 1024 it shows 50.
                                     updateProgressBar(System.Convert.ToInt16((thisBlock / tempMaxProgressFloat) * 100));
-                                    setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs + " ( " + String.Format("{0:F2}", System.Convert.ToDouble(thisBlock) / (tempChipList.Count * numberOfSectors * numberOfBlocks) * 100) + "% )", 0);
+                                    setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs + " ( " + String.Format("{0:F2}", System.Convert.ToDouble(thisBlock) / (tempChipList.Count * numberOfSectors * numberOfBlocks) * 100) + "% )", toolStripMessageTypeCodes.status);
                                     // One erased chunk is enough for true. A failure the user
                                     // chose to skip does not reset it.
                                     functionReturnValue = true;
@@ -74,9 +74,9 @@ public partial class genericMemoryTool
                                     // chunk and continues.
                                     if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_EraseFailed + " " + Gateway.languageResource.str_Chip + ": " + System.Convert.ToString(b) + " "
                                         + Gateway.languageResource.str_Sector + ": " + System.Convert.ToString(sector) + " "
-                                        + Gateway.languageResource.str_Block + ": " + System.Convert.ToString(block) + System.Convert.ToChar(13) + Gateway.languageResource.str_ContinueDeleting, 1))
+                                        + Gateway.languageResource.str_Block + ": " + System.Convert.ToString(block) + System.Convert.ToChar(13) + Gateway.languageResource.str_ContinueDeleting, messageBoxMessageIndex.showQuestion))
                                     {
-                                        setToolStripStatus(Gateway.languageResource.str_Error, 0);
+                                        setToolStripStatus(Gateway.languageResource.str_Error, toolStripMessageTypeCodes.status);
                                         updateProgressBar(0);
                                         if (!channelOpen) { closeComPort(); }
                                         return false;
@@ -103,7 +103,7 @@ public partial class genericMemoryTool
                 {
                     if (jobStartTimeFlag)
                     {
-                        setToolStripStatus(Gateway.languageResource.str_ErasingJobStartTime, 0);
+                        setToolStripStatus(Gateway.languageResource.str_ErasingJobStartTime, toolStripMessageTypeCodes.status);
                         //erase all blocks in jobStartTimeBlockSet
                         int[] jobStartTimeBlockArray = new int[jobStartTimeBlockSet.Count];
                         for (int m = 0; m < jobStartTimeBlockSet.Count; m++)
@@ -237,7 +237,7 @@ public partial class genericMemoryTool
                 writeJobFileRaw_Header(myJob, myJob.rawValuesEncodedFileName, jobFileSettings, true);
             }
 
-            setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + System.Convert.ToString(myJob.jobIndex + 1), 0);
+            setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + System.Convert.ToString(myJob.jobIndex + 1), toolStripMessageTypeCodes.status);
 
             //Lets start at the jobs startChip and start Sector and read through the size of the job.
             foreach (int b in myJob.chipSet)
@@ -320,7 +320,7 @@ public partial class genericMemoryTool
                                 //could not read a non-bad block in the job
                                 if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_MemoryReadFail + " " + Gateway.languageResource.str_Chip + ": " + System.Convert.ToString(b) + " "
                                     + Gateway.languageResource.str_Sector + ": " + System.Convert.ToString(sectorCounter) + " "
-                                    + Gateway.languageResource.str_Block + ": " + System.Convert.ToString(blockCounter) + System.Convert.ToChar(13) + System.Convert.ToChar(13) + Gateway.languageResource.str_DoYouWishToContinue, 1))
+                                    + Gateway.languageResource.str_Block + ": " + System.Convert.ToString(blockCounter) + System.Convert.ToChar(13) + System.Convert.ToChar(13) + Gateway.languageResource.str_DoYouWishToContinue, messageBoxMessageIndex.showQuestion))
                                 {
                                     // A true reply stops the download. If any samples were read,
                                     // the partial job first gets its duration, smoothing, voltage
@@ -367,7 +367,7 @@ public partial class genericMemoryTool
                         // Percentage of totalBlocks passed so far. At 150 of 600 blocks this shows
                         // 25.
                         updateProgressBar(System.Convert.ToInt16((jobDownloadLocationFloat / jobStartTimeFloat) * 100));
-                        setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + System.Convert.ToString(myJob.jobIndex + 1) + " ( " + String.Format("{0:F2}", System.Convert.ToDouble(jobDownloadLocationFloat) / jobStartTimeFloat * 100) + "% )", 0);
+                        setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + System.Convert.ToString(myJob.jobIndex + 1) + " ( " + String.Format("{0:F2}", System.Convert.ToDouble(jobDownloadLocationFloat) / jobStartTimeFloat * 100) + "% )", toolStripMessageTypeCodes.status);
                     }
                 }
             }
@@ -463,7 +463,7 @@ public partial class genericMemoryTool
         // first.
         if (thisChannel)
         {
-            setToolStripStatus("Writing Bad Block Table", 0);
+            setToolStripStatus("Writing Bad Block Table", toolStripMessageTypeCodes.status);
 
             //Loop through the Chip sets
             for (int i=0;i<chipSetList.Count;i++)
@@ -477,7 +477,7 @@ public partial class genericMemoryTool
                         if (_writeBlock(comPortNumber, chipSetList[i][0], toolDataSector, badBlockTable_BlockAddress, thisBlock, false, true))
                         {
                             functionReturnValue = true;
-                            setToolStripStatus("Bad Block Table Written", 0);
+                            setToolStripStatus("Bad Block Table Written", toolStripMessageTypeCodes.status);
                         }
                         else
                         {
@@ -528,7 +528,7 @@ public partial class genericMemoryTool
 
         if (connected)
         {
-            setToolStripStatus(Gateway.languageResource.str_SavingToolInfo, 0);
+            setToolStripStatus(Gateway.languageResource.str_SavingToolInfo, toolStripMessageTypeCodes.status);
 
             //Read the badblockTable
             if (_readBadBlockTable(comPortNumber,out mainBadBlockTable,false,true))
@@ -602,7 +602,7 @@ public partial class genericMemoryTool
 
         if (connected)
         {
-            setToolStripStatus(Gateway.languageResource.str_SavingProgramInfo, 0);
+            setToolStripStatus(Gateway.languageResource.str_SavingProgramInfo, toolStripMessageTypeCodes.status);
 
             if (_readBadBlockTable(comPortNumber, out mainBadBlockTable, false, true))
             {
@@ -618,7 +618,7 @@ public partial class genericMemoryTool
                             if (_writeBlock(comPortNumber, chipSetList[i][0], toolDataSector, programInfo_BlockAddress, thisBlock, false, true))
                             {
                                 functionReturnValue = true;
-                                setToolStripStatus(Gateway.languageResource.str_ProgramSuccess, 0);
+                                setToolStripStatus(Gateway.languageResource.str_ProgramSuccess, toolStripMessageTypeCodes.status);
                             }
                             else
                             {
@@ -671,7 +671,7 @@ public partial class genericMemoryTool
 
         if (connected)
         {
-            setToolStripStatus(Gateway.languageResource.str_WritingCalibrationFile, 0);
+            setToolStripStatus(Gateway.languageResource.str_WritingCalibrationFile, toolStripMessageTypeCodes.status);
             if (_readBadBlockTable(comPortNumber, out mainBadBlockTable, false, true))
             {
                 byte[] thisBlock = calibrationsToBytes(calibrationInfo);
@@ -705,7 +705,7 @@ public partial class genericMemoryTool
             if (!channelOpen) { closeComPort(); }
         }
         // The status line is cleared on every exit, including failure.
-        setToolStripStatus("", 0);
+        setToolStripStatus("", toolStripMessageTypeCodes.status);
         return functionReturnValue;
     }
 
@@ -738,7 +738,7 @@ public partial class genericMemoryTool
 
             if (connected)
             {
-                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, 0);
+                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, toolStripMessageTypeCodes.status);
 
                 if (_readBadBlockTable(comPortNumber, out mainBadBlockTable, false, true))
                 {
@@ -778,7 +778,7 @@ public partial class genericMemoryTool
         {
             return true;
         }
-        setToolStripStatus("", 0);
+        setToolStripStatus("", toolStripMessageTypeCodes.status);
         return functionReturnValue;
     }
 
@@ -813,7 +813,7 @@ public partial class genericMemoryTool
 
                 if (connected)
                 {
-                    setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, 0);
+                    setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, toolStripMessageTypeCodes.status);
 
                     //combine list
                     List<byte[]> thisJobStartTimeByteList;
@@ -941,7 +941,7 @@ public partial class genericMemoryTool
 
             if (connected)
             {
-                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, 0);
+                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, toolStripMessageTypeCodes.status);
                 int thisBlock2;
                 // The history block comes first, then the start time blocks. With 3 start time
                 // blocks the array holds 4 entries.
@@ -988,7 +988,7 @@ public partial class genericMemoryTool
 
                     if (functionReturnValue)
                     {
-                        setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, 0);
+                        setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, toolStripMessageTypeCodes.status);
                         //JobStartTime
                         thisJobStartTimeByteList = jobStartTimeListToBytes();
                         for (int m = 0; m < thisJobStartTimeByteList.Count; m++)
@@ -1083,7 +1083,7 @@ public partial class genericMemoryTool
             if (!functionReturnValue)
             {
                 if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_MemoryTestWarning + System.Convert.ToChar(13) + System.Convert.ToChar(13) +
-                    Gateway.languageResource.str_doYouWishToProceed, 1))
+                    Gateway.languageResource.str_doYouWishToProceed, messageBoxMessageIndex.showQuestion))
                 {
                     functionReturnValue = true;
                 }
@@ -1120,7 +1120,7 @@ public partial class genericMemoryTool
                 {
                     // One-second pauses are taken before and after the clock test.
                     myCommonUtils.timeOutSeconds(1);
-                    setToolStripStatus(Gateway.languageResource.str_TestingRealTimeClock, 0);
+                    setToolStripStatus(Gateway.languageResource.str_TestingRealTimeClock, toolStripMessageTypeCodes.status);
                     diagnosticsTestsList[currentTestNumber].status = Gateway.languageResource.str_Testing;
                     diagnosticsTestsList[currentTestNumber].statusEnumeration = -1;
                     updateDiagnosticsTestsDataGrid();
@@ -1129,11 +1129,11 @@ public partial class genericMemoryTool
 
                     if (_testRealTimeClock(comPortNumber,true))
                     {
-                        diagnosticsTestsList[currentTestNumber].statusEnumeration = 1;
+                        diagnosticsTestsList[currentTestNumber].statusEnumeration = deviceConst.ConditionPass;
                     }
                     else
                     {
-                        diagnosticsTestsList[currentTestNumber].statusEnumeration = 0;
+                        diagnosticsTestsList[currentTestNumber].statusEnumeration = deviceConst.ConditionFail;
                     }
                     elapsedTimeStopwatch.Stop();
                     diagnosticsTestsList[currentTestNumber].status = String.Format("{0:F3}", elapsedTimeStopwatch.Elapsed.TotalSeconds) + " " + Gateway.languageResource.str_Seconds;
@@ -1147,7 +1147,7 @@ public partial class genericMemoryTool
                 {
                     byte[] rawReturnedTemperaturePressure = null;
                     //testing of the A to D Converter
-                    setToolStripStatus(Gateway.languageResource.str_TestingAtoDConverter, 0);
+                    setToolStripStatus(Gateway.languageResource.str_TestingAtoDConverter, toolStripMessageTypeCodes.status);
                     diagnosticsTestsList[currentTestNumber].status = Gateway.languageResource.str_Testing;
                     diagnosticsTestsList[currentTestNumber].statusEnumeration = -1;
                     updateDiagnosticsTestsDataGrid();
@@ -1157,12 +1157,12 @@ public partial class genericMemoryTool
 
                     if (_getSample(comPortNumber, ref rawReturnedTemperaturePressure,true))
                     {
-                        diagnosticsTestsList[currentTestNumber].statusEnumeration = 1;
+                        diagnosticsTestsList[currentTestNumber].statusEnumeration = deviceConst.ConditionPass;
                         
                     }
                     else
                     {
-                        diagnosticsTestsList[currentTestNumber].statusEnumeration = 0;
+                        diagnosticsTestsList[currentTestNumber].statusEnumeration = deviceConst.ConditionFail;
                     }
                     elapsedTimeStopwatch.Stop();
                     diagnosticsTestsList[currentTestNumber].status = String.Format("{0:F3}", elapsedTimeStopwatch.Elapsed.TotalSeconds) + " " + Gateway.languageResource.str_Seconds;
@@ -1171,8 +1171,8 @@ public partial class genericMemoryTool
                 myCommonUtils.timeOutTicks(100);
 
                 updateProgressBar(0);
-                setToolStripStatus(Gateway.languageResource.str_DiagnosticsComplete, 0);
-                setMessageBoxMessageText(Gateway.languageResource.str_DiagnosticsComplete, 2);
+                setToolStripStatus(Gateway.languageResource.str_DiagnosticsComplete, toolStripMessageTypeCodes.status);
+                setMessageBoxMessageText(Gateway.languageResource.str_DiagnosticsComplete, messageBoxMessageIndex.showInformation);
 
             }
             if (!channelOpen) { closeComPort(); }

@@ -31,7 +31,7 @@ public partial class genericMemoryTool
 
 		if (comPortOpened)
 		{
-			setToolStripStatus(languageResource.str_TestingMemoryRead + " (" + chipName + ")", 0);
+			setToolStripStatus(languageResource.str_TestingMemoryRead + " (" + chipName + ")", toolStripMessageTypeCodes.status);
 			diagnosticsTestsList[testCounter].status = languageResource.str_Testing;
 			diagnosticsTestsList[testCounter].statusEnumeration = -1;
 			updateDiagnosticsTestsDataGrid();
@@ -40,11 +40,11 @@ public partial class genericMemoryTool
 			sw.Start();
 			if (_testReadBlocks(comPortNumber, testChip, testSector, testBlock, ref blocksList,true))
 			{
-				diagnosticsTestsList[testCounter].statusEnumeration = 1;
+				diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionPass;
 			}
 			else
 			{
-				diagnosticsTestsList[testCounter].statusEnumeration = 0;
+				diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
 				readTestSuccess = false;
 			}
 			sw.Stop();
@@ -61,7 +61,7 @@ public partial class genericMemoryTool
 			// without a full copy would lose data.
 			if (readTestSuccess)
 			{
-				setToolStripStatus(languageResource.str_TestingMemoryErase + " (" + chipName + ")", 0);
+				setToolStripStatus(languageResource.str_TestingMemoryErase + " (" + chipName + ")", toolStripMessageTypeCodes.status);
 				diagnosticsTestsList[testCounter].status = languageResource.str_Testing;
 				diagnosticsTestsList[testCounter].statusEnumeration = -1;
 				updateDiagnosticsTestsDataGrid();
@@ -69,13 +69,13 @@ public partial class genericMemoryTool
 				sw.Start();
 				if (_testEraseBlock(comPortNumber, testChip, testSector, testBlock,true))
 				{
-					diagnosticsTestsList[testCounter].statusEnumeration = 1;
+					diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionPass;
 				}
 				else
 				{
-					diagnosticsTestsList[testCounter].statusEnumeration = 0;
+					diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
 					readTestSuccess = false;
-					setMessageBoxMessageText(languageResource.str_EraseFailed, 0);
+					setMessageBoxMessageText(languageResource.str_EraseFailed, messageBoxMessageIndex.showError);
 				}
 				sw.Stop();
 				diagnosticsTestsList[testCounter].status = String.Format("{0:F3}", sw.Elapsed.TotalSeconds) + " " + languageResource.str_Seconds;
@@ -91,7 +91,7 @@ public partial class genericMemoryTool
 
 			if (readTestSuccess)
 			{
-				setToolStripStatus(languageResource.str_TestingMemoryWrite + " (" + chipName + ")", 0);
+				setToolStripStatus(languageResource.str_TestingMemoryWrite + " (" + chipName + ")", toolStripMessageTypeCodes.status);
 				diagnosticsTestsList[testCounter].status = languageResource.str_Testing;
 				diagnosticsTestsList[testCounter].statusEnumeration = -1;
 				updateDiagnosticsTestsDataGrid();
@@ -100,7 +100,7 @@ public partial class genericMemoryTool
 				//Write the original read data back for later comparison
 				if (!(_testWriteBlocks(comPortNumber, testChip, testSector, testBlock, blocksList, true)))
 				{
-					diagnosticsTestsList[testCounter].statusEnumeration = 0;
+					diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
 					readTestSuccess = false;
 				}
 
@@ -158,23 +158,23 @@ public partial class genericMemoryTool
 
 					if (processDataSuccess)
 					{
-						diagnosticsTestsList[testCounter].statusEnumeration = 1;
+						diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionPass;
 					}
 					else
 					{
-						diagnosticsTestsList[testCounter].statusEnumeration = 0;
+						diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
 					}
 				}
 				else
 				{
-					diagnosticsTestsList[testCounter].statusEnumeration = 0;
-					setMessageBoxMessageText(languageResource.str_MemoryReadFail, 0);
+					diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
+					setMessageBoxMessageText(languageResource.str_MemoryReadFail, messageBoxMessageIndex.showError);
 					readTestSuccess = false;
 				}
 
 				myCommonUtils.timeOutTicks(500);
 			}
-			else if (diagnosticsTestsList[testCounter].statusEnumeration != 0)
+			else if (diagnosticsTestsList[testCounter].statusEnumeration != deviceConst.ConditionFail)
 			{
 				diagnosticsTestsList[testCounter].status = languageResource.str_Skipped;
 				diagnosticsTestsList[testCounter].statusEnumeration = -1;
@@ -366,7 +366,7 @@ public partial class genericMemoryTool
 									if (lineData[n] != 0xFF)
 									{
 										updateProgressBar(0);
-										setMessageBoxMessageText(languageResource.str_EraseFailed + " " + languageResource.str_Chip + ": " + Convert.ToString(chip) + " " + languageResource.str_Sector + ": " + Convert.ToString(sector) + " " + languageResource.str_Block + ": " + Convert.ToString(t), 1);
+										setMessageBoxMessageText(languageResource.str_EraseFailed + " " + languageResource.str_Chip + ": " + Convert.ToString(chip) + " " + languageResource.str_Sector + ": " + Convert.ToString(sector) + " " + languageResource.str_Block + ": " + Convert.ToString(t), MessageBoxMessageTypeCodes.warning);
 										// These early returns skip the close at the end, so they
 										// close the port themselves when this call opened it.
 										if (!(channelOpen))
@@ -380,7 +380,7 @@ public partial class genericMemoryTool
 							else
 							{
 								updateProgressBar(0);
-								setMessageBoxMessageText(languageResource.str_EraseFailed + " " + languageResource.str_Chip + ": " + Convert.ToString(chip) + " " + languageResource.str_Sector + ": " + Convert.ToString(sector) + " " + languageResource.str_Block + ": " + Convert.ToString(t), 1);
+								setMessageBoxMessageText(languageResource.str_EraseFailed + " " + languageResource.str_Chip + ": " + Convert.ToString(chip) + " " + languageResource.str_Sector + ": " + Convert.ToString(sector) + " " + languageResource.str_Block + ": " + Convert.ToString(t), MessageBoxMessageTypeCodes.warning);
 								if (!(channelOpen))
 								{
 									closeComPort();
@@ -537,7 +537,7 @@ public partial class genericMemoryTool
         // expired or unknown. When calibrations are neither blank nor OK, no expiry row is added.
         if (calibrationInfo.calibrationsBlank)
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationExpiry, languageResource.str_Unwritten, 2));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationExpiry, languageResource.str_Unwritten, deviceConst.ConditionWarning));
         }
         else
         {
@@ -545,11 +545,11 @@ public partial class genericMemoryTool
             {
                 if (!calibrationExpired)
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationExpiry, languageResource.str_OK, 1));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationExpiry, languageResource.str_OK, deviceConst.ConditionPass));
                 }
                 else
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationExpiry, languageResource.str_Expired, 2));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationExpiry, languageResource.str_Expired, deviceConst.ConditionWarning));
                 }
             }
         }
@@ -558,26 +558,26 @@ public partial class genericMemoryTool
         {
             if (calibrationInfo.calibrationsBlank)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_PressureHistory, languageResource.str_Unknown, 2));
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_TemperatureHistory, languageResource.str_Unknown, 2));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_PressureHistory, languageResource.str_Unknown, deviceConst.ConditionWarning));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_TemperatureHistory, languageResource.str_Unknown, deviceConst.ConditionWarning));
             }
             else
             {
                 if (maxPressureExceeded)
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_PressureHistory, languageResource.str_ExceededRating, 0));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_PressureHistory, languageResource.str_ExceededRating, deviceConst.ConditionFail));
                 }
                 else
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_PressureHistory, languageResource.str_OK, 1));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_PressureHistory, languageResource.str_OK, deviceConst.ConditionPass));
                 }
                 if (maxTemperatureExceeded)
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_TemperatureHistory, languageResource.str_ExceededRating, 0));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_TemperatureHistory, languageResource.str_ExceededRating, deviceConst.ConditionFail));
                 }
                 else
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_TemperatureHistory, languageResource.str_OK, 1));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_TemperatureHistory, languageResource.str_OK, deviceConst.ConditionPass));
                 }
             }
         }
@@ -596,41 +596,41 @@ public partial class genericMemoryTool
                 double tempBadBlocksPerctentage = Math.Round((badBlocksNumber / numberBlocks) * 100, 2);
                 if (tempBadBlocksPerctentage <= 10)
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTable, Convert.ToString(tempBadBlocksPerctentage) + languageResource.str_PercentageBadBlocks, 1));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTable, Convert.ToString(tempBadBlocksPerctentage) + languageResource.str_PercentageBadBlocks, deviceConst.ConditionPass));
                 }
                 else
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTable, Convert.ToString(tempBadBlocksPerctentage) + languageResource.str_PercentageBadBlocks, 2));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTable, Convert.ToString(tempBadBlocksPerctentage) + languageResource.str_PercentageBadBlocks, deviceConst.ConditionWarning));
                 }
                 // Any bad block in primary memory marks this row failed. Only the singular or
                 // plural wording changes between one and several.
                 if (primaryBadBlocksNumber == 0)
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, Convert.ToString(primaryBadBlocksNumber) + " " + languageResource.str_BadBlocks, 1));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, Convert.ToString(primaryBadBlocksNumber) + " " + languageResource.str_BadBlocks, deviceConst.ConditionPass));
                 }
                 else if (primaryBadBlocksNumber == 1)
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, Convert.ToString(primaryBadBlocksNumber) + " " + languageResource.str_BadBlock, 0));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, Convert.ToString(primaryBadBlocksNumber) + " " + languageResource.str_BadBlock, deviceConst.ConditionFail));
                 }
                 else
                 {
-                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, Convert.ToString(primaryBadBlocksNumber) + " " + languageResource.str_BadBlocks, 0));
+                    diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, Convert.ToString(primaryBadBlocksNumber) + " " + languageResource.str_BadBlocks, deviceConst.ConditionFail));
                 }
 
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTable, languageResource.str_MissingBadBlockTable, 0));
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, languageResource.str_MissingBadBlockTable, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTable, languageResource.str_MissingBadBlockTable, deviceConst.ConditionFail));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_CriticalMemory, languageResource.str_MissingBadBlockTable, deviceConst.ConditionFail));
             }
         }
         if (badBlockTablePrimaryOK)
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_PrimaryOK, 1));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_PrimaryOK, deviceConst.ConditionPass));
         }
         else
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_PrimaryInvalid, 0));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_PrimaryInvalid, deviceConst.ConditionFail));
         }
 
         // Backup and mirrored rows appear only when there is more than one chip set.
@@ -638,19 +638,19 @@ public partial class genericMemoryTool
         {
             if (badBlockTableBackupOK)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_BackUpOK, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_BackUpOK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_BackUpInvalid, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableDataIntegrity, languageResource.str_BackUpInvalid, deviceConst.ConditionFail));
             }
             if (badBlockTableMirrored)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableMirrored, languageResource.str_Mirrored, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableMirrored, languageResource.str_Mirrored, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableMirrored, languageResource.str_Unmirrored, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_BadBlockTableMirrored, languageResource.str_Unmirrored, deviceConst.ConditionFail));
             }
         }
 
@@ -659,93 +659,93 @@ public partial class genericMemoryTool
         //Device Information
         if (deviceInformationBlockPrimaryOK)
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_PrimaryOK, 1));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_PrimaryOK, deviceConst.ConditionPass));
         }
         else
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_PrimaryInvalid, 0));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_PrimaryInvalid, deviceConst.ConditionFail));
         }
 
         if (chipSetList.Count > 1)
         {
             if (deviceInformationBlockBackupOK)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_BackUpOK, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_BackUpOK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_BackUpInvalid, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataIntegrity, languageResource.str_BackUpInvalid, deviceConst.ConditionFail));
             }
 
             if (deviceInformationBlockMirrored)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataMirrored, languageResource.str_Mirrored, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataMirrored, languageResource.str_Mirrored, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataMirrored, languageResource.str_Unmirrored, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_DeviceInformationDataMirrored, languageResource.str_Unmirrored, deviceConst.ConditionFail));
             }
         }
 
         //Program
         if (programBlockPrimaryOK)
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_PrimaryOK, 1));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_PrimaryOK, deviceConst.ConditionPass));
         }
         else
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_PrimaryInvalid, 0));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_PrimaryInvalid, deviceConst.ConditionFail));
         }
 
         if (chipSetList.Count > 1)
         {
             if (programBlockBackupOK)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_BackUpOK, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_BackUpOK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_BackUpInvalid, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataIntegrity, languageResource.str_BackUpInvalid, deviceConst.ConditionFail));
             }
 
             if (programBlockMirrored)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataMirrored, languageResource.str_Mirrored, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataMirrored, languageResource.str_Mirrored, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataMirrored, languageResource.str_Unmirrored, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_ProgramDataMirrored, languageResource.str_Unmirrored, deviceConst.ConditionFail));
             }
         }
 
         //Calibrations
         if (calibrationBlockPrimaryOK)
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_PrimaryOK, 1));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_PrimaryOK, deviceConst.ConditionPass));
         }
         else
         {
-            diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_PrimaryInvalid, 0));
+            diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_PrimaryInvalid, deviceConst.ConditionFail));
         }
 
         if (chipSetList.Count > 1)
         {
             if (calibrationBlockBackupOK)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_BackUpOK, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_BackUpOK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_BackUpInvalid, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataIntegrity, languageResource.str_BackUpInvalid, deviceConst.ConditionFail));
             }
 
             if (calibrationBlockMirrored)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataMirrored, languageResource.str_Mirrored, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataMirrored, languageResource.str_Mirrored, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataMirrored, languageResource.str_Unmirrored, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsDataMirrored, languageResource.str_Unmirrored, deviceConst.ConditionFail));
             }
         }
 
@@ -753,11 +753,11 @@ public partial class genericMemoryTool
         {
             if (calibrationsEEPROMOK)
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsEEPROM, languageResource.str_OK, 1));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsEEPROM, languageResource.str_OK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsEEPROM, languageResource.str_Invalid, 0));
+                diagnosticsList.Add(new diagnosticObject(languageResource.str_CalibrationsEEPROM, languageResource.str_Invalid, deviceConst.ConditionFail));
             }
         }
     }
@@ -889,7 +889,7 @@ public partial class genericMemoryTool
     {
         bool returnValue = true;
         int chunkStartBlock = block / eraseBlockChunk * eraseBlockChunk;
-        setToolStripStatus("Writing Test Data",0);
+        setToolStripStatus("Writing Test Data",toolStripMessageTypeCodes.status);
 
         if (openComPort(comPortNumber, false))
         {
@@ -901,7 +901,7 @@ public partial class genericMemoryTool
                 
                 for (int t = 0; t < eraseBlockChunk; t++)
                 {
-                    setToolStripStatus("Writing Test Data: Block " + Convert.ToString(chunkStartBlock + t),0);
+                    setToolStripStatus("Writing Test Data: Block " + Convert.ToString(chunkStartBlock + t),toolStripMessageTypeCodes.status);
                     if (!(_writeBlock(comPortNumber, chip, sector, chunkStartBlock + t, testData, true, true)))
                     {
                         returnValue = false;
@@ -915,7 +915,7 @@ public partial class genericMemoryTool
             {
                 returnValue = false;
             }
-            setToolStripStatus("", 0);
+            setToolStripStatus("", toolStripMessageTypeCodes.status);
             closeComPort();
         }
         else

@@ -43,7 +43,7 @@ public partial class genericMemoryTool
                         {
                             switch (stateChangeSegment.triggerList[0].type)
                             {
-                                case 0: //write into the program string in hours
+                                case (int)triggerTypes.Duration: //write into the program string in hours
                                     // Only the first trigger is written, and only when it is type
                                     // 0. Its threshold is seconds turned into hours, and both
                                     // values are divided by timeIncrement. A sample rate of 10 and
@@ -131,7 +131,7 @@ public partial class genericMemoryTool
                             {
                                 switch (stateChangeSegment.triggerList[triggerListIndex].type)
                                 {
-                                    case 0: //write into the program string in hours
+                                    case (int)triggerTypes.Duration: //write into the program string in hours
                                         triggerString = triggerString + "|" + Convert.ToString(stateChangeSegment.triggerList[triggerListIndex].type) + "," + Convert.ToString(stateChangeSegment.triggerList[triggerListIndex].exitThreshold / 3600.0 / timeIncrement, englishCanadaCultureInfo) + "," + Convert.ToString(stateChangeSegment.triggerList[triggerListIndex].nextStep);
                                         break;
 
@@ -224,7 +224,7 @@ public partial class genericMemoryTool
                         {
                             switch (stateChangeSegment.triggerList[0].type)
                             {
-                                case 0: //write into the program string in hours
+                                case (int)triggerTypes.Duration: //write into the program string in hours
                                     if (iter == 0 || iter == myJob.jobProgram.programSteps.Count - 1)
                                     {
                                         // Hours are written with three decimals, so a threshold of
@@ -265,7 +265,7 @@ public partial class genericMemoryTool
                     segment = deviceSettings.programSteps[progIndex];
                     triggerPoint = segment.searchTrigger(0);
 
-                    if (triggerPoint.type == 0)
+                    if (triggerPoint.type == (int)triggerTypes.Duration)
                     {
                         // Thresholds in seconds are summed as hours, without the timeIncrement
                         // scaling the exports apply, so steps of 3600 and 1800 give 1.5. A
@@ -841,11 +841,11 @@ public partial class genericMemoryTool
                         // one.
                         if (!(mostRecentCommunicationFailureMessage.Length > 0))
                         {
-                            setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError, 0);
+                            setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError, messageBoxMessageIndex.showError);
                         }
                         else
                         {
-                            setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError + "\n" + mostRecentCommunicationFailureMessage, 0);
+                            setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError + "\n" + mostRecentCommunicationFailureMessage, messageBoxMessageIndex.showError);
                         }
                     }
                 }
@@ -860,11 +860,11 @@ public partial class genericMemoryTool
             setToolStripStatus(Gateway.languageResource.str_CommunicationError, 1);
             if (!(mostRecentCommunicationFailureMessage.Length > 0))
             {
-                setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError, 0);
+                setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError, messageBoxMessageIndex.showError);
             }
             else
             {
-                setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError + "\n" + mostRecentCommunicationFailureMessage, 0);
+                setMessageBoxMessageText(Gateway.languageResource.str_CommunicationError + "\n" + mostRecentCommunicationFailureMessage, messageBoxMessageIndex.showError);
             }
         }
     }

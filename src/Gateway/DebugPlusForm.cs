@@ -634,7 +634,7 @@ namespace Gateway
             }
             else
             {
-                showMessageBox(languageResource.str_UnsupportedDeviceFeature, 1);
+                showMessageBox(languageResource.str_UnsupportedDeviceFeature, messageBoxIcons.Warning);
             }
         }
 

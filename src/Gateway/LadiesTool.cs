@@ -190,7 +190,7 @@ namespace Gateway
             bool interfaceOpenHere = true;
 
             //Set tool ID detected.
-            setToolStripStatus(Gateway.languageResource.str_DetectedDevice + ": " + boardType, 0);
+            setToolStripStatus(Gateway.languageResource.str_DetectedDevice + ": " + boardType, toolStripMessageTypeCodes.status);
 
             //Update progress bar
             updateProgressBar(0);
@@ -207,7 +207,7 @@ namespace Gateway
                 tasksComplete++;
                 //First thing to do is read device information
 
-                setToolStripStatus(Gateway.languageResource.str_ReadingDeviceInfo, 0);
+                setToolStripStatus(Gateway.languageResource.str_ReadingDeviceInfo, toolStripMessageTypeCodes.status);
                 // Device information must be read first. It sets numberOfChips, chipSetList,
                 // numberOfBlocks and sampleCapacity, and until then numberOfBlocks is 0, so the
                 // job scan would read nothing.
@@ -219,7 +219,7 @@ namespace Gateway
                     tasksComplete++;
 
                     //Second thing to do is read the program information.
-                    setToolStripStatus(Gateway.languageResource.str_ReadProgram, 0);
+                    setToolStripStatus(Gateway.languageResource.str_ReadProgram, toolStripMessageTypeCodes.status);
                     updateProgressBar(Convert.ToInt16((tasksComplete / totalCompleteItems) * 100));
 
                     //Read the program information.
@@ -228,7 +228,7 @@ namespace Gateway
                         tasksComplete++;
                         //Now read the calibration.
 
-                        setToolStripStatus(Gateway.languageResource.str_ReadingCalibrationFiles, 0);
+                        setToolStripStatus(Gateway.languageResource.str_ReadingCalibrationFiles, toolStripMessageTypeCodes.status);
                         updateProgressBar(Convert.ToInt16((tasksComplete / totalCompleteItems) * 100));
 
                         //Read the current calibration.
@@ -237,7 +237,7 @@ namespace Gateway
                             tasksComplete++;
 
                             //Forth thing to do is read the job list.
-                            setToolStripStatus(Gateway.languageResource.str_ReadingJobs, 0);
+                            setToolStripStatus(Gateway.languageResource.str_ReadingJobs, toolStripMessageTypeCodes.status);
                             updateProgressBar(Convert.ToInt16((tasksComplete / totalCompleteItems) * 100));
 
                             // Each read runs only if the one before it succeeded. The first
@@ -245,7 +245,7 @@ namespace Gateway
                             if (_readAllJobs(comPortNumber, interfaceOpenHere))
                             {
                                 tasksComplete++;
-                                setToolStripStatus(Gateway.languageResource.str_ReadingToolHistory, 0);
+                                setToolStripStatus(Gateway.languageResource.str_ReadingToolHistory, toolStripMessageTypeCodes.status);
                                 updateProgressBar(Convert.ToInt16((tasksComplete / totalCompleteItems) * 100));
 
                                 //Read the tool history.
@@ -254,7 +254,7 @@ namespace Gateway
                                     tasksComplete++;
 
                                     //Sixth thing to do is read job start time.
-                                    setToolStripStatus(Gateway.languageResource.str_ReadingJobStartTime, 0);
+                                    setToolStripStatus(Gateway.languageResource.str_ReadingJobStartTime, toolStripMessageTypeCodes.status);
                                     updateProgressBar(Convert.ToInt16((tasksComplete / totalCompleteItems) * 100));
 
                                     //Read the Job Start Time list.
@@ -797,7 +797,7 @@ namespace Gateway
                 totalBlocks = chipSet.Count * numberOfBlocks;
 
                 tasksComplete++;
-                setToolStripStatus(Gateway.languageResource.str_ReadingJobs, 0);
+                setToolStripStatus(Gateway.languageResource.str_ReadingJobs, toolStripMessageTypeCodes.status);
                 updateProgressBar(Convert.ToInt16((tasksComplete / totalBlocks) * 100));
 
                 //Read the entire tool data sector.
@@ -817,7 +817,7 @@ namespace Gateway
                             }
 
                             //Set message box.
-                            setMessageBoxMessageText(Gateway.languageResource.str_Read_Failed, 0);
+                            setMessageBoxMessageText(Gateway.languageResource.str_Read_Failed, messageBoxMessageIndex.showError);
                             return false;
                         }
                         // Only the first line of each block is read. parseJobHeader decides from
@@ -1019,7 +1019,7 @@ namespace Gateway
             //See if interface is open.
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_SavingToolInfo, 0);
+                setToolStripStatus(Gateway.languageResource.str_SavingToolInfo, toolStripMessageTypeCodes.status);
                 byte[] bytesToEEPROM = deviceInformationToBytes(false);
 
                 // The whole 8192-byte block is rewritten, including the settings area at 4096.
@@ -1070,7 +1070,7 @@ namespace Gateway
             //See if interface is open.
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_SavingProgramInfo, 0);
+                setToolStripStatus(Gateway.languageResource.str_SavingProgramInfo, toolStripMessageTypeCodes.status);
 
                 programBytes = programToBytes();
 
@@ -1133,7 +1133,7 @@ namespace Gateway
             //See if interface is open.
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_WritingCalibrationFile, 0);
+                setToolStripStatus(Gateway.languageResource.str_WritingCalibrationFile, toolStripMessageTypeCodes.status);
 
                 calibrationBytes = calibrationsToBytes(calibrationInfo);
 
@@ -1147,7 +1147,7 @@ namespace Gateway
                     // reports errors as true; otherwise the calibration image alone is the result.
                     if (errors)
                     {
-                        setToolStripStatus(Gateway.languageResource.str_WritingCalibrationFile + ": Scheduler", 0);
+                        setToolStripStatus(Gateway.languageResource.str_WritingCalibrationFile + ": Scheduler", toolStripMessageTypeCodes.status);
                         updateProgressBar(0);
 
                         pressureByteSerial = calibrationsToBytes_AutoTrigger(localPolyCal.PressureCoefficients, 0);
@@ -1209,7 +1209,7 @@ namespace Gateway
             //See if interface is open.
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, 0);
+                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, toolStripMessageTypeCodes.status);
 
                 byte[] bytesToEEPROM = toolHistoryToBytes();
                 returnValue = _writeBlock(comPortNumber, toolHistory_BlockAddress, bytesToEEPROM, true, true);
@@ -1257,7 +1257,7 @@ namespace Gateway
             //See if interface is open.
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, 0);
+                setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, toolStripMessageTypeCodes.status);
 
                 List<byte[]> bytesToEEPROM = jobStartTimeListToBytes();
                 for (int j = 0; j < jobStartTimeBlockSet.Count; j++)
@@ -1315,7 +1315,7 @@ namespace Gateway
             //See if interface is open.
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, 0);
+                setToolStripStatus(Gateway.languageResource.str_WritingToolHistory, toolStripMessageTypeCodes.status);
 
                 //Get all the bytes to write.
                 byte[] bytesToEEPROM = toolHistoryToBytes();
@@ -1332,7 +1332,7 @@ namespace Gateway
 
                         if (writeBytes != null)
                         {
-                            setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, 0);
+                            setToolStripStatus(Gateway.languageResource.str_WritingJobStartTime, toolStripMessageTypeCodes.status);
                             // Start times are written only after the history block succeeds. The
                             // result reflects the last start-time block written.
                             returnValue = _writeBlock(comPortNumber, writeBlock, writeBytes, true, true);
@@ -1420,7 +1420,7 @@ namespace Gateway
                 }
 
                 //Download the job.
-                setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1), 0);
+                setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1), toolStripMessageTypeCodes.status);
 
                 //Transmit Read Memory commands, Read data until end of Calibration Region block is reached.
                 for (int readBlock = myJob.startBlock; readBlock <= myJob.endBlock; readBlock++)
@@ -1448,7 +1448,7 @@ namespace Gateway
                     {
                         // On a failed block read the user is asked. A true answer ends the
                         // download with false. A false answer skips the block and carries on.
-                        if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_MemoryReadFail + " " + Gateway.languageResource.str_Block + ": " + Convert.ToString(readBlock) + Convert.ToChar(13) + Convert.ToChar(13) + Gateway.languageResource.str_DoYouWishToContinue, 1))
+                        if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_MemoryReadFail + " " + Gateway.languageResource.str_Block + ": " + Convert.ToString(readBlock) + Convert.ToChar(13) + Convert.ToChar(13) + Gateway.languageResource.str_DoYouWishToContinue, messageBoxMessageIndex.showQuestion))
                         {
                             if (myJob.samples.Count > 0)
                             {
@@ -1498,7 +1498,7 @@ namespace Gateway
 
                     //Update progress bar.
                     updateProgressBar(Convert.ToInt16((thousandPartsComplete / totalParts) * 100));
-                    setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1) + " ( " + string.Format("{0:F2}", ((Convert.ToDouble(thousandPartsComplete) / totalParts) * 100)) + "% )", 0);
+                    setToolStripStatus(Gateway.languageResource.str_Downloading + " " + Gateway.languageResource.str_Job + " " + Convert.ToString(myJob.jobIndex + 1) + " ( " + string.Format("{0:F2}", ((Convert.ToDouble(thousandPartsComplete) / totalParts) * 100)) + "% )", toolStripMessageTypeCodes.status);
                 }
 
                 //Get last sample index.
@@ -1727,7 +1727,7 @@ namespace Gateway
             //See if interface is open.
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs, 0);
+                setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs, toolStripMessageTypeCodes.status);
                 // A single command erases all memory chips. Completion is then found by polling.
                 if (_sendData(comPortNumber, _EraseAllMemoryChips(out responseTypeEnumeration, out bytesToExpect), "Erase All Memory Chips", responseWaitTime, 0, maxMessageRetries, true))
                 {
@@ -1748,7 +1748,7 @@ namespace Gateway
                         updateProgressBar(Convert.ToInt32(percentComplete));
 
                         //Update status bar.
-                        setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs + " ( " + string.Format("{0:F2}", percentComplete) + "% )", 0);
+                        setToolStripStatus(Gateway.languageResource.str_DeletingAllJobs + " ( " + string.Format("{0:F2}", percentComplete) + "% )", toolStripMessageTypeCodes.status);
                         // There is a pause of about two seconds between status polls.
                         myCommonUtils.timeOutSeconds(2);
                     }
@@ -1757,7 +1757,7 @@ namespace Gateway
                     myStopWatch.Stop();
 
                     //Set status bar status.
-                    setToolStripStatus(Gateway.languageResource.str_DeleteAllJobsComplete, 0);
+                    setToolStripStatus(Gateway.languageResource.str_DeleteAllJobsComplete, toolStripMessageTypeCodes.status);
                     updateProgressBar(0);
 
                     if (chipIsFlashed)
@@ -1769,7 +1769,7 @@ namespace Gateway
                         //Erase the scheduler
                         if (jobStartTimeFlag)
                         {
-                            setToolStripStatus(Gateway.languageResource.str_ErasingJobStartTime, 0);
+                            setToolStripStatus(Gateway.languageResource.str_ErasingJobStartTime, toolStripMessageTypeCodes.status);
                             // The job start blocks are overwritten with 0xFF after the chip erase.
                             // This leaves them in the same state the readers treat as empty.
                             byte[] writeBytes = new byte[blockSize];
@@ -1870,17 +1870,17 @@ namespace Gateway
             bool returnValue = false;
 
             // Declining the prompt sets cancelRequested and still returns true.
-            if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_FormatConfirmRestore + Convert.ToChar(13) + Convert.ToChar(13) + Gateway.languageResource.str_doYouWishToProceed, 1))
+            if (setMessageBoxMessage_PromptResponseText(Gateway.languageResource.str_FormatConfirmRestore + Convert.ToChar(13) + Convert.ToChar(13) + Gateway.languageResource.str_doYouWishToProceed, messageBoxMessageIndex.showQuestion))
             {
                 //Erase the log.
                 if (_eraseAllJobs(comPortNumber, channelOpen))
                 {
                     returnValue = true;
-                    setToolStripStatus(Gateway.languageResource.str_FormatComplete, 0);
+                    setToolStripStatus(Gateway.languageResource.str_FormatComplete, toolStripMessageTypeCodes.status);
                 }
                 else
                 {
-                    setToolStripStatus(Gateway.languageResource.str_FormatFail, 0);
+                    setToolStripStatus(Gateway.languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                     returnValue = false;
                 }
             }
@@ -1974,8 +1974,8 @@ namespace Gateway
                 returnValue = _testReadWrite_Registers(comPortNumber, diagnosticTestCounter, ref interfaceTestCounter, true);
 
                 updateProgressBar(0);
-                setToolStripStatus(Gateway.languageResource.str_DiagnosticsComplete, 0);
-                setMessageBoxMessageText(Gateway.languageResource.str_DiagnosticsComplete, 2);
+                setToolStripStatus(Gateway.languageResource.str_DiagnosticsComplete, toolStripMessageTypeCodes.status);
+                setMessageBoxMessageText(Gateway.languageResource.str_DiagnosticsComplete, messageBoxMessageIndex.showInformation);
 
                 //Check if interface was opened here.
                 if (!channelOpen)
@@ -2021,7 +2021,7 @@ namespace Gateway
 
             if (interfaceAlreadyOpen)
             {
-                setToolStripStatus(Gateway.languageResource.str_TestingMemoryRead, 0);
+                setToolStripStatus(Gateway.languageResource.str_TestingMemoryRead, toolStripMessageTypeCodes.status);
                 diagnosticsTestsList[testCounter].status = Gateway.languageResource.str_Testing;
                 diagnosticsTestsList[testCounter].statusEnumeration = -1;
                 updateDiagnosticsTestsDataGrid();
@@ -2036,7 +2036,7 @@ namespace Gateway
                               "Read Test Block - Read Registers: Block " + testBlock, responseWaitTime, 0, maxMessageRetries, true))
                 {
                     //Set diagnostics.
-                    diagnosticsTestsList[testCounter].statusEnumeration = 1;
+                    diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionPass;
 
                     //Stop Stopwatch.
                     myStopWatch.Stop();
@@ -2067,7 +2067,7 @@ namespace Gateway
                     }
 
                     //Test 2 - Write
-                    setToolStripStatus(Gateway.languageResource.str_TestingMemoryWrite, 0);
+                    setToolStripStatus(Gateway.languageResource.str_TestingMemoryWrite, toolStripMessageTypeCodes.status);
                     diagnosticsTestsList[testCounter].status = Gateway.languageResource.str_Testing;
                     diagnosticsTestsList[testCounter].statusEnumeration = -1;
                     updateDiagnosticsTestsDataGrid();
@@ -2110,11 +2110,11 @@ namespace Gateway
                             //Update State.
                             if (goodReadWrite)
                             {
-                                diagnosticsTestsList[testCounter].statusEnumeration = 1;
+                                diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionPass;
                             }
                             else
                             {
-                                diagnosticsTestsList[testCounter].statusEnumeration = 0;
+                                diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
                             }
 
                             //Stop Stopwatch.
@@ -2131,7 +2131,7 @@ namespace Gateway
 
                             //_______________WRITE AND CLEAR TEST___________________//
                             //Test Write test.
-                            setToolStripStatus(Gateway.languageResource.str_TestingMemoryWrite, 0);
+                            setToolStripStatus(Gateway.languageResource.str_TestingMemoryWrite, toolStripMessageTypeCodes.status);
                             diagnosticsTestsList[testCounter].status = Gateway.languageResource.str_Testing;
                             diagnosticsTestsList[testCounter].statusEnumeration = -1;
                             updateDiagnosticsTestsDataGrid();
@@ -2170,11 +2170,11 @@ namespace Gateway
 
                                     if (goodReadWrite)
                                     {
-                                        diagnosticsTestsList[testCounter].statusEnumeration = 1;
+                                        diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionPass;
                                     }
                                     else
                                     {
-                                        diagnosticsTestsList[testCounter].statusEnumeration = 0;
+                                        diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
                                     }
 
                                     //Stop Stopwatch.
@@ -2189,7 +2189,7 @@ namespace Gateway
                                 else
                                 {
                                     //Stop Stopwatch.
-                                    diagnosticsTestsList[testCounter].statusEnumeration = 0;
+                                    diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
                                     myStopWatch.Stop();
 
                                     //Save test information.
@@ -2199,7 +2199,7 @@ namespace Gateway
                             else
                             {
                                 //Stop Stopwatch.
-                                diagnosticsTestsList[testCounter].statusEnumeration = 0;
+                                diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
                                 myStopWatch.Stop();
 
                                 //Save test information.
@@ -2210,7 +2210,7 @@ namespace Gateway
                         else
                         {
                             //Set diagnostics.
-                            diagnosticsTestsList[testCounter].statusEnumeration = 0;
+                            diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
 
                             //Stop Stopwatch.
                             myStopWatch.Stop();
@@ -2230,7 +2230,7 @@ namespace Gateway
                     else
                     {
                         //Set diagnostics.
-                        diagnosticsTestsList[testCounter].statusEnumeration = 0;
+                        diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
 
                         //Stop Stopwatch.
                         myStopWatch.Stop();
@@ -2249,7 +2249,7 @@ namespace Gateway
                 else
                 {
                     //Set diagnostics.
-                    diagnosticsTestsList[testCounter].statusEnumeration = 0;
+                    diagnosticsTestsList[testCounter].statusEnumeration = deviceConst.ConditionFail;
 
                     //Stop Stopwatch.
                     myStopWatch.Stop();
@@ -2315,7 +2315,7 @@ namespace Gateway
             {
                 // Status values in this list are 1 for OK and 0 for failure. Value 2 is used for
                 // unwritten, expired and unknown states.
-                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationExpiry, Gateway.languageResource.str_Unwritten, 2));
+                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationExpiry, Gateway.languageResource.str_Unwritten, deviceConst.ConditionWarning));
             }
             else
             {
@@ -2327,11 +2327,11 @@ namespace Gateway
                     {
                         // When calibrations are present but calibrationsOk is false, no expiry
                         // entry is added.
-                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationExpiry, Gateway.languageResource.str_OK, 1));
+                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationExpiry, Gateway.languageResource.str_OK, deviceConst.ConditionPass));
                     }
                     else
                     {
-                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationExpiry, Gateway.languageResource.str_Expired, 2));
+                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationExpiry, Gateway.languageResource.str_Expired, deviceConst.ConditionWarning));
                     }
                 }
             }
@@ -2343,27 +2343,27 @@ namespace Gateway
                 // unknown.
                 if (calibrationInfo.calibrationsBlank)
                 {
-                    diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_PressureHistory, Gateway.languageResource.str_Unknown, 2));
-                    diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_TemperatureHistory, Gateway.languageResource.str_Unknown, 2));
+                    diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_PressureHistory, Gateway.languageResource.str_Unknown, deviceConst.ConditionWarning));
+                    diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_TemperatureHistory, Gateway.languageResource.str_Unknown, deviceConst.ConditionWarning));
                 }
                 else
                 {
                     if (maxPressureExceeded)
                     {
-                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_PressureHistory, Gateway.languageResource.str_ExceededRating, 0));
+                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_PressureHistory, Gateway.languageResource.str_ExceededRating, deviceConst.ConditionFail));
                     }
                     else
                     {
-                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_PressureHistory, Gateway.languageResource.str_OK, 1));
+                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_PressureHistory, Gateway.languageResource.str_OK, deviceConst.ConditionPass));
                     }
 
                     if (maxTemperatureExceeded)
                     {
-                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_TemperatureHistory, Gateway.languageResource.str_ExceededRating, 0));
+                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_TemperatureHistory, Gateway.languageResource.str_ExceededRating, deviceConst.ConditionFail));
                     }
                     else
                     {
-                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_TemperatureHistory, Gateway.languageResource.str_OK, 1));
+                        diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_TemperatureHistory, Gateway.languageResource.str_OK, deviceConst.ConditionPass));
                     }
                 }
             }
@@ -2371,31 +2371,31 @@ namespace Gateway
             //Device Information
             if (deviceInformationBlockPrimaryOK)
             {
-                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_DeviceInformationDataIntegrity, Gateway.languageResource.str_PrimaryOK, 1));
+                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_DeviceInformationDataIntegrity, Gateway.languageResource.str_PrimaryOK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_DeviceInformationDataIntegrity, Gateway.languageResource.str_PrimaryInvalid, 0));
+                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_DeviceInformationDataIntegrity, Gateway.languageResource.str_PrimaryInvalid, deviceConst.ConditionFail));
             }
 
             //Program
             if (programBlockPrimaryOK)
             {
-                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_ProgramDataIntegrity, Gateway.languageResource.str_PrimaryOK, 1));
+                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_ProgramDataIntegrity, Gateway.languageResource.str_PrimaryOK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_ProgramDataIntegrity, Gateway.languageResource.str_PrimaryInvalid, 0));
+                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_ProgramDataIntegrity, Gateway.languageResource.str_PrimaryInvalid, deviceConst.ConditionFail));
             }
 
             //Calibrations
             if (calibrationBlockPrimaryOK)
             {
-                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationsDataIntegrity, Gateway.languageResource.str_PrimaryOK, 1));
+                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationsDataIntegrity, Gateway.languageResource.str_PrimaryOK, deviceConst.ConditionPass));
             }
             else
             {
-                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationsDataIntegrity, Gateway.languageResource.str_PrimaryInvalid, 0));
+                diagnosticsList.Add(new diagnosticObject(Gateway.languageResource.str_CalibrationsDataIntegrity, Gateway.languageResource.str_PrimaryInvalid, deviceConst.ConditionFail));
             }
         }
 
@@ -3537,7 +3537,7 @@ namespace Gateway
                         // stored.
                         localBytes[8 + (j * 6)] = convertedBytes[0];
                         //store value.
-                        if (deviceSettings.programSteps[i].triggerList[j].type == 0)
+                        if (deviceSettings.programSteps[i].triggerList[j].type == (int)triggerTypes.Duration)
                         {
                             // The time trigger of the last step is always written as
                             // maximumIntervalDuration, whatever threshold was entered.

@@ -111,7 +111,7 @@ namespace Gateway
                                         // exception detail is not.
                                         success = false;
                                         okToDownload = false;
-                                        showMessageBox(languageResource.str_FolderCreationFailed, 0);
+                                        showMessageBox(languageResource.str_FolderCreationFailed, messageBoxIcons.Error);
                                     }
                                 }
                             }
@@ -236,7 +236,7 @@ namespace Gateway
                                         {
                                             okToDownload = false;
                                             success = false;
-                                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                            showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                         }
                                     }
                                 }
@@ -256,7 +256,7 @@ namespace Gateway
                                         okToDownload = false;
                                         success = false;
 
-                                        showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                     }
                                 }
                                 else if (connectedMemoryTool.CoefficientFileCompatible )
@@ -266,7 +266,7 @@ namespace Gateway
                                         okToDownload = false;
                                         success = false;
 
-                                        showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                     }
                                 }
                             }
@@ -315,11 +315,11 @@ namespace Gateway
                                 // inserts a blank line before the completion time.
                                 if ( stopwatch.Elapsed.TotalSeconds > 60)
                                 {
-                                    showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + String.Format("{0:F3}", stopwatch.Elapsed.TotalMinutes) + " " + languageResource.str_Minutes, 2);
+                                    showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + String.Format("{0:F3}", stopwatch.Elapsed.TotalMinutes) + " " + languageResource.str_Minutes, messageBoxIcons.Correct);
                                 }
                                 else
                                 {
-                                    showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + String.Format("{0:F3}", stopwatch.Elapsed.TotalSeconds) + " " + languageResource.str_Seconds, 2);
+                                    showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + String.Format("{0:F3}", stopwatch.Elapsed.TotalSeconds) + " " + languageResource.str_Seconds, messageBoxIcons.Correct);
                                 }
                             }
                             else
@@ -408,7 +408,7 @@ namespace Gateway
 
                                 if (!backupDeviceInformationFailed)
                                 {
-                                    messageBoxShowCallBack(languageResource.str_FormatComplete + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_UnplugDevice, 2);
+                                    messageBoxShowCallBack(languageResource.str_FormatComplete + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_UnplugDevice, messageBoxIcons.Correct);
                                 }
                             }
                             else
@@ -422,7 +422,7 @@ namespace Gateway
                                 enableCommunicationControls();
                                 enableControls();
 
-                                messageBoxShowCallBack(languageResource.str_FormatFail, 0);
+                                messageBoxShowCallBack(languageResource.str_FormatFail, messageBoxIcons.Error);
                             }
                         }
                         else
@@ -528,7 +528,7 @@ namespace Gateway
                                 catch
                                 {
                                     okToDownload = false;
-                                    showMessageBox(languageResource.str_FolderCreationFailed, 0);
+                                    showMessageBox(languageResource.str_FolderCreationFailed, messageBoxIcons.Error);
                                 }
                             }
                         }

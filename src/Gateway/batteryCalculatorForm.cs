@@ -765,7 +765,7 @@ namespace Gateway
 
                         // Only steps whose first trigger has type 0 are listed. counter advances
                         // only for those, so skipped steps leave no empty rows.
-                        if (currentTrigger.type == 0)
+                        if (currentTrigger.type == (int)triggerTypes.Duration)
                         {
                             // If there are more listed steps than grid rows, Rows[counter] throws
                             // and the extra steps are dropped.

@@ -345,7 +345,7 @@ namespace Gateway
             }
             else
             {
-                showMessageBox(languageResource.str_InvalidCalFile, 1);
+                showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
             }
         }
 
@@ -366,7 +366,7 @@ namespace Gateway
             }
             else
             {
-                showMessageBox(languageResource.str_InvalidCalFile, 1);
+                showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
             }
         }
 

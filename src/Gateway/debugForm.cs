@@ -586,7 +586,7 @@ namespace Gateway
                 setOutputText(languageResource.str_TotalNumberBadBlocks + ": " + Convert.ToString(totalNumberOfBadBlocks));
                 setOutputText(languageResource.str_TotalCriticalBadBlocks + ": " + Convert.ToString(totalNumberOfCriticalBadBlocks));
             }
-            else showMessageBox(languageResource.str_NoBBT + Convert.ToChar(13) + languageResource.str_RecomendFormat, 1);
+            else showMessageBox(languageResource.str_NoBBT + Convert.ToChar(13) + languageResource.str_RecomendFormat, messageBoxIcons.Warning);
         }
 
         #endregion
@@ -602,7 +602,7 @@ namespace Gateway
 
             // Nothing touches the device unless the user answers Yes to the confirmation (prompt
             // type 1).
-            if (showMessageBox_PromptResponse(languageResource.str_ConfirmEraseBlock, 1))
+            if (showMessageBox_PromptResponse(languageResource.str_ConfirmEraseBlock, messageBoxMessageIndex.showQuestion))
             {
                 if (mainFormInstance.validateDevice(out deviceConnected, true, out errorMessage))
                 {

@@ -814,7 +814,7 @@ namespace Gateway
                         }
                         catch
                         {
-                            showMessageBox(Gateway.languageResource.str_ImportingToolInfoFailed, 0);
+                            showMessageBox(Gateway.languageResource.str_ImportingToolInfoFailed, messageBoxIcons.Error);
                         }
                     }
                 }
@@ -937,7 +937,7 @@ namespace Gateway
                         else
                         {
                             mainFormInstance.setToolStripStatusLabel(Gateway.languageResource.str_CommunicationError);
-                            showMessageBox(Gateway.languageResource.str_savingToolInfoFailed, 0);
+                            showMessageBox(Gateway.languageResource.str_savingToolInfoFailed, messageBoxIcons.Error);
                         }
                     }
                 }
@@ -987,11 +987,11 @@ namespace Gateway
                 try
                 {
                     mainFormInstance.connectedMemoryTool.exportDeviceInformation(mainFormInstance.saveFileDialog.FileName);
-                    showMessageBox(Gateway.languageResource.str_DeviceInformationExportSuccess, 2);
+                    showMessageBox(Gateway.languageResource.str_DeviceInformationExportSuccess, messageBoxIcons.Correct);
                 }
                 catch (Exception ex)
                 {
-                    showMessageBox(ex.Message, 0);
+                    showMessageBox(ex.Message, messageBoxIcons.Error);
                 }
 
                 enableControls();

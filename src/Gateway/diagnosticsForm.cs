@@ -607,15 +607,15 @@ namespace Gateway
                         file.WriteLine();
                     }
                 }
-                showMessageBox(languageResource.str_DiagnosticsExportSuccess, 2);
+                showMessageBox(languageResource.str_DiagnosticsExportSuccess, messageBoxIcons.Correct);
                 }
                 catch (UnauthorizedAccessException ex)
                 {
-                    showMessageBox(ex.Message, 0);
+                    showMessageBox(ex.Message, messageBoxIcons.Error);
                 }
                 catch (IOException ex)
                 {
-                    showMessageBox(ex.Message, 0);
+                    showMessageBox(ex.Message, messageBoxIcons.Error);
                 }
             }
         }

@@ -1835,7 +1835,7 @@ namespace Gateway
             {
                 if (this.mainFormInstance.EnableDeleteJobs == true)
                 {
-                    if (this.showMessageBox_PromptResponse(languageResource.str_DeleteAllJobsOnTool, 1))
+                    if (this.showMessageBox_PromptResponse(languageResource.str_DeleteAllJobsOnTool, messageBoxMessageIndex.showQuestion))
                     {
                         this.ControlBox = false;
                         this.mainFormInstance.disableCommunicationControls();
@@ -1845,12 +1845,12 @@ namespace Gateway
                         {
                             this.mainFormInstance.updateMain();
                             this.mainFormInstance.updateDownload();
-                            this.showMessageBox(languageResource.str_DeleteAllJobsComplete, 2);
+                            this.showMessageBox(languageResource.str_DeleteAllJobsComplete, messageBoxIcons.Correct);
                         }
                         else
                         {
                             this.mainFormInstance.setToolStripStatusLabel(languageResource.str_ErrorDeleteAllJobs);
-                            this.showMessageBox(languageResource.str_ErrorDeleteAllJobs, 0);
+                            this.showMessageBox(languageResource.str_ErrorDeleteAllJobs, messageBoxIcons.Error);
                         }
 
                         this.ControlBox = true;
@@ -1929,7 +1929,7 @@ namespace Gateway
             // The combo position is mapped to the chip set holding the chosen chip, since the
             // combo holds one item per chip, in ChipSetList order. A failed read still falls
             // through to refreshDownload, so the grid shows whatever JobList holds afterwards.
-            if (!this.mainFormInstance.connectedMemoryTool.readMemoryChipJobList(this.mainFormInstance.GlobalComPortNumber, this.mainFormInstance.connectedMemoryTool.ChipSetList[this.mainFormInstance.connectedMemoryTool.ChipSelectIndex])) { this.showMessageBox(languageResource.str_ErrorReadingJobs, 0); }
+            if (!this.mainFormInstance.connectedMemoryTool.readMemoryChipJobList(this.mainFormInstance.GlobalComPortNumber, this.mainFormInstance.connectedMemoryTool.ChipSetList[this.mainFormInstance.connectedMemoryTool.ChipSelectIndex])) { this.showMessageBox(languageResource.str_ErrorReadingJobs, messageBoxIcons.Error); }
 
             this.refreshDownload();
 
@@ -1962,7 +1962,7 @@ namespace Gateway
                 {
                     job myJob = this.mainFormInstance.connectedMemoryTool.JobList[this.jobListDataGrid.SelectedRows[0].Index];
                     if (myJob.jobDownloaded == true) { this.mainFormInstance.displayJobGraphForm(myJob); }
-                    else { this.showMessageBox(languageResource.str_downloadGraphMessage, 1); }
+                    else { this.showMessageBox(languageResource.str_downloadGraphMessage, messageBoxIcons.Warning); }
                 }
                 catch (ArgumentOutOfRangeException) { }
             }
@@ -1992,9 +1992,9 @@ namespace Gateway
                                 Process.Start("explorer.exe", "\"" + myJob.rawValuesFileName + "\"");
                                 this.myCommonUtils.timeOutSeconds(2);
                             }
-                            else { this.showMessageBox(languageResource.str_RawCountsNotDownloaded, 1); }
+                            else { this.showMessageBox(languageResource.str_RawCountsNotDownloaded, messageBoxIcons.Warning); }
                         }
-                        else { this.showMessageBox(languageResource.str_openRecFileMessage, 1); }
+                        else { this.showMessageBox(languageResource.str_openRecFileMessage, messageBoxIcons.Warning); }
                     }
                 }
                 this.setOpenRawFileButtonEnabledState(true);
@@ -2021,9 +2021,9 @@ namespace Gateway
                             Process.Start("explorer.exe", "\"" + myJob.realValuesFileName + "\"");
                             this.myCommonUtils.timeOutSeconds(2);
                         }
-                        else { this.showMessageBox(languageResource.str_RealCountsNotDownloaded, 1); }
+                        else { this.showMessageBox(languageResource.str_RealCountsNotDownloaded, messageBoxIcons.Warning); }
                     }
-                    else { this.showMessageBox(languageResource.str_openRecFileMessage, 1); }
+                    else { this.showMessageBox(languageResource.str_openRecFileMessage, messageBoxIcons.Warning); }
                 }
                 this.setOpenRealFileButtonEnabledState(true);
                 openFileSemophore = false;

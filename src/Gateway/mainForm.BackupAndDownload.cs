@@ -733,7 +733,7 @@ namespace Gateway
                                         {
                                             downloadComplete = false;
                                             success1 = false;
-                                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                            showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                         }
                                     }
                                 }
@@ -750,7 +750,7 @@ namespace Gateway
                                     {
                                         downloadComplete = false;
                                         success1 = false;
-                                        showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                     }
                                 }
                                 else if (connectedMemoryTool.CoefficientFileCompatible)
@@ -759,7 +759,7 @@ namespace Gateway
                                     {
                                         downloadComplete = false;
                                         success1 = false;
-                                        showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                     }
                                 }
                             }
@@ -807,11 +807,11 @@ namespace Gateway
                                 // carriage return that separates the lines of the message.
                                 if (downloadTimer.Elapsed.TotalSeconds > 60)
                                 {
-                                    this.showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + string.Format("{0:F3}", (downloadTimer.Elapsed.TotalMinutes)) + " " + languageResource.str_Minutes, 2);
+                                    this.showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + string.Format("{0:F3}", (downloadTimer.Elapsed.TotalMinutes)) + " " + languageResource.str_Minutes, messageBoxIcons.Correct);
                                 }
                                 else
                                 {
-                                    this.showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + string.Format("{0:F3}", (downloadTimer.Elapsed.TotalSeconds)) + " " + languageResource.str_Seconds, 2);
+                                    this.showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_CompletionTime + " : " + string.Format("{0:F3}", (downloadTimer.Elapsed.TotalSeconds)) + " " + languageResource.str_Seconds, messageBoxIcons.Correct);
 
                                 }
                             }

@@ -362,7 +362,7 @@ namespace Gateway
                             else
                             {
 
-                                showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                             }
                         }
                         else if (connectedMemoryTool.CoefficientFileCompatible)
@@ -374,7 +374,7 @@ namespace Gateway
                             else
                             {
 
-                                showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                             }
                         }
                     }
@@ -523,7 +523,7 @@ namespace Gateway
             // the method returns with the controls and connection state untouched.
             if (formatInProgress)
             {
-                if (showMessageBox_PromptResponse(languageResource.str_DeviceFormattingMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DeviceFormattingMessage2 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DoYouWishToContinue, 1))
+                if (showMessageBox_PromptResponse(languageResource.str_DeviceFormattingMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DeviceFormattingMessage2 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DoYouWishToContinue, messageBoxMessageIndex.showQuestion))
                 {
                     proceedWithConnection = true;
                 }
@@ -625,7 +625,7 @@ namespace Gateway
                                 // at 100 for display only; the threshold compares the raw sample
                                 // count.
                                 if (totalSamplesInDeviceMemory >= Math.Truncate(dblMemoryMarker * dblMemoryMarkerPercent))
-                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(memCapPercent) + "%", 1);
+                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(memCapPercent) + "%", messageBoxIcons.Warning);
                             }
                             else if (connectedMemoryTool.deviceSettings.IsRedundant)
                             {
@@ -641,7 +641,7 @@ namespace Gateway
                                 }
 
                                 if (totalSamplesInDeviceMemory >= Math.Truncate((dblMemoryMarker / connectedMemoryTool.MemoryCapacityDivider_Backup * dblMemoryMarkerPercent)))
-                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(memCapPercent) + "%", 1);
+                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(memCapPercent) + "%", messageBoxIcons.Warning);
                             }
 
 
@@ -650,27 +650,27 @@ namespace Gateway
                             {
                                 if (!connectedMemoryTool.BadBlockTableBackupOK || !connectedMemoryTool.BadBlockTablePrimaryOK || !connectedMemoryTool.BadBlockTableMirrored)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                                 else if (!connectedMemoryTool.CalibrationBlockBackupOK || !connectedMemoryTool.CalibrationBlockPrimaryOK || !connectedMemoryTool.CalibrationBlockMirrored)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                                 else if (!connectedMemoryTool.ProgramBlockBackupOK || !connectedMemoryTool.ProgramBlockPrimaryOK || !connectedMemoryTool.ProgramBlockMirrored)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                                 else if (!connectedMemoryTool.DeviceInformationBlockBackupOK || !connectedMemoryTool.DeviceInformationBlockPrimaryOK || !connectedMemoryTool.DeviceInformationBlockMirrored)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                                 else if (!connectedMemoryTool.CalibrationsEEPROMOK)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                             }
@@ -678,22 +678,22 @@ namespace Gateway
                             {
                                 if (!connectedMemoryTool.BadBlockTablePrimaryOK)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                                 else if (!connectedMemoryTool.CalibrationBlockPrimaryOK)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                                 else if (!connectedMemoryTool.ProgramBlockPrimaryOK)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                                 else if (!connectedMemoryTool.DeviceInformationBlockPrimaryOK)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                     displayDiagnosticsForm();
                                 }
                             }

@@ -35,7 +35,7 @@ namespace Gateway
             myDateTime = myDateTime.AddDays(Math.Truncate(oaNumber));
             // double.ToString uses the current culture, so the decimal separator in the message
             // follows the user's regional settings.
-            showMessageBox(oaNumber.ToString(), 2);
+            showMessageBox(oaNumber.ToString(), messageBoxIcons.Correct);
         }
 
         private void testBtn_Click(object sender, EventArgs e)

@@ -141,7 +141,7 @@ namespace Gateway
                                 // Two carriage returns put a blank line between the message parts.
                                 // Only if the user confirms is the attached gauge connected and
                                 // the mismatch accepted.
-                                if (showMessageBox_PromptResponse(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_deviceDataIntegrityRisk + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_confirmDeviceNotMatch, 1))
+                                if (showMessageBox_PromptResponse(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_deviceDataIntegrityRisk + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_confirmDeviceNotMatch, messageBoxMessageIndex.showQuestion))
                                 {
                                     this.connectMemoryDevice();
                                     // The accepted gauge counts as valid only if it connected and its
@@ -161,7 +161,7 @@ namespace Gateway
                             }
                             else
                             {
-                                showMessageBox(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_OperationCannotComplete, 0);
+                                showMessageBox(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_OperationCannotComplete, messageBoxIcons.Error);
                             }
                         }
                         else
@@ -312,7 +312,7 @@ namespace Gateway
         private void initializeUnknownDevice()
         {
             this.setUnknownDeviceStatus();
-            this.showMessageBox(languageResource.str_UnknownDevice, 0);
+            this.showMessageBox(languageResource.str_UnknownDevice, messageBoxIcons.Error);
         }
 
         /// <summary>

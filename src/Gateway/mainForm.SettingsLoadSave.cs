@@ -47,7 +47,7 @@ namespace Gateway
 							returnValue=false;
 							// Char 13 is a carriage return, so two of them put a blank line
 							// between parts of the message.
-							showMessageBox(languageResource.str_Executing +" " + pathExecutable+ languageResource.str_Failed +Convert.ToChar(13)+Convert.ToChar(13)+ languageResource.str_AbortingDeviceDriverInstallationWizard, 0);
+							showMessageBox(languageResource.str_Executing +" " + pathExecutable+ languageResource.str_Failed +Convert.ToChar(13)+Convert.ToChar(13)+ languageResource.str_AbortingDeviceDriverInstallationWizard, messageBoxIcons.Error);
 						}
 					}
 					else
@@ -55,7 +55,7 @@ namespace Gateway
 						returnValue=false;
 						showMessageBox(languageResource.str_CannotLocate +" " + pathExecutable+ "."+Convert.ToChar(13)+Convert.ToChar(13)+
 							AppDomain.CurrentDomain.BaseDirectory+generalResource.USB_Driver_Folder_Name + @"\"+pathExecutable+Convert.ToChar(13)+Convert.ToChar(13)+
-						languageResource.str_AbortingDeviceDriverInstallationWizard, 0);
+						languageResource.str_AbortingDeviceDriverInstallationWizard, messageBoxIcons.Error);
 					}
 				}
 				else
@@ -63,14 +63,14 @@ namespace Gateway
 					returnValue=false;
 					showMessageBox(languageResource.str_CannotLocateApplicationDir+Convert.ToChar(13)+Convert.ToChar(13)+
 					searchPath+Convert.ToChar(13)+Convert.ToChar(13)+
-					languageResource.str_AbortingDeviceDriverInstallationWizard, 0);
+					languageResource.str_AbortingDeviceDriverInstallationWizard, messageBoxIcons.Error);
 				}
 			}
 			else
 			{
 				// This message does not set returnValue to false.
 				showMessageBox(languageResource.str_CannotDetermineOperatingSystemType+Convert.ToChar(13)+Convert.ToChar(13)+
-					languageResource.str_AbortingDeviceDriverInstallationWizard, 0);
+					languageResource.str_AbortingDeviceDriverInstallationWizard, messageBoxIcons.Error);
 			}
 
 			this.Cursor =Cursors.Default;
@@ -169,7 +169,7 @@ namespace Gateway
 			}
 			catch 
 			{
-				showMessageBox(languageResource.str_DeviceManagerErrorMessage, 0);
+				showMessageBox(languageResource.str_DeviceManagerErrorMessage, messageBoxIcons.Error);
 			}
 		}
 		#endregion

@@ -59,11 +59,11 @@ namespace Gateway
                         {
                             if (connectedMemoryTool.calibrationInfo.calibrationsBlank)
                             {
-                                showMessageBox(languageResource.str_NoCalFiles, 1);
+                                showMessageBox(languageResource.str_NoCalFiles, messageBoxIcons.Warning);
                             }
                             else if (!connectedMemoryTool.calibrationInfo.calibrationsOk)
                             {
-                                showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                             }
                             else
                             {
@@ -76,7 +76,7 @@ namespace Gateway
                                     connectedMemoryTool.calibrationInfo.toolPolyCal.saveCoefficientFile(pressureCoefficientsFile, saveFileDialog.FileName);
                                     AlgorithmSelectionIndex = 0;
                                 }
-                                showMessageBox(languageResource.str_CalibrationsSavedToFile, 2);
+                                showMessageBox(languageResource.str_CalibrationsSavedToFile, messageBoxIcons.Correct);
                             }
                         }
                         else
@@ -114,12 +114,12 @@ namespace Gateway
                             if (!cancelled)
                             {
                                 validCalibrationSelection = (connectedMemoryTool.deviceInfo.serialNumber != "" && connectedMemoryTool.deviceInfo.serialNumber.Contains(tmpCalibrationInfo.datFile.serialNumber))
-                                    || showMessageBox_PromptResponse(languageResource.str_SerialNumNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_ProceedToSaveCalibrations, 0);
+                                    || showMessageBox_PromptResponse(languageResource.str_SerialNumNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_ProceedToSaveCalibrations, (int)messageBoxType.okCancel);
                             }
                         }
                         else
                         {
-                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                            showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                         }
                     }
                     else if (connectedMemoryTool.CoefficientFileCompatible)
@@ -130,7 +130,7 @@ namespace Gateway
                         }
                         else
                         {
-                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                            showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                         }
                     }
                     if (validCalibrationSelection)
@@ -141,7 +141,7 @@ namespace Gateway
                         }
                         else
                         {
-                            showMessageBox(languageResource.str_Error_Saving_File, 0);
+                            showMessageBox(languageResource.str_Error_Saving_File, messageBoxIcons.Error);
                         }
                     }
                 }

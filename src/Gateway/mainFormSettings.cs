@@ -1095,12 +1095,12 @@ namespace Gateway
                 }
                 catch
                 {
-                    showMessageBox(languageResource.str_CannotOpenHelpFile, 0);
+                    showMessageBox(languageResource.str_CannotOpenHelpFile, messageBoxIcons.Error);
                 }
             }
             catch //there is no pdf
             {
-                showMessageBox(languageResource.str_CannotOpenHelpFile, 0);
+                showMessageBox(languageResource.str_CannotOpenHelpFile, messageBoxIcons.Error);
             }
         }
     }

@@ -2123,7 +2123,7 @@ namespace Gateway
                         // A last step with a 30 s rate whose searchTrigger(0) has type 0 is
                         // treated as the end step and not shown. Step 0 is never shown because the
                         // loop starts at 1.
-                        if (programStepIndex == (mainFormInstance.connectedMemoryTool.deviceSettings.programSteps.Count - 1) && ps.sampleRate == 30 && ps.searchTrigger(0).type == 0)
+                        if (programStepIndex == (mainFormInstance.connectedMemoryTool.deviceSettings.programSteps.Count - 1) && ps.sampleRate == 30 && ps.searchTrigger(0).type == (int)triggerTypes.Duration)
                         {
                             break;
                         }
@@ -2148,7 +2148,7 @@ namespace Gateway
                                 switch (ps.triggerList[0].type)
                                 {
                                     //--time
-                                    case 0:
+                                    case (int)triggerTypes.Duration:
                                         //--threshold value (duration)
                                         programStepsDataGrid.Rows[dataGridRowIndex].Cells[exitThresholdColumnIndex].Value = (Math.Truncate(ps.triggerList[0].exitThreshold / 3600 * 100) / 100);
                                         programStepsDataGrid.Rows[dataGridRowIndex].Cells[totalSamplesColumnIndex].Value = ps.totalSamples;
@@ -3238,7 +3238,7 @@ namespace Gateway
                             {
                                 // The grid and job fields were already cleared above, so a
                                 // rejected file still leaves them empty.
-                                showMessageBox(languageResource.str_InvalidFile, 0);
+                                showMessageBox(languageResource.str_InvalidFile, messageBoxIcons.Error);
                                 successfulCompletion = false;
                             }
                         }
@@ -4993,7 +4993,7 @@ namespace Gateway
 
                 mainFormInstance.connectedMemoryTool.exportUserProgram(mainFormInstance.saveFileDialog.FileName, tempDeviceSettings, 1);
 
-                showMessageBox(languageResource.str_ProgramInformationExportSuccess, 2);
+                showMessageBox(languageResource.str_ProgramInformationExportSuccess, messageBoxIcons.Correct);
 
                 enableControls();
             }

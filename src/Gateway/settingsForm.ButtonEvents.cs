@@ -259,7 +259,7 @@ namespace Gateway
                     }
                     catch
                     {
-                        showMessageBox(languageResource.str_InvalidFile, 0);
+                        showMessageBox(languageResource.str_InvalidFile, messageBoxIcons.Error);
                     }
                 }
             }

@@ -97,9 +97,9 @@ namespace Gateway
             // fall back to elapsed time.
             switch (Properties.Settings.Default.settings_timeFormatIndex)
             {
-                case 0: setElapsedTimeRadioButtonCheckedState(true); elapsedTimeRadioButtonSelected = true; realTimeRadioButtonSelected = false; realAndElapsedTimeRadioButtonSelected = false; break;
-                case 1: setRealTimeRadioButtonCheckedState(true); elapsedTimeRadioButtonSelected = false; realTimeRadioButtonSelected = true; realAndElapsedTimeRadioButtonSelected = false; break;
-                case 2: setRealAndElapsedTimeRadioButtonCheckedState(true); elapsedTimeRadioButtonSelected = false; realTimeRadioButtonSelected = false; realAndElapsedTimeRadioButtonSelected = true; break;
+                case (int)timeFormatEnum.elapsedTime: setElapsedTimeRadioButtonCheckedState(true); elapsedTimeRadioButtonSelected = true; realTimeRadioButtonSelected = false; realAndElapsedTimeRadioButtonSelected = false; break;
+                case (int)timeFormatEnum.realTime: setRealTimeRadioButtonCheckedState(true); elapsedTimeRadioButtonSelected = false; realTimeRadioButtonSelected = true; realAndElapsedTimeRadioButtonSelected = false; break;
+                case (int)timeFormatEnum.realAndElapsedTime: setRealAndElapsedTimeRadioButtonCheckedState(true); elapsedTimeRadioButtonSelected = false; realTimeRadioButtonSelected = false; realAndElapsedTimeRadioButtonSelected = true; break;
                 default: setElapsedTimeRadioButtonCheckedState(true); elapsedTimeRadioButtonSelected = true; realTimeRadioButtonSelected = false; realAndElapsedTimeRadioButtonSelected = false; break;
             }
             
@@ -130,10 +130,10 @@ namespace Gateway
             // of the four flags ends up true.
             switch (Properties.Settings.Default.settings_fileFormatIndex)
             {
-                case 0: setRecRadioButtonCheckedState(true); recRadioButtonSelected = true; recOldRadioButtonSelected = false; txtRadioButtonSelected = false; csvRadioButtonSelected = false; break;
-                case 1: setTxtRadioButtonCheckedState(true); recRadioButtonSelected = false; recOldRadioButtonSelected = false; txtRadioButtonSelected = true; csvRadioButtonSelected = false; break;
-                case 2: setCsvRadioButtonCheckedState(true); recRadioButtonSelected = false; recOldRadioButtonSelected = false; txtRadioButtonSelected = false; csvRadioButtonSelected = true; break;
-                case 3: setRecOldRadioButtonCheckedState(true); recRadioButtonSelected = false; recOldRadioButtonSelected = true; txtRadioButtonSelected = false; csvRadioButtonSelected = false; break;
+                case (int)fileFormatEnum.dotRec: setRecRadioButtonCheckedState(true); recRadioButtonSelected = true; recOldRadioButtonSelected = false; txtRadioButtonSelected = false; csvRadioButtonSelected = false; break;
+                case (int)fileFormatEnum.dotTxt: setTxtRadioButtonCheckedState(true); recRadioButtonSelected = false; recOldRadioButtonSelected = false; txtRadioButtonSelected = true; csvRadioButtonSelected = false; break;
+                case (int)fileFormatEnum.dotCsv: setCsvRadioButtonCheckedState(true); recRadioButtonSelected = false; recOldRadioButtonSelected = false; txtRadioButtonSelected = false; csvRadioButtonSelected = true; break;
+                case (int)fileFormatEnum.dotRecOld: setRecOldRadioButtonCheckedState(true); recRadioButtonSelected = false; recOldRadioButtonSelected = true; txtRadioButtonSelected = false; csvRadioButtonSelected = false; break;
                 default: setRecRadioButtonCheckedState(true); recRadioButtonSelected = true; recOldRadioButtonSelected = false; txtRadioButtonSelected = false; csvRadioButtonSelected = false; break;
             }
             

@@ -1006,7 +1006,7 @@ namespace Gateway
             // shows nothing from here.
             if (!tmpError)
             {
-                showMessageBox(languageResource.str_BackupComplete, 2);
+                showMessageBox(languageResource.str_BackupComplete, messageBoxIcons.Correct);
             }
             mainFormInstance.enableCommunicationControls();
             mainFormInstance.enableControls();

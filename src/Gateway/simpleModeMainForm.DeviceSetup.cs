@@ -451,7 +451,7 @@ namespace Gateway
                                     // parts of the message.
                                     if (showMessageBox_PromptResponse(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) +
                                         Convert.ToChar(13) + languageResource.str_deviceDataIntegrityRisk + Convert.ToChar(13) + Convert.ToChar(13) +
-                                        languageResource.str_confirmDeviceNotMatch, 1))
+                                        languageResource.str_confirmDeviceNotMatch, messageBoxMessageIndex.showQuestion))
                                     {
                                         // Reconnecting makes connectedMemoryTool the gauge that is
                                         // now attached. The validTool result that follows is taken
@@ -470,7 +470,7 @@ namespace Gateway
                                 }
                                 else
                                 {
-                                    showMessageBox(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_OperationCannotComplete, 0);
+                                    showMessageBox(languageResource.str_deviceInfoDoesNotMatch + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_OperationCannotComplete, messageBoxIcons.Error);
                                 }
                             }
                             else
@@ -711,7 +711,7 @@ namespace Gateway
         private void initializeUnknownDevice()
         {
             // Shown when the device ID has no case in initializeMemoryDevice.
-            showMessageBox(languageResource.str_UnknownDevice, 0);
+            showMessageBox(languageResource.str_UnknownDevice, messageBoxIcons.Error);
         }
         #endregion
         #endregion
@@ -735,7 +735,7 @@ namespace Gateway
             // touching the port, the progress bar or the controls.
             if (mainFormInstance.FormatInProgress)
             {
-                if (showMessageBox_PromptResponse(languageResource.str_DeviceFormattingMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DeviceFormattingMessage2 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DoYouWishToContinue, 1))
+                if (showMessageBox_PromptResponse(languageResource.str_DeviceFormattingMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DeviceFormattingMessage2 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_DoYouWishToContinue, messageBoxMessageIndex.showQuestion))
                 {
                     allowToProceed = true;
                 }
@@ -826,7 +826,7 @@ namespace Gateway
                                 // capacity the threshold is 0 and the warning always shows.
                                 if (totalSamples >= Math.Truncate(sampleCapacity * 0.75))
                                 {
-                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(percentUsed) + "%", 1);
+                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(percentUsed) + "%", messageBoxIcons.Warning);
                                 }
                             }
                             else if (connectedMemoryTool.deviceSettings.IsRedundant)
@@ -845,7 +845,7 @@ namespace Gateway
                                 // 375,000, so 400,000 samples shows the warning at 80%.
                                 if (totalSamples >= Math.Truncate((sampleCapacity / connectedMemoryTool.MemoryCapacityDivider_Backup) * 0.75))
                                 {
-                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(percentUsed) + "%", 1);
+                                    showMessageBox(languageResource.str_MemoryAlmostFull + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_MemoryUsage + ": " + Convert.ToString(percentUsed) + "%", messageBoxIcons.Warning);
                                 }
                             }
 
@@ -869,7 +869,7 @@ namespace Gateway
                                     !connectedMemoryTool.DeviceInformationBlockMirrored ||
                                     !connectedMemoryTool.CalibrationsEEPROMOK)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                 }
                             }
                             else
@@ -879,7 +879,7 @@ namespace Gateway
                                     !connectedMemoryTool.ProgramBlockPrimaryOK ||
                                     !connectedMemoryTool.DeviceInformationBlockPrimaryOK)
                                 {
-                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, 1);
+                                    showMessageBox(languageResource.str_SelfDaignosticFailureMessage1 + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_SelfDaignosticFailureMessage2, messageBoxIcons.Warning);
                                 }
                             }
 

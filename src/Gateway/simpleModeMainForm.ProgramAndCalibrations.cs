@@ -195,16 +195,16 @@ namespace Gateway
 							{
 								if (connectedMemoryTool.calibrationInfo.calibrationsBlank)
 								{
-									showMessageBox(languageResource.str_NoCalFiles, 1);
+									showMessageBox(languageResource.str_NoCalFiles, messageBoxIcons.Warning);
 								}
 								else if (!connectedMemoryTool.calibrationInfo.calibrationsOk)
 								{
-									showMessageBox(languageResource.str_InvalidCalFile, 1);
+									showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
 								}
 								else
 								{
 									connectedMemoryTool.calibrationInfo.datFile.saveDatFile(strFile);
-									showMessageBox(languageResource.str_CalibrationsSavedToFile, 2);
+									showMessageBox(languageResource.str_CalibrationsSavedToFile, messageBoxIcons.Correct);
 								}
 							}
 							else
@@ -257,17 +257,17 @@ namespace Gateway
 							{
 								if (connectedMemoryTool.calibrationInfo.calibrationsBlank)
 								{
-									showMessageBox(languageResource.str_NoCalFiles, 1);
+									showMessageBox(languageResource.str_NoCalFiles, messageBoxIcons.Warning);
 								}
 								else if (!connectedMemoryTool.calibrationInfo.calibrationsOk)
 								{
-									showMessageBox(languageResource.str_InvalidCalFile, 1);
+									showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
 								}
 								else
 								{
 									connectedMemoryTool.calibrationInfo.toolPolyCal.saveCoefficientFile(pressureCoefficientsFile, temperatureCoefficientsFile);
 									mainFormInstance.AlgorithmSelectionIndex = 0;
-									showMessageBox(languageResource.str_CalibrationsSavedToFile, 2);
+									showMessageBox(languageResource.str_CalibrationsSavedToFile, messageBoxIcons.Correct);
 								}
 							}
 							else
@@ -312,7 +312,7 @@ namespace Gateway
 								{
 									if (showMessageBox_PromptResponse(languageResource.str_SerialNumNotMatch +
 									Convert.ToChar(13) + Convert.ToChar(13) +
-									languageResource.str_ProceedToSaveCalibrations, 0))
+									languageResource.str_ProceedToSaveCalibrations, (int)messageBoxType.okCancel))
 									{ proceedToSave = true; }
 									else
 									{ proceedToSave = false; }
@@ -323,7 +323,7 @@ namespace Gateway
 						}
 						else
 						{
-							showMessageBox(languageResource.str_InvalidCalFile, 1);
+							showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
 						}
 					}
 					else if (connectedMemoryTool.CoefficientFileCompatible)
@@ -345,7 +345,7 @@ namespace Gateway
 						}
 						else
 						{
-							showMessageBox(languageResource.str_Error_Saving_File, 0);
+							showMessageBox(languageResource.str_Error_Saving_File, messageBoxIcons.Error);
 						}
 						progressBar.Visible = false;
 					}
@@ -654,7 +654,7 @@ namespace Gateway
                                         {
                                             retVal = false;
                                             getValue = false;
-                                            showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                            showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                         }
                                     }
 								}
@@ -670,7 +670,7 @@ namespace Gateway
                                     {
                                         retVal = false;
                                         getValue = false;
-                                        showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                     }
                                 }
                                 else if (connectedMemoryTool.CoefficientFileCompatible)
@@ -679,7 +679,7 @@ namespace Gateway
                                     {
                                         retVal = false;
                                         getValue = false;
-                                        showMessageBox(languageResource.str_InvalidCalFile, 1);
+                                        showMessageBox(languageResource.str_InvalidCalFile, messageBoxIcons.Warning);
                                     }
                                 }
                             }
@@ -720,12 +720,12 @@ namespace Gateway
 									if (stopWatch.Elapsed.TotalSeconds > 60)
 									{
 										showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) +
-											languageResource.str_CompletionTime + " : " + string.Format("{0:F" + mainFormInstance.DecimalPlaces.ToString() + "}", stopWatch.Elapsed.TotalMinutes) + " " + languageResource.str_Minutes, 2);
+											languageResource.str_CompletionTime + " : " + string.Format("{0:F" + mainFormInstance.DecimalPlaces.ToString() + "}", stopWatch.Elapsed.TotalMinutes) + " " + languageResource.str_Minutes, messageBoxIcons.Correct);
 									}
 									else
 									{
 										showMessageBox(languageResource.str_AllJobsDownloaded + Convert.ToChar(13) + Convert.ToChar(13) +
-											languageResource.str_CompletionTime + " : " + string.Format("{0:F" + mainFormInstance.DecimalPlaces.ToString() + "}", stopWatch.Elapsed.TotalSeconds) + " " + languageResource.str_Seconds, 2);
+											languageResource.str_CompletionTime + " : " + string.Format("{0:F" + mainFormInstance.DecimalPlaces.ToString() + "}", stopWatch.Elapsed.TotalSeconds) + " " + languageResource.str_Seconds, messageBoxIcons.Correct);
 									}
 								}
 								else

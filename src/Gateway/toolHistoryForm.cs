@@ -51,7 +51,7 @@ namespace Gateway
             {
                 // Shown only when a file was actually written. A cancelled dialog or an
                 // unsupported tool shows no success message.
-                showMessageBox(languageResource.str_ToolHistyoryExportSuccess, 2);
+                showMessageBox(languageResource.str_ToolHistyoryExportSuccess, messageBoxIcons.Correct);
             }
 
             // Enable controls
@@ -1193,12 +1193,12 @@ namespace Gateway
                     }
                     catch (System.IO.IOException ex)
                     {
-                        showMessageBox(ex.Message, 0);
+                        showMessageBox(ex.Message, messageBoxIcons.Error);
                         return false;
                     }
                     catch (UnauthorizedAccessException ex)
                     {
-                        showMessageBox(ex.Message, 0);
+                        showMessageBox(ex.Message, messageBoxIcons.Error);
                         return false;
                     }
 
@@ -1774,7 +1774,7 @@ namespace Gateway
             else
             {
                 // Failure - tool history not supported
-                showMessageBox(languageResource.str_ToolHistoryUnsupported, 0);
+                showMessageBox(languageResource.str_ToolHistoryUnsupported, messageBoxIcons.Error);
             }
 
             // False when the dialog was cancelled, the file could not be opened, or the tool reports
@@ -1803,7 +1803,7 @@ namespace Gateway
                 if (mainFormInstance.connectedMemoryTool.ToolHistoryFlag)
                 {
                     // Get confirmation from the user
-                    if (showMessageBox_PromptResponse(languageResource.str_ConfirmEraseToolHistory, 1))
+                    if (showMessageBox_PromptResponse(languageResource.str_ConfirmEraseToolHistory, messageBoxMessageIndex.showQuestion))
                     {
                         // validateDevice reports communication success through its return value
                         // and device validity through validMemoryTool. A communication failure
@@ -1823,7 +1823,7 @@ namespace Gateway
                                 {
                                     updateToolHistoryForm = true;
                                     mainFormInstance.setToolStripStatusLabel(languageResource.str_ToolHistoryErased);
-                                    showMessageBox(languageResource.str_ToolHistoryErased, 2);
+                                    showMessageBox(languageResource.str_ToolHistoryErased, messageBoxIcons.Correct);
                                 }
                                 else
                                 {
@@ -1854,7 +1854,7 @@ namespace Gateway
                 else
                 {
                     updateToolHistoryForm = true;
-                    showMessageBox(languageResource.str_ToolHistoryUnsupported, 0);
+                    showMessageBox(languageResource.str_ToolHistoryUnsupported, messageBoxIcons.Error);
                 }
             }
             else

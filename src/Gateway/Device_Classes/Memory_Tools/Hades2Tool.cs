@@ -330,14 +330,14 @@ namespace Gateway.Device_Classes.Memory_Tools
 
 			if( channelOpen || openComPort( comPortNumber ) )
 			{
-				setToolStripStatus( languageResource.str_SavingProgramInfo, 0 );
+				setToolStripStatus( languageResource.str_SavingProgramInfo, toolStripMessageTypeCodes.status );
 				byte[] data = programToBytes();
 				success = _writeEEPROMRange( comPortNumber, data, programInfo_EEPROMAddress, numberOfProgramSteps * programStepSize )
 					&& _writeEEPROMRange( comPortNumber, data, programDetails_EEPROMAddress, programDetailsLength() )
 					&& _sendData( comPortNumber, _writeEEPROMByteCommand( memoryMode_EEPROMAddress, data[ memoryMode_EEPROMAddress ], out responseTypeEnumeration, out bytesToExpect ), "Write Memory Mode - Write EEPROM Byte", responseWaitTime, 0, maxMessageRetries, true );
 				if( success )
 				{
-					setToolStripStatus( languageResource.str_ProgramSuccess, 0 );
+					setToolStripStatus( languageResource.str_ProgramSuccess, toolStripMessageTypeCodes.status );
 				}
 				if( !channelOpen )
 				{
@@ -481,7 +481,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 					// The last step runs until the memory is full.
 					stepTime = 0xFFFFFFFF;
 				}
-				else if( localTrigger.type == 0 )
+				else if( localTrigger.type == (int)triggerTypes.Duration )
 				{
 					stepTime += Convert.ToUInt64( localTrigger.exitThreshold * timeIncrement );
 					if( stepTime > maximumIntervalDuration )
@@ -745,24 +745,24 @@ namespace Gateway.Device_Classes.Memory_Tools
 		{
 			bool returnValue = false;
 
-			if( setMessageBoxMessage_PromptResponseText( ( languageResource.str_FormatConfirmNoRestore + Convert.ToChar( 13 ) + Convert.ToChar( 13 ) + languageResource.str_doYouWishToProceed ), 1 ) )
+			if( setMessageBoxMessage_PromptResponseText( ( languageResource.str_FormatConfirmNoRestore + Convert.ToChar( 13 ) + Convert.ToChar( 13 ) + languageResource.str_doYouWishToProceed ), messageBoxMessageIndex.showQuestion ) )
 			{
 				cancelRequested = false;
 				if( channelOpen || openComPort( comPortNumber ) )
 				{
-					setToolStripStatus( languageResource.str_FormattingMemory, 0 );
+					setToolStripStatus( languageResource.str_FormattingMemory, toolStripMessageTypeCodes.status );
 					if( _sendData( comPortNumber, _formatFlashCommand( out responseTypeEnumeration, out bytesToExpect ), "Format Flash", formatTimeOut, 0, 0, true ) )
 					{
 						if( !( _readBadBlockTable( comPortNumber, out mainBadBlockTable, true, true ) && badBlockTablePrimaryOK && _restoreDeviceInformation( comPortNumber, true ) ) )
 						{
-							setMessageBoxMessageText( languageResource.str_DeviceInformationRestoreFail, 0 );
+							setMessageBoxMessageText( languageResource.str_DeviceInformationRestoreFail, messageBoxMessageIndex.showError );
 						}
 						returnValue = true;
-						setToolStripStatus( languageResource.str_FormatComplete, 0 );
+						setToolStripStatus( languageResource.str_FormatComplete, toolStripMessageTypeCodes.status );
 					}
 					else
 					{
-						setToolStripStatus( languageResource.str_FormatFail, 0 );
+						setToolStripStatus( languageResource.str_FormatFail, toolStripMessageTypeCodes.status );
 					}
 					if( !channelOpen )
 					{

@@ -535,7 +535,7 @@ namespace Gateway.Device_Classes.Memory_Tools
             }
             if (openSucceess)
             {
-                setToolStripStatus(languageResource.str_SavingProgramInfo, 0);
+                setToolStripStatus(languageResource.str_SavingProgramInfo, toolStripMessageTypeCodes.status);
                 if (_readBadBlockTable(comPortNumber, out mainBadBlockTable, false, true))
                 {
                     // The block is built once, before the chip loop, and the same bytes are
@@ -588,7 +588,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                     if (success)
                     {
-                        setToolStripStatus(languageResource.str_ProgramSuccess, 0);
+                        setToolStripStatus(languageResource.str_ProgramSuccess, toolStripMessageTypeCodes.status);
                     }
                 }
                 else
@@ -620,7 +620,7 @@ namespace Gateway.Device_Classes.Memory_Tools
             float progressCounter = formatResponses + 1;
             float progress = 0;
             TimeSpan formatTimedecrement;
-            if (setMessageBoxMessage_PromptResponseText(languageResource.str_FormatConfirmRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_AutoRestoreMessage + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed, 1))
+            if (setMessageBoxMessage_PromptResponseText(languageResource.str_FormatConfirmRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_AutoRestoreMessage + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed, messageBoxMessageIndex.showQuestion))
             {
                 cancelRequested = false;
                 if (channelOpen)
@@ -666,7 +666,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                             // time: 36 minutes for 16 replies, 18 for 8.
                             formatTimedecrement = new TimeSpan(0, formatTimeOut, 0);
                             formatTimedecrement = formatTimedecrement.Subtract(elapsedTimeStopwatch.Elapsed);
-                            setToolStripStatus(languageResource.str_FormattingMemory + ". " + languageResource.str_EstimatedCompletionTime + ": " + formatTimedecrement.Hours.ToString("00") + ":" + formatTimedecrement.Minutes.ToString("00") + ":" + formatTimedecrement.Seconds.ToString("00"), 0);
+                            setToolStripStatus(languageResource.str_FormattingMemory + ". " + languageResource.str_EstimatedCompletionTime + ": " + formatTimedecrement.Hours.ToString("00") + ":" + formatTimedecrement.Minutes.ToString("00") + ":" + formatTimedecrement.Seconds.ToString("00"), toolStripMessageTypeCodes.status);
                         } while (((formatFailCounter + formatSuccessCounter) < formatTotalCount) && (elapsedTimeStopwatch.Elapsed.TotalSeconds <= (formatTimeOut * 60)));
                         elapsedTimeStopwatch.Stop();
                         myCommonUtils.timeOutSeconds(3);
@@ -704,17 +704,17 @@ namespace Gateway.Device_Classes.Memory_Tools
                             if (_restoreDeviceInformation(comPortNumber, true))
                             {
                                 success = true;
-                                setToolStripStatus(languageResource.str_FormatComplete, 0);
+                                setToolStripStatus(languageResource.str_FormatComplete, toolStripMessageTypeCodes.status);
                             }
                             else
                             {
-                                setToolStripStatus(languageResource.str_FormatFail, 0);
+                                setToolStripStatus(languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                                 success = false;
                             }
                         }
                         else
                         {
-                            setToolStripStatus(languageResource.str_FormatFail, 0);
+                            setToolStripStatus(languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                         }
                     }
 
@@ -1340,7 +1340,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                     else
                     {
                         localTrigger = localProgramStep.searchTrigger(0);
-                        if (localTrigger.type == 0) // hades already in elapsed time
+                        if (localTrigger.type == (int)triggerTypes.Duration) // hades already in elapsed time
                         {
                             // Step times are stored cumulatively, in ticks from job start. Example
                             // at timeIncrement 100: steps of 360 s and 720 s store 36000 and

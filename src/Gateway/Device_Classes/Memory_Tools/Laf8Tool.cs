@@ -221,7 +221,7 @@ namespace Gateway.Device_Classes.Memory_Tools
             if (comPortOpened)
             {
                 //erase the blocks
-                setToolStripStatus(languageResource.str_erasingMemory, 0);
+                setToolStripStatus(languageResource.str_erasingMemory, toolStripMessageTypeCodes.status);
 
                 for (int chipIndex = 0; chipIndex < numberOfChips; chipIndex++)
                 {
@@ -272,7 +272,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 
             // Declining the prompt returns true with cancelRequested set. Callers must check
             // cancelRequested to tell a cancel from a completed format.
-            if (setMessageBoxMessage_PromptResponseText(languageResource.str_FormatConfirmNoRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed, 1))
+            if (setMessageBoxMessage_PromptResponseText(languageResource.str_FormatConfirmNoRestore + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed, messageBoxMessageIndex.showQuestion))
             {
                 cancelRequested = false;
 
@@ -325,7 +325,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                                 setToolStripStatus(languageResource.str_FormattingMemory + ". " + languageResource.str_EstimatedCompletionTime +
                                     ": " + string.Format("{0:00}", irremovableTime.Hours) + ":" + string.Format("{0:00}", irremovableTime.Minutes) +
-                                    ":" + string.Format("{0:00}", irremovableTime.Seconds), 0);
+                                    ":" + string.Format("{0:00}", irremovableTime.Seconds), toolStripMessageTypeCodes.status);
 
                                 elapsedTime = elapsedTimeStopwatch.Elapsed;
                             }
@@ -335,16 +335,16 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                             formatFlashSuccessful = true;
 
-                            setToolStripStatus(languageResource.str_FormatComplete, 0);
+                            setToolStripStatus(languageResource.str_FormatComplete, toolStripMessageTypeCodes.status);
                         }
                         else
                         {
-                            setToolStripStatus(languageResource.str_FormatFail, 0);
+                            setToolStripStatus(languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                         }
                     }
                     else
                     {
-                        setToolStripStatus(languageResource.str_FormatFail, 0);
+                        setToolStripStatus(languageResource.str_FormatFail, toolStripMessageTypeCodes.status);
                     }
 
                     if (!channelOpen)
@@ -748,7 +748,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                         // Only elapsed-time triggers (type 0) are stored. A step with another
                         // trigger type is skipped without using a slot, and programIndex stays
                         // where it is.
-                        if (tempTrigger.type == 0)
+                        if (tempTrigger.type == (int)triggerTypes.Duration)
                         {
                             // End times are cumulative. Each step's length is added to the running
                             // total, which is capped at maximumIntervalDuration so it fits in four

@@ -1529,7 +1529,7 @@ namespace Gateway.Device_Classes.Memory_Tools
 
                     percentPosition++;
 
-                    setToolStripStatus(Gateway.languageResource.str_ReadingJobs, 0);
+                    setToolStripStatus(Gateway.languageResource.str_ReadingJobs, toolStripMessageTypeCodes.status);
 
                     updateProgressBar(Convert.ToInt16((percentPosition / percentRead) * 100));
 

@@ -835,7 +835,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                             continue;
                         }
                         trigger = step.searchTrigger(0);
-                        if (trigger.type != 0)
+                        if (trigger.type != (int)triggerTypes.Duration)
                         {
                             continue;
                         }

@@ -931,7 +931,8 @@ namespace Gateway
             samplesList.Clear();
             if (samplingOn)
                 stopDataSampling();
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         private void autoComPortRadioButton_Click(object sender, EventArgs e)

@@ -37,5 +37,19 @@ namespace Gateway.Tests
                 Properties.Settings.Default.Save();
             }
         }
+
+        [Fact]
+        public void ClosingTheMainWindowEndsTheProgramAndDisposesTheWindow()
+        {
+            UiThread.run(() =>
+            {
+                Properties.Settings.Default.settings_enableSimpleMode = false;
+                mainForm main = new mainForm();
+                main.Shown += (sender, e) => main.BeginInvoke(new Action(main.Close));
+                Application.Run(main);
+
+                Assert.True(main.IsDisposed);
+            }, 30000);
+        }
     }
 }

@@ -9,8 +9,8 @@ namespace Gateway.Tests
     static class UiThread
     {
         // Runs a test's windows on their own STA thread, as the program's start does; what the test throws fails it,
-        // and the windows it leaves open are disposed.
-        public static void run(Action test)
+        // and the windows it leaves open are disposed. A test that must end within a time gives it.
+        public static void run(Action test, int timeoutMilliseconds = Timeout.Infinite)
         {
             Exception failure = null;
             Thread ui = new Thread(() =>
@@ -23,8 +23,9 @@ namespace Gateway.Tests
                 }
             });
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
-            ui.Join();
+            Assert.True(ui.Join(timeoutMilliseconds), "The windows did not end within " + timeoutMilliseconds + " ms.");
             Assert.True(failure == null, failure?.ToString());
         }
     }

@@ -549,7 +549,7 @@ namespace Gateway
                         {
                             // A failure to save the setting is ignored, so it never blocks the
                             // backup.
-                            Properties.Settings.Default.settings_currentDirectory = parentFolderName;
+                            Properties.Settings.Default.settings_currentDirectory = currentFolderString;
                             Properties.Settings.Default.Save();
                         }
                         catch

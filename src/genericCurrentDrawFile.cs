@@ -249,11 +249,10 @@ public class genericCurrentDrawFile
                             }
                             catch
                             {
-                                currentArrayIndex = currentArrayIndex + 1;
-                                if (currentArrayIndex >= 3)
-                                {
-                                    currentArrayIndex = 0;
-                                }
+                                // The column was already advanced for this token; a value that
+                                // does not parse keeps its place as NaN, so the values after it
+                                // stay in their columns and rows.
+                                new List<double>[] { temperatureArray, currentDrawSamplingArray, currentDrawSleepingArray }[currentArrayIndex].Add(double.NaN);
                             }
 
                             strConverted = "";
@@ -328,11 +327,7 @@ public class genericCurrentDrawFile
                     }
                     catch
                     {
-                        currentArrayIndex = currentArrayIndex + 1;
-                        if (currentArrayIndex >= 3)
-                        {
-                            currentArrayIndex = 0;
-                        }
+                        new List<double>[] { temperatureArray, currentDrawSamplingArray, currentDrawSleepingArray }[currentArrayIndex].Add(double.NaN);
                     }
 
                     strConverted = "";

@@ -15,7 +15,8 @@ checked as they build and check them:
              bare data followed by its XOR.
 
   00 version (in :EPC)  device ID, model, firmware date (days since 1899-12-30, high byte first)
-  01 null               02 sample (temperature, pressure, time in 1/100 s from its own clock)
+  01 null               02 sample (temperature, pressure, time from its own clock: in 1/100 s, or
+                        in 2 s ticks when EEPROM byte 0x49, the time setting, is AB (slow mode))
   04 erase 64 KiB unit  08 format (erase all, rewrite the bad block tables; an echo, then
                         --format-replies sector replies, as HadesTool counts them)
   10 read line (64 B)   20 write line (64 B)   40 read block (8192 B)
@@ -52,6 +53,7 @@ EEPROM_SIZE = 256
 CHIPS = 2
 DATA_START_BLOCK = 8  # HadesTool's first data block; the blocks before it hold the tool's own records
 SAMPLE_SIZE = 8  # time (1/100 s, 2 bytes), pressure (3), temperature (3), high byte first
+TIME_SETTING = 0x49  # EEPROM byte HadesTool writes: FF fast, AB slow
 ERASE_UNIT = 8 * BLOCK_SIZE  # the erase command carries only the top two address bytes
 
 
@@ -145,6 +147,8 @@ class Gauge:
     def sample(self):
         """Live sample from the stand-in's clock: temperature and pressure counts drifting slowly."""
         temperature, pressure, ticks = self.counts(time.monotonic() - self.start)
+        if self.image[self.flash_size + TIME_SETTING] == 0xAB:
+            ticks //= 200  # slow mode counts 2 s ticks
         # HadesTool reads the time count from payload bytes 8, 7, 6, 9, lowest first.
         return bytes([(temperature >> 16) & 0xFF, (temperature >> 8) & 0xFF, temperature & 0xFF,
                       (pressure >> 16) & 0xFF, (pressure >> 8) & 0xFF, pressure & 0xFF,

@@ -22,6 +22,7 @@ namespace Gateway.Tests
         public bool[] parseBadBlocks(byte[] block) { return parseBadBlockTable(block); }
         public byte[] image(calibrationObject calibrations) { return calibrationsToBytes(calibrations); }
         public bool read(byte[] calibrationBlock) { return parseCalibrations(calibrationBlock); }
+        public ulong liveTime(byte[] reply) { uint t = 0, p = 0; ulong time = 0; parseSampleBytes(reply, ref t, ref p, ref time); return time; }
     }
 
     internal class hades2Probe : Hades2Tool
@@ -270,6 +271,23 @@ namespace Gateway.Tests
             // (2 * 20 + 8 * 0.1) mA s per sample * 360 samples / 3600 / 1000 = 0.00408 Ah
             Assert.Equal(0.00408, usage, 8);
             Assert.Equal(100 - 0.408, remaining, 6);
+
+            // A value that does not parse keeps its place, so the rows after it keep their own draws: at 75 degC 40 mA and 0.3 mA.
+            tableProbe flawed = new tableProbe("Test\nDate\nTime:2\nSleep:2\nSample:2\nTransmit:2\n\nT\tSampling\tSleeping\n25\t20\t0.1\n50\tx\t0.2\n75\t40\t0.3\n");
+            new hadesProbe().calculateBatteryUsage(flawed, new List<programStep> { step(10, 3600), step(10, 0) }, 75, 1, ref usage, ref remaining);
+            Assert.Equal(0.00824, usage, 8);
+        }
+
+        [Fact]
+        public void HadesLiveSampleTimeCountFollowsTheSamplingMode()
+        {
+            // Time count 1000 in the reply's bytes 8, 7, 6, 9: 1/100 s ticks in fast mode, 2 s ticks in slow mode.
+            byte[] reply = { 0x60, 0, 0, 0x40, 0, 0, 0, 0x03, 0xE8, 0 };
+            hadesProbe tool = new hadesProbe();
+            tool.setTimeSetting(0);
+            Assert.Equal(10UL, tool.liveTime(reply));
+            tool.setTimeSetting(1);
+            Assert.Equal(2000UL, tool.liveTime(reply));
         }
     }
 }

@@ -1769,7 +1769,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                             break;
                         case 208:
                             eightByte = new byte[8] { response[8], response[7], response[6], response[9], 0x00, 0x00, 0x00, 0x00 };
-                            //the time count is much larger in the databytes portion of the response, therefore must divide by the 'fast' sample rate
+                            //the time count is in ticks of the sampling mode, therefore must divide by that mode's ticks per second (timeIncrement)
                             timeCount = Convert.ToUInt64(BitConverter.ToUInt64(eightByte, 0));
                             //This is the Hades model that allows for a slow mode, and a fast mode for sampling
                             //check the deviceSpecific global variable, to decide which division is necessary
@@ -1780,7 +1780,7 @@ namespace Gateway.Device_Classes.Memory_Tools
                             }
                             else
                             {
-                                timeCount = Convert.ToUInt64(timeCount / 100.0);
+                                timeCount = Convert.ToUInt64(timeCount / 0.5);
                             }
                             break;                        
                     }

@@ -22,8 +22,8 @@ public partial class genericMemoryTool
         string sampleRate = "";
         string triggerString = "";
 
-        // An IOException while creating or writing the file ends the export with no notice to the
-        // caller, and the file may be left partly written.
+        // An IOException while creating or writing the file reaches the caller, and the file may
+        // be left partly written.
         try
         {
             using (StreamWriter sw = File.CreateText(filename))
@@ -149,6 +149,7 @@ public partial class genericMemoryTool
         }
         catch (IOException)
         {
+            throw;
         }
     }
 
@@ -163,8 +164,7 @@ public partial class genericMemoryTool
     public void exportJobProgram(string filename, job myJob)
     {
         programStep stateChangeSegment;
-        // Unlike exportUserProgram, nothing here catches IOException, so file errors reach the
-        // caller.
+        // As in exportUserProgram, file errors reach the caller.
         using (StreamWriter sw = File.CreateText(filename))
         {
             sw.WriteLine(Gateway.languageResource.str_Program);

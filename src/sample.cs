@@ -76,13 +76,17 @@ public class sample
     }
     
     /// <summary>
-    /// MemberwiseClone copies fields one level deep. Numbers and flags become independent, but the
-    /// copy shares the four buffer arrays, so a write into a copy's buffer also changes this
-    /// sample's buffer.
+    /// MemberwiseClone copies fields one level deep, and the four buffer arrays are copied as well,
+    /// so the copy keeps the readings it was taken with while this sample's buffers change.
     /// </summary>
     public sample deepCopy()
     {
-        return (sample)this.MemberwiseClone();
+        sample copy = (sample)this.MemberwiseClone();
+        copy.samplingPressureRealBufferArray = (double[])samplingPressureRealBufferArray.Clone();
+        copy.samplingTemperatureRealBufferArray = (double[])samplingTemperatureRealBufferArray.Clone();
+        copy.samplingPressureRawBufferArray = (double[])samplingPressureRawBufferArray.Clone();
+        copy.samplingTemperatureRawBufferArray = (double[])samplingTemperatureRawBufferArray.Clone();
+        return copy;
 
     }
 

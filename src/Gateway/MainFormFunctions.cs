@@ -367,7 +367,8 @@ namespace Gateway
                 if (MessageBox.Show(this, languageResource.str_BackupRecomendMessage + Convert.ToChar(13) + Convert.ToChar(13) + languageResource.str_doYouWishToProceed, languageResource.str_Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // backupDeviceInformation uses this flag as its cancelRequested output. It is
-                    // set true only when its save dialog is cancelled.
+                    // set true only when its save dialog is cancelled or a backup file cannot be
+                    // written.
                     backupDeviceInformation(ref backupDeviceInformationFailed);
                 }
 
@@ -458,8 +459,9 @@ namespace Gateway
 
         /// <summary>
         /// Saves device information to a folder the user picks. cancelRequested becomes true only
-        /// when the save dialog is cancelled. An empty file name or a failed folder creation skips
-        /// the backup but leaves cancelRequested false, so a caller such as formatFlash carries on.
+        /// when the save dialog is cancelled or a backup file cannot be written. An empty file name
+        /// or a failed folder creation skips the backup but leaves cancelRequested false, so a
+        /// caller such as formatFlash carries on.
         /// </summary>
         public void backupDeviceInformation(ref  Boolean cancelRequested)
         {
@@ -557,7 +559,15 @@ namespace Gateway
 
                         }
 
-                        connectedMemoryTool.backupDeviceInformation(backupFolder);
+                        try
+                        {
+                            connectedMemoryTool.backupDeviceInformation(backupFolder);
+                        }
+                        catch (Exception fileError)
+                        {
+                            cancelRequested = true;
+                            showMessageBox(languageResource.str_Error_Saving_File + " " + fileError.Message, messageBoxIcons.Error);
+                        }
 
                     }
                 }

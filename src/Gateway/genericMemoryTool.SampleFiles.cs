@@ -218,8 +218,8 @@ namespace Gateway.Device_Classes.Memory_Tools
         protected virtual void appendDataSample( string fileName, DateTime startTime, double elapsedTimeSeconds,
             sample dataSample, bool samplingRawCounts, bool samplingRealCounts, dataFileSettings dataFileSettings )
         {
-            // Any exception while converting, opening or writing ends in the empty catch below.
-            // The row is then not written and the caller gets no sign of it.
+            // Any exception while converting, opening or writing ends in the catch below. The row
+            // is then not written and the error is shown.
             try
             {
                 double newTime = 0;
@@ -538,8 +538,9 @@ namespace Gateway.Device_Classes.Memory_Tools
                     }
                 }
             }
-            catch
+            catch ( Exception fileError )
             {
+                setMessageBoxMessageText( Gateway.languageResource.str_Error_Saving_File + " " + fileError.Message, messageBoxMessageIndex.showError );
             }
         }
 

@@ -578,8 +578,8 @@ namespace Gateway
         /// <summary>
         /// Downloads one job to a file the user picks, after asking for the job's start time and
         /// getting a calibration. It returns downloadComplete, which starts true and is cleared
-        /// only when the user cancels a dialog or a calibration, download or save step fails. An
-        /// index outside the job list skips every step.
+        /// only when the device check fails, the user cancels a dialog or a calibration, download
+        /// or save step fails. An index outside the job list skips every step.
         /// </summary>
         public bool downloadSingleJob(int jobIndex)
         {
@@ -824,9 +824,14 @@ namespace Gateway
                             }
                         }
                     }
+                    else
+                    {
+                        downloadComplete = false;
+                    }
                 }
                 else
                 {
+                    downloadComplete = false;
                     this.setCommunicationErrorStatus(errMessage);
                 }
                 // This cleanup runs for every in-range index, whether the download succeeded,

@@ -54,6 +54,10 @@ namespace Gateway
                             samplingCalibrationInfo.calculate_PolyCal(samplesList[m].rawPressure, samplesList[m].rawTemperature, ref samplesList[m].realPressure, ref samplesList[m].realTemperature);
                             break;
                     }
+                    // The averages are rebuilt too, from the sample's own buffers of calculated
+                    // values, so the conversions below never apply twice to them.
+                    samplesList[m].pressureRealAverage = samplesList[m].samplingPressureRealBufferArray.Average();
+                    samplesList[m].temperatureRealAverage = samplesList[m].samplingTemperatureRealBufferArray.Average();
                     // A unit value with no case here is left as the calculation produced it. The
                     // psi case subtracts atmosphericValue directly. The gauge cases subtract it
                     // after converting, so atmosphericValue must be in the selected unit.

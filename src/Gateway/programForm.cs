@@ -4991,9 +4991,16 @@ namespace Gateway
                 gatherProgramSteps(ref tempDeviceSettings);
                 gatherProgramDetails(ref tempDeviceSettings);
 
-                mainFormInstance.connectedMemoryTool.exportUserProgram(mainFormInstance.saveFileDialog.FileName, tempDeviceSettings, 1);
+                try
+                {
+                    mainFormInstance.connectedMemoryTool.exportUserProgram(mainFormInstance.saveFileDialog.FileName, tempDeviceSettings, 1);
 
-                showMessageBox(languageResource.str_ProgramInformationExportSuccess, messageBoxIcons.Correct);
+                    showMessageBox(languageResource.str_ProgramInformationExportSuccess, messageBoxIcons.Correct);
+                }
+                catch (Exception fileError)
+                {
+                    showMessageBox(languageResource.str_Error_Saving_File + " " + fileError.Message, messageBoxIcons.Error);
+                }
 
                 enableControls();
             }

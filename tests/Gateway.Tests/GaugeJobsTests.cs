@@ -124,7 +124,9 @@ namespace Gateway.Tests
                     if (form != null && form.Visible)
                     {
                         ((ComboBox)field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = fileAnswers.Dequeue();
-                        ((Button)field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
+                        // Clicked after this tick returns, so a prompt the click opens (replace the file?) is answered by the next tick.
+                        Button save = (Button)field(dialog, typeof(FileDialog), "openSaveButton");
+                        save.BeginInvoke((Action)save.PerformClick);
                         return;
                     }
                 }
@@ -270,6 +272,23 @@ namespace Gateway.Tests
                 Assert.Equal(new[] { "2", "1.5", "2700" }, new[] { 1, 3, 5 }.Select(c => Convert.ToString(steps.Rows[0].Cells[c].Value)));
                 Assert.Equal(new[] { "10", "2", "720" }, new[] { 1, 3, 5 }.Select(c => Convert.ToString(steps.Rows[1].Cells[c].Value)));
                 Assert.Equal("J-17", control<TextBox>(program, "jobNumberTextbox").Text);
+
+                // An export into a file that another program holds open reports the error, not success.
+                string exported = Path.Combine(files, "program.prg");
+                using (new FileStream(exported, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                {
+                    fileAnswers.Enqueue(exported);
+                    click(program, "exportProgramBtn_Click");
+                }
+                Assert.Contains(messages, m => m.StartsWith(languageResource.str_Error_Saving_File));
+                Assert.DoesNotContain(languageResource.str_ProgramInformationExportSuccess, messages);
+                // So does a backup whose program file cannot be written (a folder stands at its name).
+                string backup = Path.Combine(files, "backup");
+                Directory.CreateDirectory(Path.Combine(backup, "myTool.prg"));
+                bool failed = false;
+                fileAnswers.Enqueue(Path.Combine(backup, "backup"));
+                main.backupDeviceInformation(ref failed);
+                Assert.True(failed);
             });
         }
 
@@ -340,6 +359,12 @@ namespace Gateway.Tests
                 Assert.Equal(1500, raw.Count(l => l.StartsWith("0.") || l.StartsWith("1.")));
                 Assert.Contains("0.00027778 4246710 6295824", raw.Select(words));
                 Assert.Contains("0.00027778 8396.644 25.067", real.Select(words));
+
+                // With the gauge gone, a single job's download fails at the device check.
+                gauge.Kill();
+                gauge.WaitForExit();
+                gauge = null;
+                Assert.False(main.downloadSingleJob(0));
             }, job: 1500);
         }
 
@@ -367,19 +392,38 @@ namespace Gateway.Tests
         {
             withMainForm(main =>
             {
+                string samples = Path.Combine(files, "live.rec");
                 click(main, "connectBtn_Click");
+                click(main, "graphToolStripMenuItem_Click");
+                control<CheckBox>(main, "saveSamplesCheckBox").Checked = true;
+                click(main, "saveSamplesCheckBox_Click");
                 fileAnswers.Enqueue(datFile("sampling.dat"));
+                fileAnswers.Enqueue(samples);
                 click(main, "startSamplingBtn_Click");
                 waitFor(() => text(main, "pressureRawTextBox") != "", 10);
                 string first = text(main, "pressureRawTextBox");
                 waitFor(() => text(main, "pressureRawTextBox") != first, 10);
                 string second = text(main, "pressureRawTextBox");
+                // A sample that cannot be written, the file being held by another program, is reported.
+                using (new FileStream(samples, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    waitFor(() => messages.Any(m => m.StartsWith(languageResource.str_Error_Saving_File)), 10);
+                }
                 click(main, "stopSamplingBtn_Click");
 
                 Assert.NotEqual("", first);
                 Assert.NotEqual(first, second);
                 Assert.NotEqual("", text(main, "pressureRealTextBox"));
                 Assert.NotEqual("", text(main, "temperatureRealTextBox"));
+                Assert.Contains(messages, m => m.StartsWith(languageResource.str_Error_Saving_File));
+
+                // Redrawn after a change to kPa, as the settings window does, the averages are converted once however often that happens.
+                main.PressureUnitsSelectionIndex = 2;
+                main.updateSamplingGraph();
+                sample last = ((List<sample>)field(main, typeof(mainForm), "samplesList")).Last();
+                double average = last.pressureRealAverage;
+                main.updateSamplingGraph();
+                Assert.Equal(average, last.pressureRealAverage, 6);
             });
         }
 

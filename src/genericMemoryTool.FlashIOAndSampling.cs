@@ -743,8 +743,17 @@ public partial class genericMemoryTool
 
                 if (writeDataSampleToFile)
                 {
-                    writeDataSampleFileHeader(dataSamplingFilename, samplingCalibrationInfo, dataSamplingStartTime, dataSamplingSettings, enableRawDataSampling, (samplingCalibrationInfo != null));
-                    writeDataSample(dataSamplingFilename, samplingCalibrationInfo, dataSamplingStartTime, dataSamplingSettings, enableRawDataSampling, (samplingCalibrationInfo != null), elapsedTimeStopwatch.Elapsed.TotalSeconds, currentDataSample);
+                    try
+                    {
+                        writeDataSampleFileHeader(dataSamplingFilename, samplingCalibrationInfo, dataSamplingStartTime, dataSamplingSettings, enableRawDataSampling, (samplingCalibrationInfo != null));
+                        writeDataSample(dataSamplingFilename, samplingCalibrationInfo, dataSamplingStartTime, dataSamplingSettings, enableRawDataSampling, (samplingCalibrationInfo != null), elapsedTimeStopwatch.Elapsed.TotalSeconds, currentDataSample);
+                    }
+                    catch (Exception fileError)
+                    {
+                        // A data file that cannot be written turns sample saving off; sampling still starts.
+                        this.writeDataSampleToFile = false;
+                        setMessageBoxMessageText(Gateway.languageResource.str_Error_Saving_File + " " + fileError.Message, messageBoxMessageIndex.showError);
+                    }
                 }
 
                 //turn on timer

@@ -424,6 +424,20 @@ namespace Gateway.Tests
                 double average = last.pressureRealAverage;
                 main.updateSamplingGraph();
                 Assert.Equal(average, last.pressureRealAverage, 6);
+
+                // Started again with the data file held, the save error shows and sampling goes on without the file.
+                int errors = messages.Count(m => m.StartsWith(languageResource.str_Error_Saving_File));
+                using (new FileStream(samples, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    fileAnswers.Enqueue(datFile("sampling.dat"));
+                    fileAnswers.Enqueue(samples);
+                    click(main, "startSamplingBtn_Click");
+                }
+                string third = text(main, "pressureRawTextBox");
+                waitFor(() => text(main, "pressureRawTextBox") != third, 10);
+                Assert.NotEqual(third, text(main, "pressureRawTextBox"));
+                click(main, "stopSamplingBtn_Click");
+                Assert.Equal(errors + 1, messages.Count(m => m.StartsWith(languageResource.str_Error_Saving_File)));
             });
         }
 

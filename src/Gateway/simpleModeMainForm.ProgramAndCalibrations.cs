@@ -593,7 +593,8 @@ namespace Gateway
 			dataFileSettings selDataFileSettings = new dataFileSettings(0, 0, 0, 0, 0);
 			System.Diagnostics.Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
 			// An out-of-range jobIndex does nothing and returns true; false is returned only for a
-			// cancelled dialog, a rejected calibration file or a failed download.
+			// failed device check, a cancelled dialog, a rejected calibration file or a failed
+			// download.
 			if (jobIndex >= 0 && jobIndex < connectedMemoryTool.JobList.Count)
 			{
 				ControlBox = false;
@@ -739,6 +740,7 @@ namespace Gateway
 				}
 				else
 				{
+					retVal = false;
 					setCommunicationErrorStatus(communicationFailureMessage);
 				}
 				// Runs for every in-range job, whether validation failed, the dialog was cancelled

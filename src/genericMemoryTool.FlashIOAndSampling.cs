@@ -750,7 +750,8 @@ public partial class genericMemoryTool
                     }
                     catch (Exception fileError)
                     {
-                        // A data file that cannot be written turns sample saving off; sampling still starts.
+                        // A data file that cannot be written turns sample saving off; sampling
+                        // still starts.
                         this.writeDataSampleToFile = false;
                         setMessageBoxMessageText(Gateway.languageResource.str_Error_Saving_File + " " + fileError.Message, messageBoxMessageIndex.showError);
                     }
